@@ -1,0 +1,200 @@
+namespace torroRix.Comm.Model
+{
+    /// <summary>
+    /// Alarm settings exchanged with a device. The property names are used as given, so renaming
+    /// any of them changes the field name the device sees.
+    /// </summary>
+    public class AlarmParmModel
+    {
+        public int operatertype { get; set; }
+        public int motion_armed{ get; set; }
+        public int motion_sensitivity { get; set; }
+        public int input_armed { get; set; }
+        public int ioin_level { get; set; }
+        public int iolinkage { get; set; }
+        public int iolinkage_level { get; set; }
+        public int alarmpresetsit { get; set; }
+        public int mail { get; set; }
+        public int snapshot { get; set; }
+        public int record { get; set; }
+        public int upload_interval { get; set; }
+        public int enable_alarm_audio { get; set; }
+        /// <summary>
+        /// Weekly schedule of 7 days by 24 hours, giving 168 integer slots from sun_time_0 to
+        /// sat_time_23. The suffix is the hour of the day, so mon_time_13 is Monday from 13:00 to
+        /// 14:00. Each slot is a plain int with no range check, and all slots default to 0.
+        /// </summary>
+        public int schedule_enable { get; set; }
+        /// <summary>
+        /// Sunday is listed first; code that walks the slots by index must follow this day order.
+        /// </summary>
+        public int sun_time_0 { get; set; }
+        public int sun_time_1 { get; set; }
+        public int sun_time_2 { get; set; }
+        public int sun_time_3 { get; set; }
+        public int sun_time_4 { get; set; }
+        public int sun_time_5 { get; set; }
+        public int sun_time_6 { get; set; }
+        public int sun_time_7 { get; set; }
+        public int sun_time_8 { get; set; }
+        public int sun_time_9 { get; set; }
+        public int sun_time_10 { get; set; }
+        public int sun_time_11 { get; set; }
+        public int sun_time_12 { get; set; }
+        public int sun_time_13 { get; set; }
+        public int sun_time_14 { get; set; }
+        public int sun_time_15 { get; set; }
+        public int sun_time_16 { get; set; }
+        public int sun_time_17 { get; set; }
+        public int sun_time_18 { get; set; }
+        public int sun_time_19 { get; set; }
+        public int sun_time_20 { get; set; }
+        public int sun_time_21 { get; set; }
+        public int sun_time_22 { get; set; }
+        public int sun_time_23 { get; set; }
+        public int mon_time_0 { get; set; }
+        public int mon_time_1 { get; set; }
+        public int mon_time_2 { get; set; }
+        public int mon_time_3 { get; set; }
+        public int mon_time_4 { get; set; }
+        public int mon_time_5 { get; set; }
+        public int mon_time_6 { get; set; }
+        public int mon_time_7 { get; set; }
+        public int mon_time_8 { get; set; }
+        public int mon_time_9 { get; set; }
+        public int mon_time_10 { get; set; }
+        public int mon_time_11 { get; set; }
+        public int mon_time_12 { get; set; }
+        public int mon_time_13 { get; set; }
+        public int mon_time_14 { get; set; }
+        public int mon_time_15 { get; set; }
+        public int mon_time_16 { get; set; }
+        public int mon_time_17 { get; set; }
+        public int mon_time_18 { get; set; }
+        public int mon_time_19 { get; set; }
+        public int mon_time_20 { get; set; }
+        public int mon_time_21 { get; set; }
+        public int mon_time_22 { get; set; }
+        public int mon_time_23 { get; set; }
+        public int tue_time_0 { get; set; }
+        public int tue_time_1 { get; set; }
+        public int tue_time_2 { get; set; }
+        public int tue_time_3 { get; set; }
+        public int tue_time_4 { get; set; }
+        public int tue_time_5 { get; set; }
+        public int tue_time_6 { get; set; }
+        public int tue_time_7 { get; set; }
+        public int tue_time_8 { get; set; }
+        public int tue_time_9 { get; set; }
+        public int tue_time_10 { get; set; }
+        public int tue_time_11 { get; set; }
+        public int tue_time_12 { get; set; }
+        public int tue_time_13 { get; set; }
+        public int tue_time_14 { get; set; }
+        public int tue_time_15 { get; set; }
+        public int tue_time_16 { get; set; }
+        public int tue_time_17 { get; set; }
+        public int tue_time_18 { get; set; }
+        public int tue_time_19 { get; set; }
+        public int tue_time_20 { get; set; }
+        public int tue_time_21 { get; set; }
+        public int tue_time_22 { get; set; }
+        public int tue_time_23 { get; set; }
+        public int wed_time_0 { get; set; }
+        public int wed_time_1 { get; set; }
+        public int wed_time_2 { get; set; }
+        public int wed_time_3 { get; set; }
+        public int wed_time_4 { get; set; }
+        public int wed_time_5 { get; set; }
+        public int wed_time_6 { get; set; }
+        public int wed_time_7 { get; set; }
+        public int wed_time_8 { get; set; }
+        public int wed_time_9 { get; set; }
+        public int wed_time_10 { get; set; }
+        public int wed_time_11 { get; set; }
+        public int wed_time_12 { get; set; }
+        public int wed_time_13 { get; set; }
+        public int wed_time_14 { get; set; }
+        public int wed_time_15 { get; set; }
+        public int wed_time_16 { get; set; }
+        public int wed_time_17 { get; set; }
+        public int wed_time_18 { get; set; }
+        public int wed_time_19 { get; set; }
+        public int wed_time_20 { get; set; }
+        public int wed_time_21 { get; set; }
+        public int wed_time_22 { get; set; }
+        public int wed_time_23 { get; set; }
+        public int thu_time_0 { get; set; }
+        public int thu_time_1 { get; set; }
+        public int thu_time_2 { get; set; }
+        public int thu_time_3 { get; set; }
+        public int thu_time_4 { get; set; }
+        public int thu_time_5 { get; set; }
+        public int thu_time_6 { get; set; }
+        public int thu_time_7 { get; set; }
+        public int thu_time_8 { get; set; }
+        public int thu_time_9 { get; set; }
+        public int thu_time_10 { get; set; }
+        public int thu_time_11 { get; set; }
+        public int thu_time_12 { get; set; }
+        public int thu_time_13 { get; set; }
+        public int thu_time_14 { get; set; }
+        public int thu_time_15 { get; set; }
+        public int thu_time_16 { get; set; }
+        public int thu_time_17 { get; set; }
+        public int thu_time_18 { get; set; }
+        public int thu_time_19 { get; set; }
+        public int thu_time_20 { get; set; }
+        public int thu_time_21 { get; set; }
+        public int thu_time_22 { get; set; }
+        public int thu_time_23 { get; set; }
+        public int fri_time_0 { get; set; }
+        public int fri_time_1 { get; set; }
+        public int fri_time_2 { get; set; }
+        public int fri_time_3 { get; set; }
+        public int fri_time_4 { get; set; }
+        public int fri_time_5 { get; set; }
+        public int fri_time_6 { get; set; }
+        public int fri_time_7 { get; set; }
+        public int fri_time_8 { get; set; }
+        public int fri_time_9 { get; set; }
+        public int fri_time_10 { get; set; }
+        public int fri_time_11 { get; set; }
+        public int fri_time_12 { get; set; }
+        public int fri_time_13 { get; set; }
+        public int fri_time_14 { get; set; }
+        public int fri_time_15 { get; set; }
+        public int fri_time_16 { get; set; }
+        public int fri_time_17 { get; set; }
+        public int fri_time_18 { get; set; }
+        public int fri_time_19 { get; set; }
+        public int fri_time_20 { get; set; }
+        public int fri_time_21 { get; set; }
+        public int fri_time_22 { get; set; }
+        public int fri_time_23 { get; set; }
+        public int sat_time_0 { get; set; }
+        public int sat_time_1 { get; set; }
+        public int sat_time_2 { get; set; }
+        public int sat_time_3 { get; set; }
+        public int sat_time_4 { get; set; }
+        public int sat_time_5 { get; set; }
+        public int sat_time_6 { get; set; }
+        public int sat_time_7 { get; set; }
+        public int sat_time_8 { get; set; }
+        public int sat_time_9 { get; set; }
+        public int sat_time_10 { get; set; }
+        public int sat_time_11 { get; set; }
+        public int sat_time_12 { get; set; }
+        public int sat_time_13 { get; set; }
+        public int sat_time_14 { get; set; }
+        public int sat_time_15 { get; set; }
+        public int sat_time_16 { get; set; }
+        public int sat_time_17 { get; set; }
+        public int sat_time_18 { get; set; }
+        public int sat_time_19 { get; set; }
+        public int sat_time_20 { get; set; }
+        public int sat_time_21 { get; set; }
+        public int sat_time_22 { get; set; }
+        public int sat_time_23 { get; set; }
+    }
+}
