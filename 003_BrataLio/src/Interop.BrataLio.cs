@@ -1085,7 +1085,7 @@ namespace BrataLio
 		public void Dispose()
 		{
 			// Runs the class's finalization cleanup directly.
-			this.Finalize();
+			this.Cleanup();
 			// The cleanup has just run, so the finalizer is suppressed to keep it from running a
 			// second time on the garbage collector's thread.
 			GC.SuppressFinalize(this);
