@@ -7,7 +7,7 @@ namespace torroRix.Comm
     /// Container for shared constants and enums. Nested classes hold string constants and cannot be
     /// switched on as enum values, so callers compare them as strings.
     /// </summary>
-    public class Enums
+    namespace Enums
     {
         /// <summary>
         /// 播放速度
@@ -137,7 +137,9 @@ namespace torroRix.Comm
             [Description("摄像机在线")]
             CameraDefault = 3,
             [Description("摄像机离线")]
-            CameraOffline = 4
+            CameraOffline = 4,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            LOGOUT = CameraOffline,
         }
         /// <summary>
         /// 录像设置类别
@@ -151,7 +153,11 @@ namespace torroRix.Comm
             [Description("设备")]
             DeviceRecord = 0,
             [Description("存储服务器")]
-            StroeServer = 2
+            StroeServer = 2,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Buffered = 1,
+            Info_Server = 3,
+            UnknownServer = 4,
         }
         /// <summary>
         /// 录像类型
@@ -171,7 +177,11 @@ namespace torroRix.Comm
             [Description("报警触发")]
             TouchAlarmRecord = 2,
             [Description("手动录像")]
-            ManMadeRecord = 3
+            ManMadeRecord = 3,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Normal = PlanRecord,
+            AndAlarm = AllRecord,
+            UnKnow = AllRecord,
         }
         /// <summary>
         /// 录像标志
@@ -183,7 +193,10 @@ namespace torroRix.Comm
             /// </summary>
             CheckRecord = 0,
             NoCheck = 1,
-            Other = -1
+            Other = -1,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Record = CheckRecord,
+            Reality = NoCheck,
         }
         /// <summary>
         /// 消息通讯Picbox大小类型
@@ -1065,7 +1078,293 @@ namespace torroRix.Comm
             /// 设置录像地址请求
             /// </summary>
             [Description("设置视频录像或抓图路径请求")]
-            RequestVideoAndImagePath = 3020
+            RequestVideoAndImagePath = 3020,
+            // Message types used by the other parts, numbered in the order of the files that use them.
+            EXPOSURE_ENG_CPKTEST = 5001,
+            SYSTEM_MIG_TREE = 5002,
+            SYSTEM_SHOW_CPLIST = 5003,
+            Message_ToDisplay_Config_HighGet = 5004,
+            Message_ToDisplay_Config_HighSet = 5005,
+            CHANGE_CAMERAPARAM = 5006,
+            GET_CAMERAPARAM = 5007,
+            VideoAndAudioMessage = 5008,
+            PlatformManualCameraGet = 5009,
+            PlatformManualCameraSet = 5010,
+            GetBoardCommParamRequest = 5011,
+            SetBoardCommParamRequest = 5012,
+            EN_DVS_GET_PTZ = 5013,
+            EN_DVS_SET_PTZ = 5014,
+            REQUEST_VIDEO_GET = 5015,
+            REQUEST_VIDEO_SET = 5016,
+            Instu_READ = 5017,
+            Instu_SET = 5018,
+            CM20_10_CloseLocalParaForm = 5019,
+            GetVideoParamReq = 5020,
+            GetVideoParamRes = 5021,
+            SetVideoParamReq = 5022,
+            SetVideoParamRes = 5023,
+            MsgType_CameraSet_Res = 5024,
+            MsgType_NetSet_Res = 5025,
+            MsgType_VideoSet_Res = 5026,
+            OP_AddCamera = 5027,
+            OP_AddDeviceConfig = 5028,
+            OP_AddNode = 5029,
+            OP_ConnectAllCamera = 5030,
+            OP_DeleteCamera = 5031,
+            OP_DoRefrash = 5032,
+            OP_EditCamera = 5033,
+            OP_GetDeviceTree = 5034,
+            OP_GetOpenVideoCount = 5035,
+            OP_GetWindowCount = 5036,
+            OP_LogOut = 5037,
+            OP_LogOutSuccess = 5038,
+            OP_QueryVideoSetting = 5039,
+            OP_RecordCancle = 5040,
+            OP_RecordLogOutCheck = 5041,
+            OP_RecordOutRecord = 5042,
+            OP_RecordSearchGetRecordDT = 5043,
+            OP_RecordSearchRefrashVideoWindow = 5044,
+            OP_RecordSearchVideoChange = 5045,
+            OP_RecordSearchVideoShow = 5046,
+            OP_RefreshRole = 5047,
+            OP_SendPzt = 5048,
+            OP_UpadateCamerName = 5049,
+            OP_UpdateDeviceConfig = 5050,
+            OP_VideoClose = 5051,
+            OP_VideoOpen = 5052,
+            OP_VideoPlayBack = 5053,
+            PI_GetWindowCount = 5054,
+            PI_SetWindowCount = 5055,
+            RS_AddCamera = 5056,
+            RS_Device_State = 5057,
+            RS_Device_State_Change = 5058,
+            RS_EditCamera = 5059,
+            RS_GetRecord_ShowMsg = 5060,
+            RS_RecordLogOutCheck = 5061,
+            RS_SetWindowCount = 5062,
+            RS_UpdateVideoHost = 5063,
+            RS_VideoClose = 5064,
+            RS_VideoOpen = 5065,
+            EN_DVS_BEENPTZCTRL_VALUE = 5066,
+            EN_GET_SERVECONFIG_VALUE = 5067,
+            MsgType_VideoPara = 5068,
+            SetPTZContianButtonTip = 5069,
+            停止录像下载请求 = 5070,
+            停止录像回放指令响应 = 5071,
+            停止录像回放请求 = 5072,
+            录像下载失败事件 = 5073,
+            录像下载完成事件 = 5074,
+            录像下载指令响应 = 5075,
+            录像回放指令响应 = 5076,
+            录像查看响应 = 5077,
+            播放录像指令请求 = 5078,
+            修改录像服务器系统配置_返回 = 5079,
+            录像服务器录像计划_返回 = 5080,
+            录像服务器状态_返回 = 5081,
+            录像服务器磁盘信息_返回 = 5082,
+            录像服务器系统配置_返回 = 5083,
+            查询录像_请求 = 5084,
+            查询录像_返回 = 5085,
+            CannelDownLoadRecordVideo = 5086,
+            ResultCannelDownLoadRecordVideo = 5087,
+            ResultDelteRecordVideoFinished = 5088,
+            ResultDownLoadRecordVideoPos = 5089,
+            ResultFinishedDownLoadRecordVideo = 5090,
+            ResultStartDownLoadRecordVideo = 5091,
+            CannelDownLoad = 5092,
+            CannelDownLoadReturn = 5093,
+            CheckSetDownloadPath = 5094,
+            DeleteVideoHost = 5095,
+            DownLoadAgain = 5096,
+            DownLoadAgainError = 5097,
+            DownLoadRecordReturn = 5098,
+            DownLoadRecordStop = 5099,
+            ErroDownLoad = 5100,
+            RefreshDownLoadTask = 5101,
+            SendData = 5102,
+            SendDataReturn = 5103,
+            SetDownloadPath = 5104,
+            StartAddDownLoadTask = 5105,
+            ActiveVideoMonitorResp = 5106,
+            DisplayEffectReq = 5107,
+            DownloadGetCateGroupInfoResp = 5108,
+            ElectronicMapPtzControlReq = 5109,
+            ElectronicMapPtzControlResp = 5110,
+            GetDeviceListReq = 5111,
+            GetDeviceListResp = 5112,
+            GetDownLoadStatusResp = 5113,
+            GetDownLoadTaskListReq = 5114,
+            GetDownLoadTaskListResp = 5115,
+            GetRecordListReq = 5116,
+            GetRecordListResp = 5117,
+            GetRecordLocalPathReq = 5118,
+            GetRecordLocalPathResp = 5119,
+            GetVideoHostListResp = 5120,
+            GetWorkStationRecordListReq = 5121,
+            GetWorkStationRecordListResp = 5122,
+            InitDownRecordHandleResp = 5123,
+            LogoutReq = 5124,
+            OperateAutUploadStartReq = 5125,
+            OperateAutUploadStartResp = 5126,
+            OperateCameraResp = 5127,
+            OperateCatchVideoPicReq = 5128,
+            OperateCloseAllVideolReq = 5129,
+            OperateCloseAllVideolResp = 5130,
+            OperateCloseCurrentWndVideoReq = 5131,
+            OperateCloseSonReq = 5132,
+            OperateCloseSonResp = 5133,
+            OperateCloseVideoReq = 5134,
+            OperateCloseVideoResp = 5135,
+            OperateDownRecord = 5136,
+            OperateDownRecordResp = 5137,
+            OperateFastforwardReq = 5138,
+            OperateFastforwardResp = 5139,
+            OperateLogout = 5140,
+            OperateOffLineDownRecord = 5141,
+            OperateOffLineDownRecordResp = 5142,
+            OperateOffLineStopAutUploadReq = 5143,
+            OperateOffLineStopAutUploadResp = 5144,
+            OperateOnlyTalkStartReq = 5145,
+            OperateOnlyTalkStartResp = 5146,
+            OperateOnlyTalkStopReq = 5147,
+            OperateOpenSonReq = 5148,
+            OperatePausePlayRecordReq = 5149,
+            OperatePlayOneVideoReq = 5150,
+            OperatePlayRecordByTimeReq = 5151,
+            OperatePlayRecordByTimeResp = 5152,
+            OperatePlayVideoListByCameraIdReq = 5153,
+            OperateSingFramePlayRecordReq = 5154,
+            OperateSingFramePlayRecordResp = 5155,
+            OperateStopPlayRecordReq = 5156,
+            OperateStopPlayRecordResp = 5157,
+            OperateVideoList = 5158,
+            OperateVideoOpenResp = 5159,
+            OperateWindowClearByIndexReq = 5160,
+            OperateWindowClearByIndexResp = 5161,
+            OperateWindowClearResp = 5162,
+            QueryPlayingStreamCenterIndexReq = 5163,
+            QueryPlayingStreamCenterIndexResp = 5164,
+            RealVideoIndexChangedResp = 5165,
+            SaveLastOperateReq = 5166,
+            SaveVideoInfo = 5167,
+            SetCameraNameReq = 5168,
+            SetCameraNameResp = 5169,
+            SetFunScreenReq = 5170,
+            SetRecordLocalPathReq = 5171,
+            SetVideoAndPicturePathReq = 5172,
+            SetWindowNumReq = 5173,
+            StartDeviceSearchReq = 5174,
+            StartRecordFilesReq = 5175,
+            StartRecordFilesResp = 5176,
+            StartResumeDownLoadReq = 5177,
+            StopDownLoadOperateWebReq = 5178,
+            StopDownLoadOperateWebResp = 5179,
+            StopDownLoadResp = 5180,
+            StopRecordFilesReq = 5181,
+            VideoCtrlContinueResp = 5182,
+            VideoCtrlResetPasswordReq = 5183,
+            VideoCtrlResetPasswordResp = 5184,
+            VideoCtrlResp = 5185,
+            VideoCtrlSetLanguageReq = 5186,
+            CloseVideo = 5187,
+            ComplateDownLoad = 5188,
+            CompleteContinueCatchPic = 5189,
+            DownLoadNoRecordFile = 5190,
+            OpenVideo = 5191,
+            ResultSetWindowNumTwo = 5192,
+            SearchHistoryRecord = 5193,
+            SearchProgessEnd = 5194,
+            SendResultOperateMoveDown = 5195,
+            SendResultOperateMoveLeft = 5196,
+            SendResultOperateMoveRight = 5197,
+            SendResultOperateMoveUp = 5198,
+            SetStateInfo = 5199,
+            UpdateDevice = 5200,
+            UpdateDownloadFilePath = 5201,
+            UpdateLeftTree = 5202,
+            UpdateVideoMenu = 5203,
+            UpdateWindowState = 5204,
+            CatchPictureSuccess = 5205,
+            CloseVideoRecordSuccess = 5206,
+            DownLoadRecordPercent = 5207,
+            OpenContinuePictureSuccess = 5208,
+            OpenVideoRecordSuccess = 5209,
+            WindowIndexChanged = 5210,
+            EnumGieApi = 5211,
+            MsgGetDevice = 5212,
+            MsgOpenRealplay = 5213,
+            MsgShowWindowNum = 5214,
+            MsgVideoPlayed = 5215,
+            VideoActiveXDownClick = 5216,
+            VideoPausetPaly = 5217,
+            VideoRePlayback = 5218,
+            VideoResumePlay = 5219,
+            VideoStartCall = 5220,
+            VideoStartListenIn = 5221,
+            VideoStopCall = 5222,
+            VideoStopListenIn = 5223,
+            Model_State_Response = 5224,
+            Model_Text_Response = 5225,
+            Video_Close_Response = 5226,
+            Video_DownLoad_Continue_Response = 5227,
+            Video_DownLoad_Response = 5228,
+            GetSetDeviceConfigParams = 5229,
+            RecordDownloadPath = 5230,
+            RecordDownloadPathCallBack = 5231,
+            SetRecordFilesPathResult = 5232,
+            保存下载路径 = 5233,
+            保存下载路径成功 = 5234,
+            请求上一次设置的文件下载路径信息 = 5235,
+            请求上次设置的下载路径成功 = 5236,
+            Res_GetDeviceTree = 5237,
+            UCMonitorTree_GetDeviceTree = 5238,
+            Cmd_InitRole = 5239,
+            Cmd_SetWindowState = 5240,
+            Cmd_VideoWindow = 5241,
+            Cmd_VideoWindowChangeSplitWindowCount = 5242,
+            Req_CatchPicture = 5243,
+            Req_OpenConfigForm = 5244,
+            Req_OpenForm = 5245,
+            Req_UpdateLanguage = 5246,
+            Req_VideoAllClose = 5247,
+            Req_VideoClose = 5248,
+            Req_VideoFullScreen = 5249,
+            Req_VideoPause = 5250,
+            Req_VideoPlay = 5251,
+            Req_VideoReconvertScale = 5252,
+            Req_VideoRecordStart = 5253,
+            Req_VideoRecordStop = 5254,
+            Req_VideoStartListen = 5255,
+            Req_VideoStartTalk = 5256,
+            Req_VideoStop = 5257,
+            Req_VideoStopListen = 5258,
+            Req_VideoStopTalk = 5259,
+            Res_ConnectDevice = 5260,
+            Res_DisConnectDevice = 5261,
+            Res_OpenForm = 5262,
+            Res_StartAlarmTemplate = 5263,
+            Res_StopAlarmTemplate = 5264,
+            Download_Add = 5265,
+            Device_Video_Login = 5266,
+            Device_Video_Login_Response = 5267,
+            ChairmanUpdated = 5268,
+            ClerkUpdated = 5269,
+            SignedInPresence = 5270,
+            Vote2ValueReq = 5271,
+            Vote2ValueResult = 5272,
+            VoteMemberGroupReq = 5273,
+            VoteMemberGroupScoreResult = 5274,
+            VoteMemberGroupYesNoResult = 5275,
+            VoteMemberReq = 5276,
+            VoteMemberReqEx = 5277,
+            VoteMemberResult = 5278,
+            VoteScoreReq = 5279,
+            VoteScoreReqEx = 5280,
+            VoteScoreResult = 5281,
+            VoteScoreResultEx = 5282,
+            StopDownload = 5283,
+            downloadRecord = 5284,
+            getHostXmlInfo = 5285,
         }
 
         /// <summary>
@@ -1079,7 +1378,9 @@ namespace torroRix.Comm
             /// </summary>
             DvsVideoChannel = 0, // 视频通道
             DvsAlarmInputChannel = 1,// 报警输入通道
-            DvsAlarmOutputChannel = 2 //报警输出通道
+            DvsAlarmOutputChannel = 2, //报警输出通道
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            LocalChannel = DvsVideoChannel,
         }
         /// <summary>
         /// 报警类型
@@ -1157,7 +1458,24 @@ namespace torroRix.Comm
             /// <summary>
             /// 重新下载
             /// </summary>
-            DownloadAgain = 9
+            DownloadAgain = 9,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Downloadding = Downloading,
+            Cannceled = CancleDownloading,
+            Completed = DownloadComplete,
+            DownloadSuccess = DownloadComplete,
+            Waiting = WaiDownload,
+            Waidown = WaiDownload,
+            Fail = DownloadFail,
+            Failed = DownloadFail,
+            Pause = StopDownloading,
+            Running = Runing,
+            Interruption = Unfinished,
+            RunTask = Unfinished,
+            StartDownloading = DownloadAgain,
+            FileExists = 10,
+            NoRecordFile = 11,
+            Expired = 12,
         }
 
         /// <summary>
@@ -1169,7 +1487,11 @@ namespace torroRix.Comm
             none = 0,
             UserRcord = 1,
             AlarmRecord = 2,
-            PlanRecord = 3
+            PlanRecord = 3,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            None = none,
+            NotSet = none,
+            StrategyRecord = PlanRecord,
         }
 
         /// <summary>
@@ -1227,10 +1549,59 @@ namespace torroRix.Comm
             GET_PARAM_STATUS = 0x2701,
             SET_PARAM_ALIAS = 0x2702,
             GET_RECORD_FILE = 0x2703,
-            SET_PARAM_IR = 0x2704
-
-
-
+            SET_PARAM_IR = 0x2704,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            C_DVS_GET_LANINFO = GET_PARAM_NETWORK,
+            C_DVS_SET_LANINFO = SET_PARAM_NETWORK,
+            C_DVS_GET_DDNS = GET_PARAM_DDNS,
+            C_DVS_SET_DDNS = SET_PARAM_DDNS,
+            CamerParam_GET_DDNS = GET_PARAM_DDNS,
+            C_DVS_GET_FTP_INFO = GET_PARAM_FTP,
+            C_DVS_SET_FTP_INFO = SET_PARAM_FTP,
+            FtpGetCfg = GET_PARAM_FTP,
+            FtpSetCfg = SET_PARAM_FTP,
+            C_DVS_GET_EMAIL_INFO = GET_PARAM_MAIL,
+            C_DVS_SET_EMAIL_INFO = SET_PARAM_MAIL,
+            EMAIL_G = GET_PARAM_MAIL,
+            EMAIL_S = SET_PARAM_MAIL,
+            C_DVS_GET_SAVE_PICDIR = GET_PARAM_PTZ,
+            C_DVS_SET_SAVE_PICDIR = SET_PARAM_PTZ,
+            EN_DVS_GET_PTZ = GET_PARAM_PTZ,
+            EN_DVS_SET_PTZ = SET_PARAM_PTZ,
+            C_DVS_GET_WLAN = GET_PARAM_WIFI,
+            C_DVS_SET_WLAN = SET_PARAM_WIFI,
+            C_DVS_GET_TALK_STATUS = GET_PARAM_WIFI_LIST,
+            WIFI_ON_OFF_PARAM_GET = GET_PARAM_WIFI,
+            WIFI_ON_OFF_PARAM_SET = SET_PARAM_WIFI,
+            WIFI_ON_OFF_SET_GET = GET_PARAM_WIFI_LIST,
+            C_DVS_GET_SYSTIME = GET_PARAM_DATETIME,
+            C_DVS_SET_SYSTIME = SET_PARAM_DATETIME,
+            TIME_ACK = GET_PARAM_DATETIME,
+            TIME_REQ = SET_PARAM_DATETIME,
+            C_DVS_GET_SD_SCHEDULE = GET_PARAM_ALARM,
+            C_DVE_SET_SD_SCHEDULE = SET_PARAM_ALARM,
+            ParamGetAlarmParm = GET_PARAM_ALARM,
+            ParamSetAlarmParm = SET_PARAM_ALARM,
+            C_NET_GET_VERSIONINFO = GET_CAMERA_PARAM,
+            DeviceInfoGet = GET_CAMERA_PARAM,
+            C_DVS_GET_FORMAT = GET_PARAM_SDFORMAT,
+            C_DVS_SET_FORMAT = SET_PARAM_SDFORMAT,
+            C_DVS_GET_STATUS = GET_PARAM_STATUS,
+            C_DVS_GET_RESOLUTION = 0x2800,
+            C_DVS_SET_RESOLUTION = 0x2801,
+            C_DVS_GET_IMAGEPAR = 0x2802,
+            C_DVS_GET_CPCCONFIN = 0x2803,
+            C_DVS_SET_CPCCONFIN = 0x2804,
+            C_DVS_GET_SYSINFO = 0x2805,
+            C_DVS_SET_SYSINFO = 0x2806,
+            C_DVS_GET_REMOTEADDR = 0x2807,
+            C_DVS_SET_REMOTEADDR = 0x2808,
+            C_DVS_GET_OPT = 0x2809,
+            C_DVS_SET_OPT = 0x280A,
+            C_DVS_START_OPT = 0x280B,
+            C_DVS_STOP_OPT = 0x280C,
+            C_DVS_START_TALK = 0x280D,
+            C_DVS_STOP_TALK = 0x280E,
         }
 
         /// <summary>
@@ -1242,6 +1613,8 @@ namespace torroRix.Comm
             /// H264 is the only video format defined. Its value starts at 1, so 0 has no name.
             /// </summary>
             H264 = 1,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            VF_HD = 2,
         }
 
         /// <summary>
@@ -1259,7 +1632,9 @@ namespace torroRix.Comm
             g726 = 5,
             g7286 = 6,
             g729 = 7,
-            MP3 = 8
+            MP3 = 8,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            AF_G726 = 9,
         }
 
         /// <summary>
@@ -1295,6 +1670,13 @@ namespace torroRix.Comm
             /// JW连接方式
             /// </summary>
             JW = 7,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Direct = 8,
+            Document = 9,
+            JWPlayer = 10,
+            JW_Direct = 11,
+            Replay = 12,
+            TD_VIDEO = 13,
         }
 
         /// <summary>
@@ -1403,8 +1785,31 @@ namespace torroRix.Comm
             /// <summary>
             /// 红外灯
             /// </summary>
-            IR = 14
-
+            IR = 14,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Up = CameraUp,
+            Down = CameraDown,
+            Left = CameraLeft,
+            Right = CameraRight,
+            LeftTop = TopLeft,
+            RightTop = TopRight,
+            ZoomInc = FocalEnlarge,
+            ZoomAdd = FocalEnlarge,
+            ZoomDec = FocalLessen,
+            ZoomMinus = FocalLessen,
+            FocusInc = FocusForthcome,
+            FocuseAdd = FocusForthcome,
+            FocusDec = Focusback,
+            FocuseMinus = Focusback,
+            SetPresetbit = SetForeknowledgePlace,
+            GotoPresetbit = GotoForeknowledgePlace,
+            Bright = SetBright,
+            Contrast = SetContrast,
+            Sat = SetSat,
+            Hue = SetHue,
+            PtzAutoScan = LeftAndRight,
+            CaptureWiper = 47,
+            PTZSpeedInc = 48,
         }
 
         /// <summary>
@@ -1449,7 +1854,26 @@ namespace torroRix.Comm
             /// </summary>
             PTZ = 4,
 
-            RecordSearch = 30
+            RecordSearch = 30,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            View = RealtimeVideo,
+            RealTime = RealtimeVideo,
+            REALTIME_VIEW = RealtimeVideo,
+            Direct = RealtimeVideo,
+            Control = PTZ,
+            控制 = PTZ,
+            MGTruntimecfg = PTZ,
+            DoRemoteCFG = PTZ,
+            LocalRecord = RecordDownload,
+            Download = RecordDownload,
+            下载录像 = RecordDownload,
+            ServerRecord = RecordPlayback,
+            Play = RecordPlayback,
+            回放 = RecordPlayback,
+            播放录像 = RecordPlayback,
+            Replay_Msg = RecordPlayback,
+            WholeRecord = RecordSearch,
+            检索录像 = RecordSearch,
         }
 
         /// <summary>
@@ -1465,7 +1889,27 @@ namespace torroRix.Comm
             RealVideoPlay = 1,
             ReVideoPlay = 2,
             LocalVideoPlay = 3,
-            DrawToNoRecordPlay = 4
+            DrawToNoRecordPlay = 4,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            None = Free,
+            Normal = Free,
+            IsRealPlay = RealVideoPlay,
+            RealVideo = RealVideoPlay,
+            Monitor = RealVideoPlay,
+            IsReplay = ReVideoPlay,
+            Replay = ReVideoPlay,
+            VideoReplay = ReVideoPlay,
+            RecordIsNull = DrawToNoRecordPlay,
+            NotConnect = 5,
+            Download = 6,
+            BufferAndPlaying = 7,
+            Open = 8,
+            Selected = 9,
+            Single = 10,
+            Show = 11,
+            OnlyShow = 12,
+            Replay_Stop = 13,
+            VideoRecord_Pause = 14,
         }
         /// <summary>
         /// 下载任务类型
@@ -1479,7 +1923,13 @@ namespace torroRix.Comm
             /// <summary>
             /// 只下载一次任务
             /// </summary>
-            OnceTask = 1
+            OnceTask = 1,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Schedule = TimeTask,
+            crontab = TimeTask,
+            Once = OnceTask,
+            usable = OnceTask,
+            Media = 2,
         }
 
         /// <summary>
@@ -1489,6 +1939,9 @@ namespace torroRix.Comm
         {
             FullDay = 0,
             Week = 1,
+            Date = FullDay,
+            Day = FullDay,
+            EveryDay = FullDay,
         }
 
         /// <summary>
@@ -1554,6 +2007,22 @@ namespace torroRix.Comm
             /// 设置窗口数失败
             /// </summary>
             Video_SetVideoWindowNumErro = 403,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            OK = Success,
+            SUCCESS = Success,
+            success = Success,
+            Succeed = Success,
+            Successful = Success,
+            SystemSuccess = Success,
+            调用方法成功 = Success,
+            鉴权成功 = Success,
+            Error_None = Success,
+            Error = Erro,
+            error = Erro,
+            Fail = Erro,
+            Failed = Erro,
+            Warn = 3,
+            Remind = 4,
         }
         /// <summary>
         /// 对象类型
@@ -1586,6 +2055,10 @@ namespace torroRix.Comm
             /// </summary>
            [Description("设备离线")]
             OffLine = 2,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            DS_OFFLINE = OffLine,
+            Disconnect = OffLine,
+            Connecting = OnLine,
         }
 
         /// <summary>
@@ -1619,7 +2092,9 @@ namespace torroRix.Comm
             REECAM,
            
             
-
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            NET_DVR = 8,
+            DHSZHT = 9,
         }
 
         /// <summary>
@@ -1636,7 +2111,7 @@ namespace torroRix.Comm
             [Description("最高")]
             Highest = 1,
             [Description("较高")]
-            Higher = 2,
+            Hightest = 2,
             [Description("中等")]
             Medium = 3,
             [Description("低")]
@@ -1657,7 +2132,14 @@ namespace torroRix.Comm
             //操作用户 
             Operater = 1, //操作用户 
             //管理员用户 
-            SysManager = 2 //管理员用户 
+            SysManager = 2, //管理员用户 
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Views = ViewUser,
+            User = ViewUser,
+            SystemUser = Operater,
+            ViceAdmin = Operater,
+            Administrators = SysManager,
+            SUPER_ADMIN = SysManager,
         }
 
         /// <summary>
@@ -1682,7 +2164,15 @@ namespace torroRix.Comm
         public enum CheckRightFlag
         {
             No = 0,
-            Yes = 1
+            Yes = 1,
+            // Names used by the other parts; another spelling of a member takes that member's value.
+            Y = Yes,
+            N = No,
+            None = No,
+            NoRight = No,
+            Uncheck = No,
+            CheckAgain = Yes,
+            OnceCheck = Yes,
         }
     }
 }

@@ -1,8 +1,6 @@
 using torroRix.Data.IDAL;
 using System.Reflection;
 using System.Configuration;
-using System.Web;
-using System.Web.Caching;
 namespace torroRix.Data.DALFactory
 {
     /// <summary>

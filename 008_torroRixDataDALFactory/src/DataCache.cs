@@ -1,11 +1,11 @@
-using System.Web;
-using System.Web.Caching;
+using System.Runtime.Caching;
 
 namespace torroRix.Data.DALFactory
 {
     /// <summary>
-    /// A thin wrapper over the application-wide HttpRuntime cache, so entries are shared by all
-    /// requests and users of the application.
+    /// A thin wrapper over the process-wide MemoryCache, so entries are shared by the whole
+    /// application. (HttpRuntime.Cache is not used: under Mono it installs the web configuration
+    /// system, after which the program's app settings read as null.)
     /// </summary>
     public class DataCache
     {
@@ -17,20 +17,20 @@ namespace torroRix.Data.DALFactory
         public static object GetCache(string CacheKey)
         {
             //获取缓存对象
-            Cache objCache = HttpRuntime.Cache;
+            ObjectCache objCache = MemoryCache.Default;
             //返回所得到的缓存对象
             return objCache[CacheKey];
         }
         /// <summary>
-        /// Insert without expiry or dependency keeps the entry until the cache evicts it under
-        /// memory pressure or the application restarts; a null value throws ArgumentNullException.
+        /// Set without expiry keeps the entry until the cache evicts it under memory pressure or the
+        /// application restarts; a null value throws ArgumentNullException.
         /// </summary>
         public static void SetCache(string CacheKey, object objObject)
         {
             //获取缓存对象
-            Cache objCache = HttpRuntime.Cache;
+            ObjectCache objCache = MemoryCache.Default;
             //向缓存中添加新的缓存对象
-            objCache.Insert(CacheKey, objObject);
+            objCache.Set(CacheKey, objObject, ObjectCache.InfiniteAbsoluteExpiration);
         }
     }
 }

@@ -123,6 +123,32 @@ namespace torroRix.Data.SQLiteDAL
         }
 
         /// <summary>
+        /// 更新摄像头名称（ChannelId 为通道ID或设备ID）
+        /// </summary>
+        public bool Update(string ChannelId, string CameraName)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update Tbl_VideoTemplateData set ");
+            strSql.Append("CameraName=@CameraName");
+            strSql.Append(" where ChannelId=@ChannelId or DeviceId=@ChannelId ");
+            SQLiteParameter[] parameters = {
+					new SQLiteParameter("@CameraName", DbType.String,50),
+					new SQLiteParameter("@ChannelId", DbType.String)};
+            parameters[0].Value = CameraName;
+            parameters[1].Value = ChannelId;
+
+            int rows = DbHelperSQLite.ExecuteSql(strSql.ToString(), parameters);
+            if (rows > 0)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 删除一条数据
         /// </summary>
         public bool Delete(int Id)

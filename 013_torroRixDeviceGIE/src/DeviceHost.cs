@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
-using SCC_SDK;
 
 namespace torroRix.Device.GIE
 {
@@ -227,6 +226,7 @@ namespace torroRix.Device.GIE
         }
         private void RequestDeviceList(char[] pszDeviceGroupID, bool isAll, ref DvsModelList oDvsModelList)
         {
+            IntPtr pDevListInfoBuf = IntPtr.Zero;
             try
             {
                 Type typeDevinfo = typeof(SCC_SDK.CUMW_DEVICEINFO);
@@ -260,11 +260,12 @@ namespace torroRix.Device.GIE
                 // A synchronous request, so the buffer is filled by the time the call returns.
                 ipiGetDevlist.lSync = 1;
 
-                // The native call fills this managed array through its address, so at most 50
-                // device records come back from one request.
-                SCC_SDK.CUMW_DEVICEINFO[] arrDevListInfoBuf = new SCC_SDK.CUMW_DEVICEINFO[50];
-                ipiGetDevlist.pDevListInfoBuf = Marshal.UnsafeAddrOfPinnedArrayElement(arrDevListInfoBuf, 0);
-                ipiGetDevlist.ulDevListInfoBufLen = (UInt32)(50 * Marshal.SizeOf(arrDevListInfoBuf[0]));
+                // The native call fills this unmanaged buffer, so at most 50 device records come
+                // back from one request.
+                const int MaxDeviceCount = 50;
+                pDevListInfoBuf = Marshal.AllocHGlobal(MaxDeviceCount * DeviceinfoSize);
+                ipiGetDevlist.pDevListInfoBuf = pDevListInfoBuf;
+                ipiGetDevlist.ulDevListInfoBufLen = (UInt32)(MaxDeviceCount * DeviceinfoSize);
 
                 int result = SCC_SDK.GIE_AlarmCenter_GetDeviceListEx(LoginId, ref ipiGetDevlist);
 
@@ -275,18 +276,19 @@ namespace torroRix.Device.GIE
                     int start = 0;
                     // Only the reported count is read, clamped to the buffer size; if the SDK
                     // reports 80 devices, only the first 50 are converted.
-                    long deviceCount = Math.Min((long)ipiGetDevlist.ulDeviceCount, (long)arrDevListInfoBuf.Length);
+                    long deviceCount = Math.Min((long)ipiGetDevlist.ulDeviceCount, (long)MaxDeviceCount);
                     for (int i = 0; i < deviceCount; i++)
                     {
                         // Records sit back to back in the buffer, so each one starts
                         // DeviceinfoSize bytes after the previous one.
-                        IntPtr ptr = (IntPtr)((int)mIntptr + start);
+                        IntPtr ptr = IntPtr.Add(mIntptr, start);
                         object obj = Marshal.PtrToStructure(ptr, typeDevinfo);
                         if (obj != null)
                         {
                             SCC_SDK.CUMW_DEVICEINFO sObj = (SCC_SDK.CUMW_DEVICEINFO)obj;
-                            //设备名
-                            string stuID = System.Text.Encoding.UTF8.GetString(sObj.pszName);
+                            //设备名（到第一个 NUL 为止）
+                            int nameLen = Array.IndexOf(sObj.pszName, (byte)0);
+                            string stuID = System.Text.Encoding.UTF8.GetString(sObj.pszName, 0, nameLen < 0 ? sObj.pszName.Length : nameLen);
                             // Type 0 records become groups with their own ID and parent ID. Type 1
                             // records become video channels. Any other type is ignored.
                             if (sObj.ulDeviceType == 0)//序号0表示监控点组(0x00)
@@ -326,6 +328,13 @@ namespace torroRix.Device.GIE
             catch (Exception ex)
             {
                 LogManager.WriteErrorLog(ex.Message);
+            }
+            finally
+            {
+                if (pDevListInfoBuf != IntPtr.Zero)
+                {
+                    Marshal.FreeHGlobal(pDevListInfoBuf);
+                }
             }
         }
         #endregion

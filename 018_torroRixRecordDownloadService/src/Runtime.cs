@@ -113,6 +113,13 @@ namespace torroRix.RecordDownloadService
                         //这处需要特别注意，设置主机的用户设备类型，
                         userInfoModel.UserDeviceType = dvsModelEx.oDvsModel.UserDeviceType;
 
+                        // The download request carries the task's record window, camera and target
+                        // file, built from the row as the download list builds them.
+                        oDownloadTaskModel.VideoModel = Util.GetVideoReplayModel(dvsModelEx, RecordType.Normal, RecordType.Normal, RecordServer.Info_Server, DateTime.Parse(itemTbl_DownloadTask.RecordStartTime), DateTime.Parse(itemTbl_DownloadTask.RecordEndTime));
+                        oDownloadTaskModel.VideoModel.CameraId = itemTbl_DownloadTask.ChannelId;
+                        oDownloadTaskModel.VideoModel.CameraName = itemTbl_DownloadTask.ChannelName;
+                        oDownloadTaskModel.VideoModel.DestFilepath = itemTbl_DownloadTask.RecordFilePath;
+
                         MsgModel msg = new MsgModel();
                         msg.ParameterObject = userInfoModel;
                         msg.MsgType = MsgType.getHostXmlInfo;
@@ -260,13 +267,15 @@ namespace torroRix.RecordDownloadService
         {
             try
             {
-                // Only the download thread is aborted. The result thread keeps running, and
-                // because DownloadFinalThread stays non-null, a later Start will not create it
-                // again.
                 if (DownloadThread != null)
                 {
                     DownloadThread.Abort();
                     DownloadThread = null;
+                }
+                if (DownloadFinalThread != null)
+                {
+                    DownloadFinalThread.Abort();
+                    DownloadFinalThread = null;
                 }
             }
             catch (Exception ex)

@@ -1,6 +1,6 @@
 using torroRix.Comm;
 using torroRix.Comm.Model;
-using torroRix.Comm.GIEWebService;
+using torroRix.Comm.GARRABEXWebService;
 using System;
 using System.Collections.Generic;
 using System.Threading;

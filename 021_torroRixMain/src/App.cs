@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using torroRix.Data.Model;
 using torroRix.ServerDateTime;
 using System.Threading;
-using Tbl_AlarmMsgDisplaySet = torroRix.Data.Model.Tbl_AlarmMsgDisplaySet;
 
 namespace torroRix.Main
 {
@@ -113,7 +112,7 @@ namespace torroRix.Main
             try
             {
                 var bll = new Data.BLL.Tbl_VideoHost();
-                var garrabexBll = new Data.BLL.Tbl_GarrabexServerInfo();
+                var garrabexBll = new Data.BLL.Tbl_GieServerInfo();
                 // A null list skips device registration but still starts the local time worker.
                 List<Data.Model.Tbl_VideoHost> list = bll.GetModelList("");
                 if (list != null)
@@ -137,7 +136,7 @@ namespace torroRix.Main
                         dvsModel.oDvsModel.UserDeviceType = model.DeviceModel;
                         // A host without a matching server record keeps the default web server
                         // address and port.
-                        var garrabexModel = garrabexBll.GetModel(model.GarrabexServerInfoId);
+                        var garrabexModel = garrabexBll.GetModel(model.GieServerInfoId);
                         if (garrabexModel != null)
                         {
                             dvsModel.WebServerAddress = garrabexModel.WebServerAddress;
@@ -152,24 +151,24 @@ namespace torroRix.Main
                             var uModel = Util.DvsModelEx2UserInfoModel(dvsModel,null);
                             // One worker per address: several hosts on the same server share the
                             // first host's user info.
-                            if (!GARRABEXServerDateTimeDataPool.Exist(uModel.WebServerAddress))
+                            if (!GIEServerDateTimeDataPool.Exist(uModel.WebServerAddress))
                             {
-                                var garrabexDateTime = new GARRABEXServerDateTime();
+                                var garrabexDateTime = new GIEServerDateTime();
                                 garrabexDateTime.WebServerAddress = uModel.WebServerAddress;
                                 garrabexDateTime.OUserInfoModel = uModel;
-                                GARRABEXServerDateTimeDataPool.Store(garrabexDateTime);
+                                GIEServerDateTimeDataPool.Store(garrabexDateTime);
                                 garrabexDateTime.Start();
                             }
                         }
                     }
                 }
                 //初始化本地时间
-                if (!GARRABEXServerDateTimeDataPool.Exist("Local"))
+                if (!GIEServerDateTimeDataPool.Exist("Local"))
                 {
-                    var localGarrabexDateTime = new GARRABEXServerDateTime();
+                    var localGarrabexDateTime = new GIEServerDateTime();
                     localGarrabexDateTime.WebServerAddress = "Local";
                     localGarrabexDateTime.IsLocalDateTime = true;
-                    GARRABEXServerDateTimeDataPool.Store(localGarrabexDateTime);
+                    GIEServerDateTimeDataPool.Store(localGarrabexDateTime);
                     localGarrabexDateTime.Start();
                 }
             }

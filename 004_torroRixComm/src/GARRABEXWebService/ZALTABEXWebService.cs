@@ -24,14 +24,18 @@ namespace torroRix.Comm.GARRABEXWebService
         {
             RealVideo = 1,//实时监控
             RecordDownload = 2,//下载录像回放
-            RecordPlay = 3//录像回放权限
+            RecordPlay = 3,//录像回放权限
+            下载录像 = RecordDownload,
+            RECORD_PERMISSION = RecordPlay
         }
       
 
         public enum TimeType
         {
             RunTime = 1,//执行时间
-            RecordTime = 2//录制时间
+            RecordTime = 2,//录制时间
+            时间策略 = RunTime,
+            PLAT_TIME = RecordTime
         }
 
       
@@ -43,7 +47,8 @@ namespace torroRix.Comm.GARRABEXWebService
         public enum ServerType
         {
             WebService = 1,
-            Oracle = 2
+            Oracle = 2,
+            GIEServer = WebService
         }
 
         #region 公用方法

@@ -668,7 +668,7 @@ namespace torroRix.Comm.GARRABEXWebService
                     {
                         // Each channel needs four calls to the web service, one per permission
                         // type. A channel whose call fails adds nothing and the loop goes on.
-                        List<ChannelRightInfo> oRealVideoChannelRightInfoList = GetAuthPloyTime(oUserInfoModel, item, GARRABEXWebService.Enums.PermissionType.RealtimeVideo);
+                        List<ChannelRightInfo> oRealVideoChannelRightInfoList = GetAuthPloyTime(oUserInfoModel, item, Enums.PermissionType.RealtimeVideo);
                         if (oRealVideoChannelRightInfoList != null)
                         {
                             oChannelRightInfoList.AddRange(oRealVideoChannelRightInfoList);

@@ -1,4 +1,4 @@
-namespace torroRix.Comm.GIEWebService
+namespace torroRix.Comm.GARRABEXWebService
 {
     /// <summary>
     /// 隐形门 获取设备详细信息

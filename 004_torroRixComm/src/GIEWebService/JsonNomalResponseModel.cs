@@ -1,4 +1,4 @@
-namespace torroRix.Comm.GIEWebService
+namespace torroRix.Comm.GARRABEXWebService
 {
     /// <summary>
     /// Generic server reply. Both fields default to empty rather than null.

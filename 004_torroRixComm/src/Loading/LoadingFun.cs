@@ -13,8 +13,21 @@ namespace torroRix.Comm.Loading
 
         private static frmWait _frmLoadingBox = null;//单例
 
+        /// <summary>
+        /// Shows the wait form on a thread of its own, unless it is already up.
+        /// </summary>
         public static void Start()
         {
+            if (Showthread != null && Showthread.IsAlive)
+            {
+                return;
+            }
+            fromClose = false;
+            _frmLoadingBox = null;
+            Showthread = new Thread(DoShow);
+            Showthread.IsBackground = true;
+            Showthread.SetApartmentState(ApartmentState.STA);
+            Showthread.Start();
         }
 
         /// <summary>
@@ -36,8 +49,26 @@ namespace torroRix.Comm.Loading
                 LogManager.WriteErrorLog(ex.Message);
             }
         }
+        /// <summary>
+        /// Closes the wait form once it is up; the form closes itself on its own thread.
+        /// </summary>
         public static void Stop()
         {
+            Thread thread = Showthread;
+            if (thread == null)
+            {
+                return;
+            }
+            while (thread.IsAlive && _frmLoadingBox == null && !fromClose)
+            {
+                Thread.Sleep(5);
+            }
+            frmWait box = _frmLoadingBox;
+            if (box != null && thread.IsAlive)
+            {
+                box.FromClose();
+            }
+            Showthread = null;
         }
     }
 }

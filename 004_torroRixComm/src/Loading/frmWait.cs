@@ -121,7 +121,7 @@ namespace torroRix.Comm.Loading
             // Replaces the designer image with images\loading.gif under the startup folder.
             // Image.FromFile throws if the file is missing and keeps it open while the image
             // lives.
-            pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\images\\loading.gif");
+            pictureBox1.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "images", "loading.gif"));
         }
 
         protected override void OnVisibleChanged(EventArgs e)

@@ -1,4 +1,3 @@
-using torroRix.Comm.Common;
 
 namespace torroRix.Comm.Model
 {

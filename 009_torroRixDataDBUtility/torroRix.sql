@@ -1,0 +1,110 @@
+-- torroRix database schema (SQLite). DbHelperSQLite applies this script once, when the database
+-- file named by the ConnectionString app setting does not exist yet.
+-- Times are kept as text (DateTime.ToString()), so no column is declared DATETIME.
+-- Keys: callers take a new key from GetMaxId() (MAX+1), so INTEGER PRIMARY KEY accepts it;
+-- PTZControl rows are added with ID 0 and get their key from the database.
+
+CREATE TABLE IF NOT EXISTS Tbl_VideoHost (
+  Id INTEGER PRIMARY KEY, HostId VARCHAR(50), DeviceModel VARCHAR(50), Name VARCHAR(100),
+  IPAddress VARCHAR(50), Port INTEGER, UserName VARCHAR(50), Password VARCHAR(100), Remark VARCHAR(200),
+  GieServerInfoId INTEGER DEFAULT 0, GroupId INTEGER DEFAULT 0,
+  VideoFormat VARCHAR(20) DEFAULT 'H264', AudioFormat VARCHAR(20) DEFAULT 'pcm',
+  NetType INTEGER DEFAULT 1, Status INTEGER DEFAULT 1);
+CREATE TABLE IF NOT EXISTS Tbl_Group (
+  Id INTEGER PRIMARY KEY, Name VARCHAR(100), ParentId INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS Tbl_GieServerInfo (
+  ID INTEGER PRIMARY KEY, Name VARCHAR(100), WebServerAddress VARCHAR(100), WebServerPort INTEGER,
+  SCCServerAddress VARCHAR(100), SCCServerPort INTEGER, Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_DownloadTask (
+  Id INTEGER PRIMARY KEY, TaskID VARCHAR(50), DownLoadId VARCHAR(20), ChannelId VARCHAR(50),
+  ChannelName VARCHAR(100), HostId VARCHAR(50), RunStartTime VARCHAR(30), RecordStartTime VARCHAR(30),
+  RecordEndTime VARCHAR(30), CreateTime VARCHAR(30), RecordFilePath VARCHAR(260) DEFAULT '',
+  Percent INTEGER DEFAULT 0, State INTEGER DEFAULT 4, Remark VARCHAR(200) DEFAULT '',
+  RunEndTime VARCHAR(30), DownloadTaskType INTEGER DEFAULT 0, RightFlag INTEGER DEFAULT 0);
+CREATE INDEX IF NOT EXISTS IX_Tbl_DownloadTask_TaskID ON Tbl_DownloadTask(TaskID);
+CREATE TABLE IF NOT EXISTS Tbl_LastOperate (
+  ID INTEGER PRIMARY KEY, CameraID VARCHAR(50), VideoHostId VARCHAR(50), WindexIndex INTEGER, WindowCount INTEGER);
+CREATE TABLE IF NOT EXISTS Tbl_RecordStrategy (
+  ID INTEGER PRIMARY KEY, VideoHostID VARCHAR(50), Monday VARCHAR(24), Tuesday VARCHAR(24),
+  Wednesday VARCHAR(24), Thursday VARCHAR(24), Friday VARCHAR(24), Saturday VARCHAR(24), Sunday VARCHAR(24));
+CREATE TABLE IF NOT EXISTS Tbl_AlarmList (
+  ID INTEGER PRIMARY KEY, IPAddress VARCHAR(50), Port INTEGER, AlarmTime VARCHAR(30), DeviceID VARCHAR(50),
+  Remark VARCHAR(200), AlarmType VARCHAR(100) DEFAULT '', IsRead INTEGER DEFAULT 0,
+  Expand1 VARCHAR(200) DEFAULT '', Expand2 VARCHAR(200) DEFAULT '');
+CREATE TABLE IF NOT EXISTS Tbl_Answer (
+  ID INTEGER PRIMARY KEY, QuestionId INTEGER, Answer VARCHAR(200), UserId INTEGER, QuestionDes VARCHAR(200) DEFAULT '');
+CREATE TABLE IF NOT EXISTS tbl_User (
+  ID INTEGER PRIMARY KEY, UserName VARCHAR(50), Password VARCHAR(100), UserType INTEGER DEFAULT 0,
+  Question VARCHAR(200), Answer VARCHAR(200));
+CREATE TABLE IF NOT EXISTS PTZControl (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT, VideoHostId VARCHAR(50), IR INTEGER DEFAULT 0,
+  VideoLeftAndRight INTEGER DEFAULT 0, VideoTopAndDown INTEGER DEFAULT 0, LeftAndRight INTEGER DEFAULT 0,
+  TopAndDown INTEGER DEFAULT 0, WindowIndex INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS Tbl_VideoTemplateData (
+  Id INTEGER PRIMARY KEY, ChannelId VARCHAR(50) DEFAULT '', DeviceId VARCHAR(50) DEFAULT '',
+  VideoTemplateId VARCHAR(50) DEFAULT '', VideoWindowIndex INTEGER DEFAULT 0, CameraName VARCHAR(50) DEFAULT '',
+  VideoHostId VARCHAR(50) DEFAULT '', IPAddress VARCHAR(50) DEFAULT '', Port INTEGER, DevType VARCHAR(50) DEFAULT '');
+CREATE TABLE IF NOT EXISTS VideoReplayModel (
+  ID INTEGER PRIMARY KEY, IpAddress VARCHAR(50), Port INTEGER, SessionId VARCHAR(100), GUID VARCHAR(50),
+  Uid VARCHAR(50), Pwd VARCHAR(100), Number INTEGER, StreamType VARCHAR(50), ConnType VARCHAR(50),
+  StreamInfo VARCHAR(200), StartTime VARCHAR(30), EndTime VARCHAR(30), RecordType VARCHAR(50),
+  FactoryType VARCHAR(50), FileType VARCHAR(50), PlayType VARCHAR(50), DataSource VARCHAR(50),
+  ProviderType VARCHAR(50), WindowIndex INTEGER, CameraName VARCHAR(100), DeviceType VARCHAR(50),
+  CameraId VARCHAR(50), version VARCHAR(50), DownloadType VARCHAR(50), SourceFilePath VARCHAR(260),
+  DestFilepath VARCHAR(260), DestFileName VARCHAR(260), VideoFormat VARCHAR(50), AudioFormat VARCHAR(50),
+  QueryType VARCHAR(20), PartnerId VARCHAR(50), ParentName VARCHAR(100), VideoHostId VARCHAR(50),
+  UserDeviceType VARCHAR(50), Filetotalsize INTEGER, NetType VARCHAR(20));
+CREATE TABLE IF NOT EXISTS Tbl_Log (
+  Id INTEGER PRIMARY KEY, Type INTEGER, Description VARCHAR(500), CreateTime VARCHAR(30),
+  Event VARCHAR(100) DEFAULT '', Oparator VARCHAR(50) DEFAULT '', VideoHostId VARCHAR(50) DEFAULT '');
+CREATE TABLE IF NOT EXISTS Tbl_DeviceModel (
+  Id INTEGER PRIMARY KEY, DevModel VARCHAR(50), VendorId VARCHAR(50), DevType VARCHAR(50), GieModel VARCHAR(50),
+  VideoChannelCount INTEGER, AlarmInputChannelCount INTEGER, AlarmOuntChannelCount INTEGER,
+  AudioInputChannelCount INTEGER, AudioOutputChannelCount INTEGER, Enable INTEGER,
+  CreateTime VARCHAR(30), UpdateTime VARCHAR(30), DevName VARCHAR(100) DEFAULT '');
+CREATE TABLE IF NOT EXISTS Tbl_languageType (Id INTEGER PRIMARY KEY, TypeValue VARCHAR(50), Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_languageDict (
+  Id INTEGER PRIMARY KEY, TypeValue VARCHAR(50) DEFAULT '', ItemKey VARCHAR(100) DEFAULT '',
+  ItemValue VARCHAR(500) DEFAULT '', ModuleId VARCHAR(50) DEFAULT '');
+CREATE TABLE IF NOT EXISTS Tbl_UITemplateData (
+  Id INTEGER PRIMARY KEY, ModuleId VARCHAR(50), UITemPlateId VARCHAR(50), LayOutDataId VARCHAR(50),
+  OrderIndex INTEGER, Height INTEGER, IsFull INTEGER);
+CREATE TABLE IF NOT EXISTS Tbl_UITemplate (
+  Id INTEGER PRIMARY KEY, UITemplateId VARCHAR(50), Name VARCHAR(100), Remark VARCHAR(200), ViewPath VARCHAR(260),
+  Enable INTEGER, CreateTime VARCHAR(30), Type INTEGER, LayOutId VARCHAR(50));
+CREATE TABLE IF NOT EXISTS Tbl_VideoTemplate (
+  Id INTEGER PRIMARY KEY, VideoTemplateId VARCHAR(50), Name VARCHAR(100), VideoWindowCount INTEGER,
+  CreateTime VARCHAR(30), IntervalTime INTEGER, Type INTEGER, Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_Layout (
+  Id INTEGER PRIMARY KEY, LayoutId VARCHAR(50), Name VARCHAR(100), UpdateTime VARCHAR(30), Type INTEGER, Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_LayoutData (Id INTEGER PRIMARY KEY, LayoutDataId INTEGER, LayoutId VARCHAR(50));
+CREATE TABLE IF NOT EXISTS Tbl_Module (
+  Id INTEGER PRIMARY KEY, ModuleId VARCHAR(50) DEFAULT '', Name VARCHAR(100) DEFAULT '', Remark VARCHAR(200) DEFAULT '',
+  ViewPath VARCHAR(260) DEFAULT '', Enable INTEGER, CreateTime VARCHAR(30) DEFAULT '1980-1-1', Type INTEGER,
+  NameSpace VARCHAR(200) DEFAULT '', AssemblyPath VARCHAR(260) DEFAULT '');
+CREATE TABLE IF NOT EXISTS Tbl_MenuBar (
+  Id INTEGER PRIMARY KEY, MenuBarId VARCHAR(50), Name VARCHAR(100), InstructId VARCHAR(50), IcoPath VARCHAR(260),
+  Enable INTEGER, ShortcutKey VARCHAR(50), ParentId INTEGER, Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS tbl_ToolBar (
+  Id INTEGER PRIMARY KEY, ToolBarId VARCHAR(50), Name VARCHAR(100), InstructId VARCHAR(50), IcoPath VARCHAR(260),
+  Enable INTEGER, ShortcutKey VARCHAR(50), ParentId INTEGER, Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_Instruct (Id INTEGER PRIMARY KEY, InstructId VARCHAR(50), Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_GroupData (Id INTEGER PRIMARY KEY, GroupId VARCHAR(50), ObjectId VARCHAR(50), Type INTEGER);
+CREATE TABLE IF NOT EXISTS Tbl_VendorInfo (
+  Id INTEGER PRIMARY KEY, VendorId VARCHAR(50), VendorName VARCHAR(100), VendorFullName VARCHAR(200), WebSite VARCHAR(200));
+CREATE TABLE IF NOT EXISTS Tbl_Parameter (Id INTEGER PRIMARY KEY, DictType VARCHAR(50), StrName VARCHAR(100), StrValue VARCHAR(500));
+CREATE TABLE IF NOT EXISTS Tbl_Question (Id INTEGER PRIMARY KEY, QuestionDes VARCHAR(200));
+CREATE TABLE IF NOT EXISTS TBL_PU_OEM_MODE (
+  ID INTEGER PRIMARY KEY, OEM_Vendor_Id VARCHAR(50), OEM_Model VARCHAR(50), Name VARCHAR(100),
+  Supplier_Vendor_Id INTEGER, Supplier_Model VARCHAR(50));
+CREATE TABLE IF NOT EXISTS TBL_PU_SCHEME_PARA (
+  ID INTEGER PRIMARY KEY, Name VARCHAR(100), Vendor_Id INTEGER NULL, Video_Format VARCHAR(50),
+  Resolution VARCHAR(50), Audio_Format VARCHAR(50), Remark VARCHAR(200));
+CREATE TABLE IF NOT EXISTS TBL_PU_SUPPLIER_MODEL (
+  ID INTEGER PRIMARY KEY, Supplier_Model VARCHAR(50), Vendor_ID VARCHAR(50), Scheme_ID INTEGER, Name VARCHAR(100),
+  "Desc" VARCHAR(200), Video_In_Num INTEGER, Video_Out_Num INTEGER, Audio_In_Num INTEGER, Audio_Out_Num INTEGER,
+  Alarm_In_Num INTEGER, Alarm_Out_Num INTEGER, Have_Ptz INTEGER);
+
+-- The system user (UserType 2 = system manager) for the first login and password recovery.
+INSERT OR IGNORE INTO tbl_User (ID, UserName, Password, UserType, Question, Answer)
+  VALUES (1, 'admin', 'admin', 2, '1+1', '2');

@@ -1,0 +1,9 @@
+namespace torroRix.Data.IDAL
+{
+	/// <summary>
+	/// 接口层TBL_PU_SUPPLIER_MODEL（DataAccess.CreateTBL_PU_SUPPLIER_MODEL 的类型；没有调用者，没有成员）
+	/// </summary>
+	public interface ITBL_PU_SUPPLIER_MODEL
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace torroRix.Data.IDAL
+{
+	/// <summary>
+	/// 接口层Tbl_Question（DataAccess.CreateTbl_Question 的类型；没有调用者，没有成员）
+	/// </summary>
+	public interface ITbl_Question
+	{
+	}
+}
