@@ -466,7 +466,7 @@ namespace torroRix.Control.Video
             this.btnStopPlay.Size = new System.Drawing.Size(52, 28);
             this.btnStopPlay.Text = "停止";
             this.btnStopPlay.Visible = false;
-            this.btnStopPlay.Click += new System.EventHandler(this.uC_PcNvrBtnReplay_OnClickLable);
+            this.btnStopPlay.Click += new System.EventHandler(this.uC_PcNvrBtnStop_OnClickLable);
             // 
             // comboxExScalePlay
             // 

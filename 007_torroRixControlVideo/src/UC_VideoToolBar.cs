@@ -15,7 +15,7 @@ using torroRix.Control.Video.LocalResource;
 using torroRix.Control.Video.Config.Local;
 using torroRix.Data.BLL;
 using torroRix.Control.Video.Alarm;
-using torroRix.Comm.LocalConfig;
+using static torroRix.Comm.LocalConfig;
 using torroRix.Control.Video.Config.Log;
 using Language = torroRix.Comm.Language;
 
@@ -29,7 +29,7 @@ namespace torroRix.Control.Video
         /// This is read once when the control is created. Later changes to RunConfig.UseLanguage do
         /// not reach the label lookups in OnVideoWindowMouseDown.
         /// </summary>
-        public string Lanugage = RunConfig.UseLanguage;//当前的语种
+        public string Lanugage = LocalConfig.RunConfig.UseLanguage;//当前的语种
         public UC_VideoToolBar()
         {
             InitializeComponent();
@@ -156,14 +156,14 @@ namespace torroRix.Control.Video
             // leaves that field holding whatever was loaded before, so after a language switch the
             // previous language's image can remain. Image.FromFile keeps each file open while the
             // image is alive.
-            string setDefault = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + RunConfig.UseLanguage + "\\set_default.png";
-            string setActive = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + RunConfig.UseLanguage + "\\set_Active.png";
+            string setDefault = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + LocalConfig.RunConfig.UseLanguage + "\\set_default.png";
+            string setActive = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + LocalConfig.RunConfig.UseLanguage + "\\set_Active.png";
 
-            string CloseDefault = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + RunConfig.UseLanguage + "\\close_default.png";
-            string CloseActive = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + RunConfig.UseLanguage + "\\close_Active.png";
+            string CloseDefault = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + LocalConfig.RunConfig.UseLanguage + "\\close_default.png";
+            string CloseActive = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + LocalConfig.RunConfig.UseLanguage + "\\close_Active.png";
             //设置禁用图片
-            string SetDisable = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + RunConfig.UseLanguage + "\\set_disable.png";
-            string CloseDisable = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + RunConfig.UseLanguage + "\\close_disable.png";
+            string SetDisable = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + LocalConfig.RunConfig.UseLanguage + "\\set_disable.png";
+            string CloseDisable = System.Windows.Forms.Application.StartupPath + "\\Image\\language\\" + LocalConfig.RunConfig.UseLanguage + "\\close_disable.png";
 
             //图片的光晕动效问题
 
@@ -317,7 +317,7 @@ namespace torroRix.Control.Video
                 }
                 else if (oMsgType == MsgType.Req_UpdateLanguage)
                 {
-                    this.FireOnSendInstruct("30000", MsgType.Req_UpdateLanguage, RunConfig.UseLanguage);
+                    this.FireOnSendInstruct("30000", MsgType.Req_UpdateLanguage, LocalConfig.RunConfig.UseLanguage);
                 }
                 else if (oMsgType == MsgType.Res_StartAlarmTemplate)
                 {

@@ -7,8 +7,6 @@ namespace torroRix.Control.Video
     using torroRix.Comm.Model.Alarm;
     using torroRix.Comm.Model.Video;
     using torroRix.Comm.Model.Video.DownLoadTask;
-    using torroRix.Comm.Model.Video.LocalConfig;
-    using torroRix.Comm.Model.Video.NetWorkConfig;
     using torroRix.Comm.Model.Video.Right;
     using torroRix.DataPools;
     using torroRix.DataPools.DownloadTask;

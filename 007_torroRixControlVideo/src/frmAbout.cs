@@ -1,8 +1,8 @@
 using torroRix.Comm;
 using torroRix.Comm.Enums;
-using torroRix.Comm.GIEWebService;
+using torroRix.Comm.GARRABEXWebService;
 using torroRix.Comm.Language;
-using torroRix.Comm.LocalConfig;
+using static torroRix.Comm.LocalConfig;
 using System;
 using System.Diagnostics;
 using System.IO;

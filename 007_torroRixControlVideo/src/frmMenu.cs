@@ -1,5 +1,5 @@
 using torroRix.Comm;
-using torroRix.Comm.LocalConfig;
+using static torroRix.Comm.LocalConfig;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -4,12 +4,11 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
-using PC_NVR.TrackBar;
 
 using torroRix.Comm;
 using torroRix.Comm.Model;
 using torroRix.Comm.Language;
-using torroRix.Comm.LocalConfig;
+using static torroRix.Comm.LocalConfig;
 using torroRix.Comm.Model.Video;
 using torroRix.Comm.Enums;
 using torroRix.Data.Model;
@@ -1721,6 +1720,7 @@ namespace torroRix.Control.Video.DeviceTree
                             }
                             break;
                         case MsgType.RS_Device_State:
+                        case MsgType.SetCameraNameResp:
                             {
                                 if (oResponseMsgModel.ErroCode == ErrorCode.SystemSuccess)
                                 {
@@ -1913,6 +1913,7 @@ namespace torroRix.Control.Video.DeviceTree
                                 }
                             }
                             break;
+                        case MsgType.SearchProgessEnd:
                         case MsgType.OP_ConnectAllCamera:
                             {
                                 frmScan.SendInstruct(oMsgType, ParameterObject);
@@ -2736,9 +2737,10 @@ namespace torroRix.Control.Video.DeviceTree
                 Tbl_Group oGroup = this.advtreeDevList.SelectedNode.Parent.Tag as Tbl_Group;
 
                 fCameraMain = new torroRix.Control.Video.Config.frmCameraMain(isEdit);
-                // The dialog's messages go through FireOnSendInstruct, so an OP_EditCamera from it
-                // updates the tree node and closes the open video there.
+                // The dialog's messages go through FireOnSendInstruct and fCameraMain_OnSendInstruct, so an
+                // OP_EditCamera from it updates the tree node here and reaches the video control.
                 fCameraMain.OnSendInstruct += FireOnSendInstruct;
+                fCameraMain.OnSendInstruct += fCameraMain_OnSendInstruct;
                 fCameraMain.isEidt = isEdit;
                 fCameraMain.oGroup = oGroup;
                 fCameraMain.oDvsModelEx = oDvsModelEx;
@@ -3056,6 +3058,10 @@ namespace torroRix.Control.Video.DeviceTree
             }
             frmScan.OnSendInstruct += FireOnSendInstruct;
             frmScan.ShowDialog(this);
+            if (frmScan.isSelect)
+            {
+                LoadDeviceListToTree();
+            }
         }
 
         /// <summary>

@@ -2,18 +2,9 @@ using System;
 using System.Windows.Forms;
 using torroRix.Comm;
 using torroRix.Comm.Model;
-using torroRix.Comm.Utils;
-using CCWin;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.Editors;
 using torroRix.Comm.Language;
 using torroRix.Interface;
 using torroRix.Comm.Enums;
-using System.DirectoryServices.Protocols;
 using torroRix.Comm.Model.Video;
 using torroRix.Control.Video.DeviceTree;
 

@@ -5,7 +5,7 @@ namespace torroRix.Control.Video.DeviceTree {
     using System.Threading;
     using System.Windows.Forms;
     using torroRix.Comm.Enums;
-    using torroRix.Comm.LocalConfig;
+    using static torroRix.Comm.LocalConfig;
     using torroRix.Comm.Language;
     using DevComponents.DotNetBar.Controls;
     using System.ComponentModel;

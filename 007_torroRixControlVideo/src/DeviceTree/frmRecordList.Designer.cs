@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using torroRix.Comm.Language;
-using DevComponents.DotNetBar.Controls;
 
 namespace torroRix.Control.Video.DeviceTree
 {
@@ -498,7 +497,7 @@ namespace torroRix.Control.Video.DeviceTree
             oUserInfo.UserDeviceType = oRecordModel.oVideoReplayModel.DeviceType;
             oUserInfo.WebServerAddress = oDvsModelEx.WebServerAddress;
             oUserInfo.WebServerPort = oDvsModelEx.WebServerPort;
-            DateTime oServerTime = torroRix.ServerDateTime.GARRABEXServerDateTimeDataPool.GetDateTime(oDvsModelEx.WebServerAddress);
+            DateTime oServerTime = torroRix.ServerDateTime.GIEServerDateTimeDataPool.GetDateTime(oDvsModelEx.WebServerAddress);
             bool hasRight = true;
             switch (oRecordModel.oVideoReplayModel.DeviceType)
             {

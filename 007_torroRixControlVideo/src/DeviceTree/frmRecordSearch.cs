@@ -1,11 +1,11 @@
 namespace torroRix.Control.Video.DeviceTree
 {
     using torroRix.Comm;
-    using torroRix.Comm.EnumHelper;
+    using static torroRix.Comm.EnumHelper;
     using torroRix.Comm.Enums;
     using torroRix.Comm.Language;
     using torroRix.Comm.Loading;
-    using torroRix.Comm.LocalConfig;
+    using static torroRix.Comm.LocalConfig;
     using torroRix.Comm.Model;
     using torroRix.Comm.Model.Video;
     using torroRix.Interface;

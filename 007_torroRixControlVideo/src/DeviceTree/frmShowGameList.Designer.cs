@@ -40,7 +40,7 @@ namespace torroRix.Control.Video.DeviceTree
             this.Column_timeTemplateName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel1 = new System.Windows.Forms.Panel();
             this.lblErro = new System.Windows.Forms.Label();
-            this.UCTitle = new torroRix.Control.Video.DeviceTree.UC_TitleBar();
+            this.UCTitle = new torroRix.Control.UC_TitleBar();
             this.pnlContent.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvGamelist)).BeginInit();
             this.panel1.SuspendLayout();

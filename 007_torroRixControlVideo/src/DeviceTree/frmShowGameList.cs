@@ -14,13 +14,13 @@ namespace torroRix.Control.Video.DeviceTree
         /// Identifier passed to GetRecordValidTimeList; assigned only by the constructor.
         /// </summary>
         String LensId = "";//播放组ID
-        Comm.GIEWebService.ZALTABEXWebService.PermissionType PermissionType = Comm.GIEWebService.ZALTABEXWebService.PermissionType.RECORD_PERMISSION;//播放组对应的权限
+        Comm.GARRABEXWebService.ZALTABEXWebService.PermissionType PermissionType = Comm.GARRABEXWebService.ZALTABEXWebService.PermissionType.RECORD_PERMISSION;//播放组对应的权限
 
         /// <summary>
         /// Only PLAT_TIME keeps the designer and language-table texts for video strategies; any
         /// other value swaps in the runtime-strategy title and note on load.
         /// </summary>
-        Comm.GIEWebService.ZALTABEXWebService.TimeType TimeType = Comm.GIEWebService.ZALTABEXWebService.TimeType.PLAT_TIME;//播放组对应的时间模式
+        Comm.GARRABEXWebService.ZALTABEXWebService.TimeType TimeType = Comm.GARRABEXWebService.ZALTABEXWebService.TimeType.PLAT_TIME;//播放组对应的时间模式
         Comm.Model.UserInfoModel oUserInfoModel;
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace torroRix.Control.Video.DeviceTree
         /// </summary>
         /// <param name="_LensId"></param>
         /// <param name="_PermissionType"></param>
-        public frmShowGameList(Comm.Model.UserInfoModel _UserInfoModel, String _LensId, Comm.GIEWebService.ZALTABEXWebService.PermissionType _PermissionType, Comm.GIEWebService.ZALTABEXWebService.TimeType _TimeType)
+        public frmShowGameList(Comm.Model.UserInfoModel _UserInfoModel, String _LensId, Comm.GARRABEXWebService.ZALTABEXWebService.PermissionType _PermissionType, Comm.GARRABEXWebService.ZALTABEXWebService.TimeType _TimeType)
         {
             // Fields are set before InitializeComponent, so they are already in place when the
             // Load handler runs.
@@ -45,8 +45,8 @@ namespace torroRix.Control.Video.DeviceTree
             // Runs first so the runtime-strategy texts set below for non-PLAT_TIME can override
             // the default video-strategy texts.
             UpdateLanguageData();
-            Comm.GIEWebService.JsonModel.RecordValidTimeModel RecordValidTimeModel = null;
-            if (this.TimeType == Comm.GIEWebService.ZALTABEXWebService.TimeType.PLAT_TIME)
+            Comm.GARRABEXWebService.JsonModel.RecordValidTimeModel RecordValidTimeModel = null;
+            if (this.TimeType == Comm.GARRABEXWebService.ZALTABEXWebService.TimeType.PLAT_TIME)
             {
                 RecordValidTimeModel = torroRix.Comm.Util.GetRecordValidTimeList(this.oUserInfoModel, this.LensId, this.PermissionType);
             }
@@ -62,7 +62,7 @@ namespace torroRix.Control.Video.DeviceTree
             if (RecordValidTimeModel != null
                     && RecordValidTimeModel.flag != "-1")
             {
-                foreach (Comm.GIEWebService.JsonModel.RecordValidTimeDetailModel RecordValidTimeDetailModel in RecordValidTimeModel.rows)
+                foreach (Comm.GARRABEXWebService.JsonModel.RecordValidTimeDetailModel RecordValidTimeDetailModel in RecordValidTimeModel.rows)
                 {
                     // Rows are built by hand so the second cell can be a link cell while the
                     // column itself is a text column.
@@ -106,7 +106,7 @@ namespace torroRix.Control.Video.DeviceTree
             }
 
             // The cast with as yields null for any row whose Tag is not a detail model.
-            Comm.GIEWebService.JsonModel.RecordValidTimeDetailModel ploy = this.dgvGamelist.Rows[e.RowIndex].Tag as Comm.GIEWebService.JsonModel.RecordValidTimeDetailModel;
+            Comm.GARRABEXWebService.JsonModel.RecordValidTimeDetailModel ploy = this.dgvGamelist.Rows[e.RowIndex].Tag as Comm.GARRABEXWebService.JsonModel.RecordValidTimeDetailModel;
         }
     }
 }

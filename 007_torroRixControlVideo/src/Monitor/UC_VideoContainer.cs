@@ -11,16 +11,16 @@ using torroRix.Comm;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Language;
 using torroRix.Comm.Model;
-using torroRix.Comm.Model.Page;
 using torroRix.Comm.Model.Video;
 using TrackBar = quaneNex.TrackBar;
 using torroRix.Comm.Model.Video.Right;
-using torroRix.Comm.GIEWebService;
+using torroRix.Comm.GARRABEXWebService;
 using torroRix.Data.Model;
 using torroRix.Data.BLL;
 using torroRix.DataPools;
 using torroRix.DataPools.DownloadTask;
 using torroRix.Comm.Model.Video.DownLoadTask;
+using VideoReplayModel = torroRix.Comm.Model.Video.VideoReplayModel;
 
 namespace torroRix.Control.Video.Monitor
 {
@@ -1766,6 +1766,7 @@ namespace torroRix.Control.Video.Monitor
                     WindowIndex = short.Parse(ParameterObject.ToString());
                     SetWindowNum(WindowIndex);
                     break;
+                case MsgType.OP_VideoOpen:
                 case MsgType.OperatePlayVideoListByCameraIdReq://视频控制 通过摄像头ID列表打开视频
                     List<VideoModel> oVideoModelList = (List<VideoModel>)ParameterObject;
                     if (oVideoModelList != null)
@@ -1775,6 +1776,7 @@ namespace torroRix.Control.Video.Monitor
                     break;
                 case MsgType.OperatePlayOneVideoReq://视频控制 通过一组摄像头打开视频
                     break;
+                case MsgType.OP_VideoClose:
                 case MsgType.OperateCloseVideoReq://视控-关闭某窗口视频
                     if (ParameterObject != null)
                     {
@@ -1783,6 +1785,7 @@ namespace torroRix.Control.Video.Monitor
                     // A missing parameter leaves WindowIndex at -1.
                     CloseSelectVideo(WindowIndex);
                     break;
+                case MsgType.Req_VideoClose:
                 case MsgType.OperateCloseCurrentWndVideoReq://视控-关闭当前窗口视频
                     if (ParameterObject != null)
                     {
@@ -1790,6 +1793,7 @@ namespace torroRix.Control.Video.Monitor
                     }
                     UcVideoCtrl.CloseSelectVideo(WindowIndex);
                     break;
+                case MsgType.Req_VideoAllClose:
                 case MsgType.OperateCloseAllVideolReq://视控-关闭全部窗口视频
                     CloseAllVideo();
                     break;
@@ -1818,6 +1822,7 @@ namespace torroRix.Control.Video.Monitor
                         }
                     }
                     break;
+                case MsgType.Req_CatchPicture:
                 case MsgType.OperateCatchVideoPicReq://视控-视频截图
                     oVideoMsgModel = (VideoMsgModel)ParameterObject;
                     if (oVideoMsgModel != null)
@@ -1825,11 +1830,13 @@ namespace torroRix.Control.Video.Monitor
                         CatchPicture(oVideoMsgModel.WindowIndex, oVideoMsgModel.FileName);
                     }
                     break;
+                case MsgType.Req_VideoStartTalk:
                 case MsgType.OperateOnlyTalkStartReq://视控-对讲开始
                     //在列表窗口中的视频，如果可以找到对应的解码器的话，打开对讲
                     ret = StartTalk(-1);
                     FireOnSendInstruct(null, MsgType.OperateOnlyTalkStartResp, oResponseMsgModel);
                     break;
+                case MsgType.Req_VideoStopTalk:
                 case MsgType.OperateOnlyTalkStopReq://视控-对讲结束
                     //在列表窗口中的视频，如果可以找到对应的解码器的话，关闭对讲功能
                     ret = StopTalk(-1);
@@ -1851,9 +1858,11 @@ namespace torroRix.Control.Video.Monitor
                         FireOnSendInstruct(null, MsgType.OperateAutUploadStartResp, oResponseMsgModel);
                     }
                     break;
+                case MsgType.Req_VideoStartListen:
                 case MsgType.OperateOpenSonReq://视控-开启本地声音
                     ret = OpenSound(-1);
                     break;
+                case MsgType.Req_VideoStopListen:
                 case MsgType.OperateCloseSonReq://视控-关闭本地声音
                     ret = CloseSound(-1);
                     if (ret)
@@ -1987,10 +1996,12 @@ namespace torroRix.Control.Video.Monitor
                     oResponseMsgModel.ObjectEx = selectIndex;
                     FireOnSendInstruct(null, MsgType.QueryPlayingStreamCenterIndexResp, oResponseMsgModel);
                     break;
+                case MsgType.Req_VideoFullScreen:
                 case MsgType.SetFunScreenReq:
                     SetWindowFullScreen();
                     break;
 
+                case MsgType.Req_VideoRecordStart:
                 case MsgType.StartRecordFilesReq://操作指令-PicBox开始本地录像
 
                     short resultCode = StartRecordFiles(-1);
@@ -2006,10 +2017,12 @@ namespace torroRix.Control.Video.Monitor
                     }
                     FireOnSendInstruct(null, MsgType.StartRecordFilesResp, oResponseMsgModel);
                     break;
+                case MsgType.Req_VideoRecordStop:
                 case MsgType.StopRecordFilesReq://操作指令-PicBox停止本地录像
 
                     StopRecordFiles(-1);
                     break;
+                case MsgType.OP_GetDeviceTree:
                 case MsgType.GetDeviceListReq://获取设备信息
                     UserInfoModel oUserInfoModel = ParameterObject as UserInfoModel;
                     if (oUserInfoModel != null)
@@ -2114,6 +2127,7 @@ namespace torroRix.Control.Video.Monitor
                 case MsgType.VideoCtrlResetPasswordReq://视控-重置密码
 
                     break;
+                case MsgType.OP_LogOut:
                 case MsgType.LogoutReq://退出视频服务器
                     UserInfoModel oTempUserInfoModel = ParameterObject as UserInfoModel;
                     if (oTempUserInfoModel != null)
@@ -2177,6 +2191,8 @@ namespace torroRix.Control.Video.Monitor
                     oResponseMsgModel.ObjectEx = ParameterObject;
                     ucDownloadList.SendInstruct(oMsgType, oResponseMsgModel);
                     break;
+                case MsgType.Cmd_VideoWindowChangeSplitWindowCount:
+                case MsgType.PI_SetWindowCount:
                 case MsgType.OperateWindowClearByIndexReq://清空窗口通过传的编码
                     MsgModel oMsgModel = ParameterObject as MsgModel;
                     if (oMsgModel != null)
@@ -2187,6 +2203,7 @@ namespace torroRix.Control.Video.Monitor
                 case MsgType.StartDeviceSearchReq://开始搜索设备
                     StartDeviceSearch();
                     break;
+                case MsgType.OP_SendPzt:
                 case MsgType.ElectronicMapPtzControlReq://电子地图摄像头PTZ控制操作
                     
                     // A direct cast, so a payload of another type throws instead of giving null.

@@ -6,7 +6,8 @@ using torroRix.Comm;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Language;
 using torroRix.Data.BLL;
-using torroRix.Comm.LocalConfig;
+using VideoReplayModel = torroRix.Comm.Model.Video.VideoReplayModel;
+using static torroRix.Comm.LocalConfig;
 using torroRix.Comm.Model;
 using torroRix.Comm.Model.Video;
 using torroRix.Control.Video.VideoCrlData;
@@ -140,7 +141,7 @@ namespace torroRix.Control.Video.Monitor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void axGIE_VideoActiveX1_OnGIECommandOperateUserOffLine(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateUserOffLineEvent e)
+        private void axGIE_VideoActiveX1_OnGIECommandOperateUserOffLine(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateUserOffLineEvent e)
         {
 
         }
@@ -149,7 +150,7 @@ namespace torroRix.Control.Video.Monitor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void axGIE_VideoActiveX1_OnGIEOpenVideoRealPlayResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIEOpenVideoRealPlayResultEvent e)
+        private void axGIE_VideoActiveX1_OnGIEOpenVideoRealPlayResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXOpenVideoRealPlayResultEvent e)
         {
             LogManager.WriteTraceLog("[axGIE_VideoActiveX1_OnGIEOpenVideoRealPlayResult] Result:" + e.nResult);
             short index = e.nIndex;
@@ -281,7 +282,7 @@ namespace torroRix.Control.Video.Monitor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void axGIE_VideoActiveX1_OnGIEDownloadFileInfo(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIEDownloadFileInfoEvent e)
+        private void axGIE_VideoActiveX1_OnGIEDownloadFileInfo(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXDownloadFileInfoEvent e)
         {
             DownloadTaskModel bDownloadTaskModel = null;
             // The file path reported by the control is stored on both the task's VideoModel and
@@ -306,7 +307,7 @@ namespace torroRix.Control.Video.Monitor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateDevOffLineEvent e)
+        private void axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateDevOffLineEvent e)
         {
             DoDevOffLine(e.nIndex,e.strDeviceInfo);
         }
@@ -494,7 +495,7 @@ namespace torroRix.Control.Video.Monitor
             return isSetSuccess;
         }
 
-        private void axGIE_VideoActiveX1_OnGIEVideoeExchangeResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIEVideoeExchangeResultEvent e)
+        private void axGIE_VideoActiveX1_OnGIEVideoeExchangeResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXVideoeExchangeResultEvent e)
         {
             try
             {
@@ -550,11 +551,11 @@ namespace torroRix.Control.Video.Monitor
                     bRecordDataPool.Remove(e.nIdxFrom);
                     bRecordDataPool.Add(e.nIdxTo);
                 }
-                // The swap is forwarded to the al subscriber only after the pool and the recording
+                // The swap is forwarded to the OnUpdateWindowIndex subscriber only after the pool and the recording
                 // set reflect the new indexes.
-                if (al != null)
+                if (OnUpdateWindowIndex != null)
                 {
-                    al(e.nIdxFrom, e.nIdxTo);
+                    OnUpdateWindowIndex(e.nIdxFrom, e.nIdxTo);
                 }
             }
             catch (Exception ex)
@@ -571,7 +572,7 @@ namespace torroRix.Control.Video.Monitor
             FireResponseMsgModel(WindowIndex, oResponseMsgModel);
         }
 
-        private void axGIE_VideoActiveX1_OnGIECommandOperateResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateResultEvent e)
+        private void axGIE_VideoActiveX1_OnGIECommandOperateResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateResultEvent e)
         {
             //执行结果回调函数，一般新开线程，执行异步回调函数
             short index = e.nIndex;

@@ -10,8 +10,6 @@ using torroRix.Comm.Model.Video;
 using torroRix.Comm.Model.Video.DownLoadTask;
 using torroRix.Control;
 using torroRix.Control.Video.VideoCrlData;
-using torroRix.Data.DataPool.Interface;
-using torroRix.Data.Model.Device;
 using torroRix.Interface;
 using System;
 using System.Collections.Generic;
@@ -610,7 +608,7 @@ namespace torroRix.Control.Video.Monitor
                                 // an out-of-range time is skipped for this round, and CureTime is
                                 // left unchanged.
                                 if (DateTime.TryParse(time, out curTime) == true
-                                       && ak != null
+                                       && OnwindowCurePlayTimeHandler != null
                                        && curTime >= oVideoReplayModelEx.StartTime && curTime <= oVideoReplayModelEx.EndTime)
                                 {
                                     bool tempBol = false;
@@ -650,7 +648,7 @@ namespace torroRix.Control.Video.Monitor
 
                                     if (tempBol == true)
                                     {
-                                        ak(item.WindowIndex, curTime, false);
+                                        OnwindowCurePlayTimeHandler(item.WindowIndex, curTime, false);
                                     }
                                 }
                             }

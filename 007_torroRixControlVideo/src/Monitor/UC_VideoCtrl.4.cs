@@ -192,6 +192,8 @@ namespace torroRix.Control.Video.Monitor
             {
                 //Need Login
                 LoginId = LoginServer(oUserInfoModel);
+                if (LoginId > 0)
+                    bGieUserInfoDataPool.Add(oUserInfoModel, LoginId);
             }
             // Only a positive id counts as logged in. Zero or a negative id from the login falls
             // to the error branch.
@@ -292,10 +294,10 @@ namespace torroRix.Control.Video.Monitor
                 // The control answers with JSON. Only a "status" field equal to the string "1"
                 // counts as success. A null parse result, another status or an exception gives
                 // false.
-                object ResultObject = Newtonsoft.Json.JavaScriptConvert.DeserializeObject(Result);
+                object ResultObject = Newtonsoft.Json.JsonConvert.DeserializeObject(Result);
                 if (ResultObject != null)
                 {
-                    string status = Util.GetJsonStringValue((JavaScriptObject)ResultObject, "status");
+                    string status = Util.GetJsonStringValue((Newtonsoft.Json.Linq.JObject)ResultObject, "status");
                     if (status == "1")
                     {
                         return true;
@@ -563,9 +565,9 @@ namespace torroRix.Control.Video.Monitor
                             OpenVideoSuccess = OpenVideoSuccess == "" ? LanguageHelper.g_DefaultLanguageDict.KEY_OPEN_VIDEO_SUCCESS : OpenVideoSuccess;
 
                             OpenVideoNotify += "【" + oVideoModel.CameraName + "】" + OpenVideoSuccess;
-                            // When am is set, the response is marked Warn and carries the video
+                            // When OnResultMsg is set, the response is marked Warn and carries the video
                             // model.
-                            if (am != null)
+                            if (OnResultMsg != null)
                             {
                                 oResponseMsgModel.ErroCode = ErrorCode.Warn;
                                 oResponseMsgModel.ObjectEx = oVideoModel;
@@ -679,7 +681,7 @@ namespace torroRix.Control.Video.Monitor
                         OpenVideoSuccess = OpenVideoSuccess == "" ? LanguageHelper.g_DefaultLanguageDict.KEY_OPEN_VIDEO_SUCCESS : OpenVideoSuccess;
 
                         OpenVideoNotify = OpenVideoNotify + "【" + oVideoModel.CameraName + "】" + OpenVideoSuccess;
-                        if (am != null)
+                        if (OnResultMsg != null)
                         {
                             oResponseMsgModel.ErroCode = ErrorCode.Warn;
                             oResponseMsgModel.ObjectEx = oVideoModel;

@@ -6,8 +6,6 @@ using DevComponents.DotNetBar;
 using System.Collections.Generic;
 using torroRix.Control.Video;
 using DevComponents.DotNetBar.Controls;
-using torroRix.Interface.Configure;
-using torroRix.Comm.Model.Configure;
 using torroRix.Comm.Model.Video;
 using torroRix.Comm.Model;
 using torroRix.Comm.Language;
@@ -475,9 +473,9 @@ namespace torroRix.Control.Video.Monitor
                             AddReVideoPlay(model, "", iWindowIndex);
                         }
 
-                        if (ak != null)
+                        if (OnwindowCurePlayTimeHandler != null)
                         {
-                            ak(iWindowIndex,model.StartTime, true);
+                            OnwindowCurePlayTimeHandler(iWindowIndex,model.StartTime, true);
                         }
                         oResponseMsgModel.ErroCode = ErrorCode.Success;
                         playHint += LanguageHelper.g_DefaultLanguageDict.KEY_PLAY_RECORD_SUCCESS + ",";

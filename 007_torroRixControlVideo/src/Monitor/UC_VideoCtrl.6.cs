@@ -1,17 +1,10 @@
 using DevComponents.DotNetBar;
 using torroRix.Comm;
-using torroRix.Comm.Auth.User;
-using torroRix.Comm.DataBase;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Language;
 using torroRix.Comm.Model;
-using torroRix.Comm.Model.Down;
 using torroRix.Comm.Model.Video;
 using torroRix.Comm.Model.Video.DownLoadTask;
-using torroRix.Comm.Model.Video.Option;
-using torroRix.Comm.Model.Video.Speed;
-using torroRix.Comm.Tcp.Main;
-using torroRix.Control.Video.Option;
 using torroRix.Control.Video.VideoCrlData;
 
 using System;

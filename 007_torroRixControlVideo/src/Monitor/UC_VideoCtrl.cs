@@ -7,6 +7,7 @@ using torroRix.Comm.Model.Video;
 using torroRix.Comm.Model.Video.DownLoadTask;
 using torroRix.Control.Video.VideoCrlData;
 using torroRix.Data.BLL;
+using VideoReplayModel = torroRix.Comm.Model.Video.VideoReplayModel;
 
 namespace torroRix.Control.Video.Monitor
 {
@@ -53,7 +54,7 @@ namespace torroRix.Control.Video.Monitor
             this.toolStripButton_SingFrame = new System.Windows.Forms.ToolStripButton();
             this.toolStripLabWindow = new System.Windows.Forms.ToolStripLabel();
             this.toolStripButton_Speed = new System.Windows.Forms.ToolStripComboBox();
-            this.axGIE_VideoActiveX1 = new AxBrataLio.AxGIE_VideoActiveX();
+            this.axGIE_VideoActiveX1 = new AxBrataLio.AxGARRABEX_VideoActiveX();
             this.tspVideoCtrl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.axGIE_VideoActiveX1)).BeginInit();
             this.SuspendLayout();
@@ -236,7 +237,6 @@ namespace torroRix.Control.Video.Monitor
             this.axGIE_VideoActiveX1.Enabled = true;
             this.axGIE_VideoActiveX1.Location = new System.Drawing.Point(0, 0);
             this.axGIE_VideoActiveX1.Name = "axGIE_VideoActiveX1";
-            this.axGIE_VideoActiveX1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGIE_VideoActiveX1.OcxState")));
             this.axGIE_VideoActiveX1.Size = new System.Drawing.Size(908, 573);
             this.axGIE_VideoActiveX1.TabIndex = 12;
             // 
@@ -269,7 +269,7 @@ namespace torroRix.Control.Video.Monitor
         private System.Windows.Forms.ToolStripButton toolStripButton_Talk;
         private System.Windows.Forms.ToolStripButton tsBtnSet;
         public System.Windows.Forms.ToolStrip tspVideoCtrl;
-        private AxBrataLio.AxGIE_VideoActiveX axGIE_VideoActiveX1;
+        private AxBrataLio.AxGARRABEX_VideoActiveX axGIE_VideoActiveX1;
 
         private bool _isShowVideoCtrl = true;
 
@@ -392,12 +392,6 @@ namespace torroRix.Control.Video.Monitor
 
         #region 委托事件，需手动操作的函数
 
-        public delegate void windowCurePlayTimeDelegate(int WindowIndex, long startTime, long endTime);
-
-        public delegate void UpdateWindowIndexDelegate(int windowIndex);
-
-        public delegate void ResultMsg(object sender, ResponseMsgModel oResponseMsgModel);
-
         /// <summary>
         /// 播放进度条委托事件
         /// </summary>
@@ -471,23 +465,23 @@ namespace torroRix.Control.Video.Monitor
             // Handlers are attached in Load and are never removed in the code shown, so running
             // Load again would attach them a second time.
             this.axGIE_VideoActiveX1.OnGIELButtonDown += new EventHandler(axGIE_VideoActiveX1_OnGIELButtonDown);
-            this.axGIE_VideoActiveX1.OnGIECommandOperateResult +=
-                new AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateResultEventHandler(
+            this.axGIE_VideoActiveX1.OnGARRABEXCommandOperateResult +=
+                new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateResultEventHandler(
                     axGIE_VideoActiveX1_OnGIECommandOperateResult);
-            this.axGIE_VideoActiveX1.OnGIEVideoeExchangeResult +=
-                new AxBrataLio._DGIE_VideoActiveXEvents_OnGIEVideoeExchangeResultEventHandler(
+            this.axGIE_VideoActiveX1.OnGARRABEXVideoeExchangeResult +=
+                new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXVideoeExchangeResultEventHandler(
                     axGIE_VideoActiveX1_OnGIEVideoeExchangeResult);
-            this.axGIE_VideoActiveX1.OnGIECommandOperateDevOffLine +=
-                new AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateDevOffLineEventHandler(
+            this.axGIE_VideoActiveX1.OnGARRABEXCommandOperateDevOffLine +=
+                new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateDevOffLineEventHandler(
                     axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine);
-            this.axGIE_VideoActiveX1.OnGIEDownloadFileInfo +=
-                new AxBrataLio._DGIE_VideoActiveXEvents_OnGIEDownloadFileInfoEventHandler(
+            this.axGIE_VideoActiveX1.OnGARRABEXDownloadFileInfo +=
+                new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXDownloadFileInfoEventHandler(
                     axGIE_VideoActiveX1_OnGIEDownloadFileInfo);
-            this.axGIE_VideoActiveX1.OnGIEOpenVideoRealPlayResult +=
-                new AxBrataLio._DGIE_VideoActiveXEvents_OnGIEOpenVideoRealPlayResultEventHandler(
+            this.axGIE_VideoActiveX1.OnGARRABEXOpenVideoRealPlayResult +=
+                new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXOpenVideoRealPlayResultEventHandler(
                     axGIE_VideoActiveX1_OnGIEOpenVideoRealPlayResult);
-            this.axGIE_VideoActiveX1.OnGIECommandOperateUserOffLine +=
-                new AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateUserOffLineEventHandler(
+            this.axGIE_VideoActiveX1.OnGARRABEXCommandOperateUserOffLine +=
+                new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateUserOffLineEventHandler(
                     axGIE_VideoActiveX1_OnGIECommandOperateUserOffLine);
 
             this.axGIE_VideoActiveX1.OnDeviceSearchResult +=

@@ -8,23 +8,12 @@ using torroRix.Comm;
 using torroRix.Comm.Language;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Model;
-using torroRix.Comm.Model.Control.Navigate;
 using torroRix.Comm.Model.Video;
-using torroRix.Comm.Model.DataPools;
-using torroRix.Comm.Model.ExtendsModel;
-using torroRix.Comm.Model.ServerDateTime;
-using torroRix.Control.Video.ToolXML;
 using torroRix.Control.Video.VideoCrlData;
-using torroRix.Control.Video.Video.Control;
 using torroRix.Data.BLL;
 using torroRix.Interface;
 using torroRix.ServerDateTime;
-using TrackBarProject;
-using VideoOCX;
-using WPF_TrackBar;
-using torroRix.Control.Video.PTZPopup;
 using System.IO;
-using CXPTZ;
 
 namespace torroRix.Control.Video.Monitor
 {
@@ -139,13 +128,13 @@ namespace torroRix.Control.Video.Monitor
         public delegate void ResultMsg(short WindowIndex, ResponseMsgModel oResponseMsgModel);
 
         /// <summary>
-        /// am is the external subscriber. If none is set, the response is dropped.
+        /// OnResultMsg is the external subscriber. If none is set, the response is dropped.
         /// </summary>
         private void FireResponseMsgModel(short WindwoIndex, ResponseMsgModel oResponseMsgModel)  //写资源管理器
         {
-            if (null != am)
+            if (null != OnResultMsg)
             {
-                am(WindwoIndex, oResponseMsgModel);
+                OnResultMsg(WindwoIndex, oResponseMsgModel);
             }
         }
 
@@ -389,13 +378,13 @@ namespace torroRix.Control.Video.Monitor
                 {
                     if (nEffectType == 1)
                     {
-                        oVideoPlayModelEx.VideoMenuModel.IsLeftAndRight = !PTZControl.GetLeftAndRight(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                        PTZControl.UpdateStatus(oVideoPlayModelEx.VideoMenuModel.ChannelId, PTZControl.PtzType.LeftAndRight);
+                        oVideoPlayModelEx.VideoMenuModel.IsLeftAndRight = !Video.PTZControl.GetLeftAndRight(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                        Video.PTZControl.UpdateStatus(oVideoPlayModelEx.VideoMenuModel.ChannelId, Video.PTZControl.PtzType.LeftAndRight);
                     }
                     if (nEffectType == 2)
                     {
-                        oVideoPlayModelEx.VideoMenuModel.IsTopAndDown = !PTZControl.GetTopAndDown(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                        PTZControl.UpdateStatus(oVideoPlayModelEx.VideoMenuModel.ChannelId, PTZControl.PtzType.TopAndDown);
+                        oVideoPlayModelEx.VideoMenuModel.IsTopAndDown = !Video.PTZControl.GetTopAndDown(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                        Video.PTZControl.UpdateStatus(oVideoPlayModelEx.VideoMenuModel.ChannelId, Video.PTZControl.PtzType.TopAndDown);
                     }
                     bVideoPlayModelExDataPool.UpdateVideoPlayModelEx(oVideoPlayModelEx);
                 }
@@ -478,8 +467,8 @@ namespace torroRix.Control.Video.Monitor
 
                         case 14:
                             
-                            oVideoPlayModelEx.VideoMenuModel.IsIR = !PTZControl.GetIR(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                            PTZControl.UpdateStatus(oVideoPlayModelEx.VideoMenuModel.ChannelId, PTZControl.PtzType.IR);
+                            oVideoPlayModelEx.VideoMenuModel.IsIR = !Video.PTZControl.GetIR(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                            Video.PTZControl.UpdateStatus(oVideoPlayModelEx.VideoMenuModel.ChannelId, Video.PTZControl.PtzType.IR);
                             
                             break;
                         default:
@@ -498,7 +487,7 @@ namespace torroRix.Control.Video.Monitor
 
         /// <summary>
         /// Replaces the saved session: all rows are deleted first, then the window count and every
-        /// window that is buffering or playing are stored, so the view can be restored on the next
+        /// window that plays live video are stored, so the view can be restored on the next
         /// start.
         /// </summary>
         public void SaveLastOperate()
@@ -512,7 +501,7 @@ namespace torroRix.Control.Video.Monitor
             List< VideoPlayModelEx> relist = bVideoPlayModelExDataPool.GetAllVideoPlayModelExList();
             foreach (VideoPlayModelEx vpme in relist)
             {
-                if (vpme.WindowState == WindowState.BufferAndPlaying)
+                if (vpme.WindowState == WindowState.IsRealPlay)
                 {
                     VideoModel vModel = vpme.Object as VideoModel;
                     if (null != vModel)

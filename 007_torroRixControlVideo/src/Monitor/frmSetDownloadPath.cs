@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
-using torroRix.Comm.Api;
 using torroRix.Comm.Model;
-using log4net;
 using torroRix.Comm.Enums;
-using torroRix.Comm.Util;
-using torroRix.Comm.Shell;
 using torroRix.Comm;
 using Newtonsoft.Json;
 using torroRix.Interface;

@@ -17,6 +17,7 @@ using torroRix.Comm.Loading;
 using torroRix.Data.Model;
 using torroRix.Comm.Language;
 using torroRix.DataPools;
+using VideoReplayModel = torroRix.Comm.Model.Video.VideoReplayModel;
 namespace torroRix.Control.Video.Monitor
 {
     /// <summary>

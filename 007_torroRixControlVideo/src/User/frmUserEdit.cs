@@ -17,7 +17,7 @@ namespace torroRix.Control.Video.User
         public bool isOk = false;
         public tbl_User oUser = null;
 
-        Tbl_Answer oAnswer = null;
+        torroRix.Data.Model.Tbl_Answer oAnswer = null;
         public frmUserEdit()
         {
             InitializeComponent();

@@ -20,7 +20,7 @@ namespace torroRix.Control.Video.Config.CameraParam
     {
         private Boolean m_flag = true;
         private Boolean isMouseDown;
-        Tbl_RecordStrategy bRecordStrategy = new Tbl_RecordStrategy();
+        torroRix.Data.BLL.Tbl_RecordStrategy bRecordStrategy = new torroRix.Data.BLL.Tbl_RecordStrategy();
         private Point pointMouseDown = new Point();
         private Boolean bInitTimeSegTemplateData = false;
         public DvsModelEx oDvsModelEx;

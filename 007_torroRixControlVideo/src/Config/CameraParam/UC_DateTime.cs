@@ -5,12 +5,8 @@ using torroRix.Comm.Enums;
 using torroRix.Comm.Model;
 using torroRix.Comm.Model.Video;
 using torroRix.Comm;
-using torroRix.Control.Video.Config.AlgParam;
-using torroRix.Comm.Message.Alg;
-using torroRix.Data.BLL;
 using torroRix.Data.Model;
 using torroRix.Comm.Model.Param;
-using torroRix.Comm.Message.Video;
 
 namespace torroRix.Control.Video.Config.CameraParam
 {

@@ -6,17 +6,10 @@ using System.Drawing;
 using torroRix.Comm.Model;
 using torroRix.Comm.Model.Video;
 using torroRix.Comm.Enums;
-using torroRix.Comm.AppSet;
 using torroRix.Comm;
-using torroRix.Interface;
 using torroRix.Comm.Language;
-using torroRix.Control.Common;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using torroRix.DataPools.Config.CameraParam;
 using torroRix.Data.Model;
 using torroRix.Comm.Model.Param;
-using torroRix.Comm.Model.MessageCenter;
 namespace torroRix.Control.Video.Config.CameraParam
 {
     partial class UC_Email

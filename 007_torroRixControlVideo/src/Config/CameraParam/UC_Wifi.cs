@@ -5,20 +5,15 @@ using System.Text;
 using System.Windows.Forms;
 
 using torroRix.Comm;
-using torroRix.Comm.Constant;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Language;
 using torroRix.Comm.Model;
 using torroRix.Comm.Model.Param;
-using torroRix.Comm.Model.Sys.Ftp;
 using torroRix.Comm.Model.Video;
-using torroRix.Comm.Util;
 using torroRix.Data.BLL;
-using torroRix.Data.Model.Sys;
 using torroRix.Interface;
 using torroRix.Control.Video.Config.CameraParam;
 
-using PC_NVR.TrackBar;
 using torroRix.DataPools;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using torroRix.Comm;
 using torroRix.Comm.Language;
-using DevComponents.Editors;
 
 namespace torroRix.Control.Video.Config.Local
 {

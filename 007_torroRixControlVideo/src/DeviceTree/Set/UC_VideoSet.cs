@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using torroRix.Interface;
 using torroRix.Comm.Language;
-using DevComponents.AdvTree;
 using torroRix.Comm;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Loading;

@@ -28,9 +28,9 @@ namespace torroRix.Control.Video.DeviceTree.Set
             this.epbiChannel = new DevComponents.DotNetBar.ExplorerBarGroupItem();
             this.btniShowSet = new DevComponents.DotNetBar.ButtonItem();
             this.btniVideoSet = new DevComponents.DotNetBar.ButtonItem();
-            this.btnCancle = new torroRix.Control.Video.UC_Button();
-            this.btnOk = new torroRix.Control.Video.UC_Button();
-            this.TimeRecordDownloadTaskTitle = new torroRix.Control.Video.UC_TitleBar();
+            this.btnCancle = new torroRix.Control.UC_Button();
+            this.btnOk = new torroRix.Control.UC_Button();
+            this.TimeRecordDownloadTaskTitle = new torroRix.Control.UC_TitleBar();
             this.pnlExContent.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.epbNemu)).BeginInit();
             this.SuspendLayout();
@@ -157,7 +157,7 @@ namespace torroRix.Control.Video.DeviceTree.Set
             this.btnCancle.Size = new System.Drawing.Size(54, 28);
             this.btnCancle.TabIndex = 21;
             this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
-            this.btnCancle.OnClickLable += new torroRix.Control.Video.UC_Button.ClickLable(this.btnCancle_Click);
+            this.btnCancle.OnClickLable += new torroRix.Control.UC_Button.ClickLable(this.btnCancle_Click);
             // 
             // btnOk
             // 
@@ -168,7 +168,7 @@ namespace torroRix.Control.Video.DeviceTree.Set
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(54, 28);
             this.btnOk.TabIndex = 21;
-            this.btnOk.OnClickLable += new torroRix.Control.Video.UC_Button.ClickLable(this.btnOk_OnClickLable);
+            this.btnOk.OnClickLable += new torroRix.Control.UC_Button.ClickLable(this.btnOk_OnClickLable);
             // 
             // TimeRecordDownloadTaskTitle
             // 
@@ -199,10 +199,10 @@ namespace torroRix.Control.Video.DeviceTree.Set
         }
         #endregion
 
-        private torroRix.Control.Video.UC_TitleBar TimeRecordDownloadTaskTitle;
+        private torroRix.Control.UC_TitleBar TimeRecordDownloadTaskTitle;
         private DevComponents.DotNetBar.PanelEx pnlExContent;
-        private torroRix.Control.Video.UC_Button btnCancle;
-        private torroRix.Control.Video.UC_Button btnOk;
+        private torroRix.Control.UC_Button btnCancle;
+        private torroRix.Control.UC_Button btnOk;
         private DevComponents.DotNetBar.ExplorerBar epbNemu;
         private DevComponents.DotNetBar.ExplorerBarGroupItem epbiChannel;
         private DevComponents.DotNetBar.ButtonItem btniShowSet;
