@@ -6,7 +6,7 @@ namespace test
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private AxBrataLio.AxGIE_VideoActiveX axGIE_VideoActiveX1;
+        private AxBrataLio.AxGARRABEX_VideoActiveX axGIE_VideoActiveX1;
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -33,7 +33,7 @@ namespace test
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.button1 = new System.Windows.Forms.Button();
             this.timer_Hide = new System.Windows.Forms.Timer(this.components);
-            this.axGIE_VideoActiveX1 = new AxBrataLio.AxGIE_VideoActiveX();
+            this.axGIE_VideoActiveX1 = new AxBrataLio.AxGARRABEX_VideoActiveX();
             ((System.ComponentModel.ISupportInitialize)(this.axGIE_VideoActiveX1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -57,7 +57,6 @@ namespace test
             this.axGIE_VideoActiveX1.Enabled = true;
             this.axGIE_VideoActiveX1.Location = new System.Drawing.Point(1, 3);
             this.axGIE_VideoActiveX1.Name = "axGIE_VideoActiveX1";
-            this.axGIE_VideoActiveX1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGIE_VideoActiveX1.OcxState")));
             this.axGIE_VideoActiveX1.Size = new System.Drawing.Size(10, 10);
             this.axGIE_VideoActiveX1.TabIndex = 0;
             // 

@@ -38,12 +38,12 @@ namespace test
         private void Form1_Load(object sender, EventArgs e)
         {
             axGIE_VideoActiveX1.InitOcx();
-             this.axGIE_VideoActiveX1.OnGIECommandOperateDevOffLine += new AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateDevOffLineEventHandler(this.axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine);
+             this.axGIE_VideoActiveX1.OnGARRABEXCommandOperateDevOffLine += new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateDevOffLineEventHandler(this.axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine);
 
              timer_Hide.Start();
         }
 
-        private void axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateDevOffLineEvent e)
+        private void axGIE_VideoActiveX1_OnGIECommandOperateDevOffLine(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateDevOffLineEvent e)
         {
             DevOffLineDelegate devOffOnline = new DevOffLineDelegate(DoDevOffLine);
             // BeginInvoke runs DoDevOffLine on a thread-pool thread, so the control's event

@@ -963,7 +963,7 @@ namespace torroRix.Control.Video
             }
             // The executable must sit beside the client in the startup folder. If it is missing,
             // Process.Start throws from this click handler.
-            System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\VideoRecord.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "VideoRecord.exe"));
         }
 
         private void 关于我们ToolStripMenuItem_Click(object sender, EventArgs e)

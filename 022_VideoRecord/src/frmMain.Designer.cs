@@ -24,7 +24,7 @@ namespace VideoRecord
             System.Windows.Forms.DataGridViewCellStyle startTimeCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle lengthCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.axGIE_VideoActiveX1 = new AxBrataLio.AxGIE_VideoActiveX();
+            this.axGIE_VideoActiveX1 = new AxBrataLio.AxGARRABEX_VideoActiveX();
             this.panel4 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -79,7 +79,6 @@ namespace VideoRecord
             this.axGIE_VideoActiveX1.Enabled = true;
             this.axGIE_VideoActiveX1.Location = new System.Drawing.Point(16, 0);
             this.axGIE_VideoActiveX1.Name = "axGIE_VideoActiveX1";
-            this.axGIE_VideoActiveX1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGIE_VideoActiveX1.OcxState")));
             this.axGIE_VideoActiveX1.Size = new System.Drawing.Size(595, 519);
             this.axGIE_VideoActiveX1.TabIndex = 5;
             // 
@@ -473,7 +472,7 @@ namespace VideoRecord
         private System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel4;
-        private AxBrataLio.AxGIE_VideoActiveX axGIE_VideoActiveX1;
+        private AxBrataLio.AxGARRABEX_VideoActiveX axGIE_VideoActiveX1;
         private System.Windows.Forms.Button btnPause;
         private DevComponents.DotNetBar.Controls.Slider slider_pos;
         private System.Windows.Forms.Button btnStopPlay;

@@ -78,7 +78,7 @@ namespace VideoRecord
             this.axGIE_VideoActiveX1.InitOcx();
             this.axGIE_VideoActiveX1.SetWindowNum(1);
             this.axGIE_VideoActiveX1.OnDeviceSearchResult += new AxBrataLio._DGIE_VideoActiveXEvents_OnDeviceSearchResultEventHandler(axGIE_VideoActiveX1_OnDeviceSearchResult);
-            this.axGIE_VideoActiveX1.OnGIECommandOperateResult += new AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateResultEventHandler(axGIE_VideoActiveX1_OnGIECommandOperateResult);
+            this.axGIE_VideoActiveX1.OnGARRABEXCommandOperateResult += new AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateResultEventHandler(axGIE_VideoActiveX1_OnGIECommandOperateResult);
             BingCameraList();
             string HostId = ParamList.RunConfig.SelectCameraHostId;
             if (HostId != null && HostId != "")
@@ -112,7 +112,7 @@ namespace VideoRecord
             this.btnSearch1.Focus();
         }
 
-        private void axGIE_VideoActiveX1_OnGIECommandOperateResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGIECommandOperateResultEvent e)
+        private void axGIE_VideoActiveX1_OnGIECommandOperateResult(object sender, AxBrataLio._DGIE_VideoActiveXEvents_OnGARRABEXCommandOperateResultEvent e)
         {
             // Result code 3025 is handled by stopping position polling and pinning the slider at
             // 100, the same scale GetFilePlayCurPos feeds into it.

@@ -278,7 +278,7 @@ namespace torroRix.Control.Video.DeviceTree
                             p.Kill();
                         }
                     }
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\VideoRecord.exe");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "VideoRecord.exe"));
                 }
             }
             catch (Exception ex)
