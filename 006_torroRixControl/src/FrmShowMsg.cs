@@ -6,11 +6,8 @@ using torroRix.Comm;
 using torroRix.Comm.Model;
 using System.Security.Principal;
 using System.Diagnostics;
-using torroRix.Comm.WindowsApi;
-using torroRix.Comm.Util;
 using torroRix.Comm.Enums;
 using System.IO;
-using torroRix.Comm.BLL;
 using torroRix.Comm.Language;
 
 

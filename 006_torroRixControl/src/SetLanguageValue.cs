@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using torroRix.Comm;
-using torroRix.Comm.BLL;
 using torroRix.Comm.Enums;
 
 namespace torroRix.Control

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using torroRix.Comm;
 using System.Runtime.InteropServices;
-using torroRix.Comm.Util;
 using torroRix.Comm.Language;
 
 
@@ -56,17 +55,17 @@ namespace torroRix.Control
             string normalButtonBackImagePath = Application.StartupPath + @"\Image\toolbar_Btn.png";
             if (System.IO.File.Exists(normalButtonBackImagePath))
             {
-                g_HoverBtnBackImage = System.Drawing.Image.FromFile(normalButtonBackImagePath);
+                g_HoverBtnBackImage = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(normalButtonBackImagePath)));
             }
             string hoverButtonBackImagePath = Application.StartupPath + @"\Image\toolbar_BtnHover.png";
             if (System.IO.File.Exists(hoverButtonBackImagePath))
             {
-                this.btnHoverImage = System.Drawing.Image.FromFile(hoverButtonBackImagePath);
+                this.btnHoverImage = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(hoverButtonBackImagePath)));
             }
             string mouseDownButtonBackImagePath = Application.StartupPath + @"\Image\toolbar_Down.png";
             if (System.IO.File.Exists(mouseDownButtonBackImagePath))
             {
-                this.btnMouseDownImage = System.Drawing.Image.FromFile(mouseDownButtonBackImagePath);
+                this.btnMouseDownImage = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(mouseDownButtonBackImagePath)));
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using torroRix.Comm;
-using torroRix.Comm.Util;
 
 namespace torroRix.Control
 {
@@ -28,7 +27,7 @@ namespace torroRix.Control
             string imagepath = Application.StartupPath + @"\Image\language\" + LocalConfig.RunConfig.UseLanguage + @"\" + @"Logo.jpg";
             if (System.IO.File.Exists(imagepath))
             {
-                this.m_BackgroundImage = Image.FromFile(imagepath);
+                this.m_BackgroundImage = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imagepath)));
             }
             if (m_BackgroundImage != null)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using torroRix.Comm.Util;
+using static torroRix.Comm.Util;
 using torroRix.Comm.Language;
 using torroRix.Comm;
 

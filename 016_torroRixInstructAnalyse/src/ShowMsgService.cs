@@ -12,6 +12,13 @@ namespace torroRix.InstructAnalyse
 
         public static void Start(UC_UITemplateRealTime _ucUITemplateRealTime)
         {
+            ucUITemplateRealTime = _ucUITemplateRealTime;
+
+            if (showMsgThread == null)
+            {
+                showMsgThread = new Thread(new ThreadStart(DoShowMsg));
+                showMsgThread.Start();
+            }
         }
 
         public static void Stop()

@@ -435,9 +435,11 @@ namespace torroRix.Control.Video.Monitor
                         // through DownLoadRecordReturn or RefreshDownLoadTask.
                         StoreDownLoad(-1, oDownloadTaskModel);
                         break;
+                    case MsgType.RecordDownloadPath:
                     case MsgType.SetDownloadPath:
                         this.frmSetdownPath.SendInstruct(oMsgType, ParameterObject);
                         break;
+                    case MsgType.RecordDownloadPathCallBack:
                     case MsgType.CheckSetDownloadPath:
                         this.frmSetdownPath.SendInstruct(oMsgType, ParameterObject);
                         break;

@@ -628,6 +628,8 @@ namespace torroRix.Control.Video.Monitor
                             UpdateDownloadPercent(oResponseMsgModel);
 
                             break;
+                        case MsgType.RecordDownloadPath://设置下载路径结果
+                        case MsgType.RecordDownloadPathCallBack://当前下载路径
                         case MsgType.GetRecordLocalPathResp:
                             ucDownloadList.SendInstruct(oResponseMsgModel.MsgType, oResponseMsgModel);
                             UpdateDownloadPath(oResponseMsgModel);
@@ -2178,9 +2180,11 @@ namespace torroRix.Control.Video.Monitor
                     oResponseMsgModel.ObjectEx = ParameterObject;
                     ucDownloadList.SendInstruct(MsgType.GetRecordLocalPathReq, oResponseMsgModel);
                     break;
+                case MsgType.保存下载路径:
                 case MsgType.SetRecordLocalPathReq:
                     UcVideoCtrl.SetRecordDownloadPath(ParameterObject.ToString());
                     break;
+                case MsgType.请求上一次设置的文件下载路径信息:
                 case MsgType.GetRecordLocalPathResp:
                     UcVideoCtrl.GetRecordDownloadPath();
                     break;

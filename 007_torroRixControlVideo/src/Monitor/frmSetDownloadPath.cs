@@ -79,6 +79,7 @@ namespace torroRix.Control.Video.Monitor
 
             switch (oMsgType)
             {
+                case MsgType.RecordDownloadPath:
                 case MsgType.保存下载路径成功:
 
                     // The dialog closes only when the host reports success. Any other error code
@@ -90,6 +91,7 @@ namespace torroRix.Control.Video.Monitor
                     break;
                 case MsgType.请求上一次设置的文件下载路径信息:
                     break;
+                case MsgType.RecordDownloadPathCallBack:
                 case MsgType.请求上次设置的下载路径成功:
 
                     // Remark carries the previously saved folder. The text box is disabled, so
