@@ -159,7 +159,7 @@ namespace torroRix.Control.Video
             this.btnSetConfig.Size = new System.Drawing.Size(69, 28);
             this.btnSetConfig.Text = "系统配置";
             this.btnSetConfig.ToolTipText = "设置";
-            this.btnSetConfig.Visible = false;
+            this.btnSetConfig.Click += new System.EventHandler(this.uC_Button1_OnClickLable);
             // 
             // toolStripSeparator1
             // 

@@ -827,6 +827,7 @@ namespace torroRix.Control.Video
         }
         public void SetLanguageType()
         {
+            UpdateLanguageData();
         }
         private void tsmiWindow1_Click(object sender, EventArgs e)
         {

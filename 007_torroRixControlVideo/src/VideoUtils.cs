@@ -272,6 +272,20 @@ namespace torroRix.Control.Video
 
         public static void WriteLog(string logMsg, string VideoHostId)
         {
+            try
+            {
+                torroRix.Data.Model.Tbl_Log oLog = new torroRix.Data.Model.Tbl_Log();
+                oLog.Event = logMsg;
+                oLog.Description = logMsg;
+                oLog.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                oLog.Oparator = LocalConfig.RunConfig.UserName;
+                oLog.VideoHostId = VideoHostId ?? "";
+                bLog.Add(oLog);
+            }
+            catch (Exception ex)
+            {
+                LogManager.WriteErrorLog(ex.Message);
+            }
         }
 
         /// <summary>

@@ -107,9 +107,12 @@ namespace torroRix.Control.Video
             {
                 return false;
             }
+            // 视频控件按新的目录录像、抓图
+            FireOnSendInstruct("20002", MsgType.SetVideoAndPicturePathReq, null);
             if (ucVideoShowConfig.Save() == 1)
             {
-                MessageBox.Show(this, LanguageHelper.g_DefaultLanguageDict.KEY_SET_LANGUAGE_RESTART, LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT);
+                // 语言已切换：重新读入语言字典，刷新打开的画面
+                SendInstruct(MsgType.Req_UpdateLanguage, torroRix.Comm.LocalConfig.RunConfig.UseLanguage);
             }
             return true;
         }
@@ -139,7 +142,27 @@ namespace torroRix.Control.Video
         {
             if (oMsgType == MsgType.Req_UpdateLanguage)
             {
-                UpdateLanguageData();
+                LanguageHelper.g_DefaultLanguageDict = LanguageDict.GetDefaultLanguageDictByXmlFile();
+                foreach (Form frm in Application.OpenForms)
+                {
+                    SetLanguageType(frm);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 控件及其子控件中的各画面（ISystemControl）按当前语言重新显示文字
+        /// </summary>
+        private static void SetLanguageType(System.Windows.Forms.Control oControl)
+        {
+            torroRix.Interface.ISystemControl oSystemControl = oControl as torroRix.Interface.ISystemControl;
+            if (oSystemControl != null)
+            {
+                oSystemControl.SetLanguageType();
+            }
+            foreach (System.Windows.Forms.Control item in oControl.Controls)
+            {
+                SetLanguageType(item);
             }
         }
 

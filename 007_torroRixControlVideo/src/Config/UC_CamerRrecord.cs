@@ -80,7 +80,7 @@ namespace torroRix.Control.Video.Config
             if (oVideoModel != null)
             {
                 oVideoModel.Command = ((int)CamerParam.C_DVS_START_TALK).ToString();
-                FireSendInstruct("20002", MsgType.GetBoardCommParamRequest, oVideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oVideoModel);
             }
         }
 
@@ -105,7 +105,7 @@ namespace torroRix.Control.Video.Config
                 oSDCarformate.szdid = oVideoHost.HostId;
                 oVideoModel.operatertype = Util.Model2StrJson(oSDCarformate);
                 oVideoModel.Command = ((int)CamerParam.C_DVS_STOP_TALK).ToString();
-                FireSendInstruct("20002", MsgType.SetBoardCommParamRequest, oVideoModel);
+                FireSendInstruct("20002", MsgType.SetVideoParamReq, oVideoModel);
             }
         }
 

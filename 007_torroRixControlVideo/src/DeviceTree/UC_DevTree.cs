@@ -1868,6 +1868,7 @@ namespace torroRix.Control.Video.DeviceTree
                         //摄像机增加编辑
                         case MsgType.RS_AddCamera:
                         case MsgType.RS_EditCamera:
+                        case MsgType.GetSetDeviceConfigParams:
                             {
                                 if (fCameraMain != null)
                                 {

@@ -664,6 +664,12 @@ namespace torroRix.Control.Video.Monitor
                         case MsgType.GetDownLoadTaskListResp:
                             FireOnSendInstruct("20001", oResponseMsgModel.MsgType, oResponseMsgModel);
                             break;
+                        case MsgType.MsgOpenRealplay://打开实时视频结果：设备树标出窗口号
+                            FireOnSendInstruct("20001", MsgType.RS_VideoOpen, oResponseMsgModel);
+                            break;
+                        case MsgType.Video_Close_Response://关闭窗口结果：设备树去掉窗口号
+                            FireOnSendInstruct("20001", MsgType.RS_VideoClose, oResponseMsgModel);
+                            break;
                         default:
                             FireOnSendInstruct("20001", oResponseMsgModel.MsgType, oResponseMsgModel);
                             break;

@@ -551,8 +551,8 @@ namespace torroRix.Control.Video.Monitor
                     bRecordDataPool.Remove(e.nIdxFrom);
                     bRecordDataPool.Add(e.nIdxTo);
                 }
-                // The swap is forwarded to the OnUpdateWindowIndex subscriber only after the pool and the recording
-                // set reflect the new indexes.
+                // The swap is forwarded to the OnUpdateWindowIndex subscriber only after the pool and
+                // the recording set reflect the new indexes.
                 if (OnUpdateWindowIndex != null)
                 {
                     OnUpdateWindowIndex(e.nIdxFrom, e.nIdxTo);

@@ -565,8 +565,8 @@ namespace torroRix.Control.Video.Monitor
                             OpenVideoSuccess = OpenVideoSuccess == "" ? LanguageHelper.g_DefaultLanguageDict.KEY_OPEN_VIDEO_SUCCESS : OpenVideoSuccess;
 
                             OpenVideoNotify += "【" + oVideoModel.CameraName + "】" + OpenVideoSuccess;
-                            // When OnResultMsg is set, the response is marked Warn and carries the video
-                            // model.
+                            // When OnResultMsg is set, the response is marked Warn and carries the
+                            // video model.
                             if (OnResultMsg != null)
                             {
                                 oResponseMsgModel.ErroCode = ErrorCode.Warn;

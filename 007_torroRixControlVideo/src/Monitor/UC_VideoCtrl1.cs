@@ -483,6 +483,8 @@ namespace torroRix.Control.Video.Monitor
 
         private void writeLog(string msg, int windowIndex)
         {
+            VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(windowIndex);
+            VideoUtils.WriteLog(msg, oVideoPlayModelEx != null && oVideoPlayModelEx.VideoMenuModel != null ? oVideoPlayModelEx.VideoMenuModel.ChannelId : "");
         }
 
         /// <summary>

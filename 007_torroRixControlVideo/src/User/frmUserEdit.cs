@@ -103,6 +103,12 @@ namespace torroRix.Control.Video.User
        
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // 登录时用户名、密码不能为空，这里同样不保存空值
+            if (txtLoginName.Text.Trim() == "" || txtPassword.Text.Trim() == "")
+            {
+                MessageBox.Show(this, txtLoginName.Text.Trim() == "" ? LanguageHelper.g_DefaultLanguageDict.KEY_USER_NAME_CANNOT_NULL : LanguageHelper.g_DefaultLanguageDict.KEY_PWD_CANNOT_NULL, LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT);
+                return;
+            }
             if (oUser == null)
             {
                 oUser = new tbl_User();

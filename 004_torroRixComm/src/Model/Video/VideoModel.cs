@@ -51,6 +51,7 @@ namespace torroRix.Comm.Model.Video
         private string _operatertype = "";
         private string _NetType = "1";//网络类型 1公网(默认)2内网
 
+        [Newtonsoft.Json.JsonIgnore] // the caller's payload (e.g. a tree node) is not part of the request
         public object ObjextEx
         {
             get { return _ObjextEx; }

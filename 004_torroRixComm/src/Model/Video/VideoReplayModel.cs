@@ -214,6 +214,7 @@ namespace torroRix.Comm.Model.Video
             get { return _FileName; }
             set { _FileName = value; }
         }
+        [Newtonsoft.Json.JsonIgnore] // the caller's payload (e.g. a tree node) is not part of the request
         public object ObjectEx
         {
             get { return _ObjectEx; }

@@ -669,7 +669,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     oTmpVideoModel.Command = ((int)CamerParam.ParamSetAlarmParm).ToString();
                     // Goes out through OnSendInstruct and is silently dropped if no handler is
                     // attached.
-                    FireSendInstruct("20002", MsgType.Message_ToDisplay_Config_HighSet, oTmpVideoModel);
+                    FireSendInstruct("20002", MsgType.SetVideoParamReq, oTmpVideoModel);
 
                 }
                 else
@@ -752,7 +752,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             if (oTmpModel != null)
             {
                 oTmpModel.Command = ((int)CamerParam.ParamGetAlarmParm).ToString();
-                FireSendInstruct("20002", MsgType.Message_ToDisplay_Config_HighGet, oTmpModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oTmpModel);
             }
         }
 

@@ -332,7 +332,7 @@ namespace torroRix.Control.Video.Config.CameraParam
 
                 // Only the request goes out here. The answer arrives later through SendInstruct
                 // with TIME_ACK.
-                FireSendInstruct("20002", MsgType.GET_CAMERAPARAM, oVideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oVideoModel);
             }
         }
 
@@ -376,7 +376,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     oVideoModel.Command = ((int)(CamerParam.TIME_REQ)).ToString();
                     // The reply to this change is not handled in this control, so the panel shows
                     // old values until the next get.
-                    FireSendInstruct("20002", MsgType.CHANGE_CAMERAPARAM, oVideoModel);
+                    FireSendInstruct("20002", MsgType.SetVideoParamReq, oVideoModel);
                 }
             }
         }

@@ -173,7 +173,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             if (null != oVideoModel)
             {
                 oVideoModel.Command = ((int)CamerParam.DeviceInfoGet).ToString();
-                FireSendInstruct("20002", MsgType.VideoAndAudioMessage, oVideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oVideoModel);
             }
         }
 

@@ -253,7 +253,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             {
                 oModel.Command = ((int)CamerParam.EMAIL_G).ToString();
                 // "20002" is passed as the control id. The reply is routed back into SendInstruct.
-                FireSendInstruct("20002", MsgType.PlatformManualCameraGet, oModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oModel);
             }
         }
         #endregion
@@ -309,7 +309,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     // it in Remark.
                     oModel.operatertype = model;
                     oModel.Command = ((int)CamerParam.EMAIL_S).ToString();
-                    FireSendInstruct("20002", MsgType.PlatformManualCameraSet, oModel);
+                    FireSendInstruct("20002", MsgType.SetVideoParamReq, oModel);
                 }
             }
         }

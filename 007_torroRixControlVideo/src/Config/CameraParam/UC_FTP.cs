@@ -70,7 +70,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                 // The command code goes out as decimal text. SendInstruct parses it back to tell a
                 // get reply from a set reply.
                 oVideoModel.Command = ((int)CamerParam.FtpGetCfg).ToString();
-                FireSendInstruct("20002", MsgType.GetBoardCommParamRequest, oVideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oVideoModel);
             }
         }
 
@@ -98,7 +98,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     string strDefaultJson = Util.Model2StrJson(oFTP);
                     oVideoModel.operatertype = strDefaultJson;
                     oVideoModel.Command = ((int)CamerParam.FtpSetCfg).ToString();
-                    FireSendInstruct("20002", MsgType.SetBoardCommParamRequest, oVideoModel);
+                    FireSendInstruct("20002", MsgType.SetVideoParamReq, oVideoModel);
                 }
             }
         }

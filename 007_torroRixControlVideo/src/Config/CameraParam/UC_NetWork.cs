@@ -106,7 +106,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             if (oVideoModel != null)
             {
                 oVideoModel.Command = ((int)CamerParam.C_DVS_GET_LANINFO).ToString();
-                FireSendInstruct("20002", MsgType.GetBoardCommParamRequest, oVideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oVideoModel);
             }
         }
 
@@ -137,7 +137,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                 oNetWork.operatertype = (int)CamerParam.C_DVS_SET_LANINFO;
                 oVideoModel.operatertype = Util.Model2StrJson(oNetWork);
                 oVideoModel.Command = ((int)CamerParam.C_DVS_SET_LANINFO).ToString();
-                FireSendInstruct("20002", MsgType.SetBoardCommParamRequest, oVideoModel);
+                FireSendInstruct("20002", MsgType.SetVideoParamReq, oVideoModel);
             }
         }
 

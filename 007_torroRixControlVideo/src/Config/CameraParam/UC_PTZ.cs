@@ -54,7 +54,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             if (oVideoModel != null)
             {
                 oVideoModel.Command = ((int)CamerParam.EN_DVS_GET_PTZ).ToString();
-                FireSendInstruct("20002", MsgType.EN_DVS_GET_PTZ, oVideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, oVideoModel);
             }
         }
 
@@ -96,7 +96,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     string json = Util.Model2StrJson(oPTZ);
                     oVideoModel.operatertype = json;
                     oVideoModel.Command = ((int)CamerParam.EN_DVS_SET_PTZ).ToString();
-                    FireSendInstruct("20002", MsgType.EN_DVS_SET_PTZ, oVideoModel);
+                    FireSendInstruct("20002", MsgType.SetVideoParamReq, oVideoModel);
                 }
             }
         }

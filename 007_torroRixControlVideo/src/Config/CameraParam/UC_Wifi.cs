@@ -458,7 +458,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             {
                 VideoModel.Command = ((int)CamerParam.WIFI_ON_OFF_SET_GET).ToString();
                 // "20002" is the control id used for every request from this panel.
-                FireSendInstruct("20002", MsgType.REQUEST_VIDEO_GET, VideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, VideoModel);
             }
         }
         public event torroRix.Interface.SendInstructDelegate OnSendInstruct;
@@ -535,7 +535,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             if (VideoModel != null)
             {
                 VideoModel.Command = ((int)CamerParam.WIFI_ON_OFF_PARAM_GET).ToString();
-                FireSendInstruct("20002", MsgType.REQUEST_VIDEO_GET, VideoModel);
+                FireSendInstruct("20002", MsgType.GetVideoParamReq, VideoModel);
             }
         }
 
@@ -600,7 +600,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     string strOperatertype = Util.Model2StrJson(oWifi);
                     VideoModel.operatertype = strOperatertype;
                     VideoModel.Command = ((int)CamerParam.WIFI_ON_OFF_PARAM_SET).ToString();
-                    FireSendInstruct("20002", MsgType.REQUEST_VIDEO_SET, VideoModel);
+                    FireSendInstruct("20002", MsgType.SetVideoParamReq, VideoModel);
                 }
             }
         }

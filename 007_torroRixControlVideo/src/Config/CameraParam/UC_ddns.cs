@@ -66,7 +66,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                 // ToString on the hex literal gives the decimal string "8197". SendInstruct parses
                 // replies the same way.
                 videoModel.Command = 0x2005.ToString();
-                this.FireSendInstruct("20002", MsgType.Instu_READ, videoModel);
+                this.FireSendInstruct("20002", MsgType.GetVideoParamReq, videoModel);
             }
         }
 
@@ -101,7 +101,7 @@ namespace torroRix.Control.Video.Config.CameraParam
                     string str = Util.Model2StrJson(tag);
                     videoModel.operatertype = str;
                     videoModel.Command = 0x2004.ToString();
-                    this.FireSendInstruct("20002", MsgType.Instu_SET, videoModel);
+                    this.FireSendInstruct("20002", MsgType.SetVideoParamReq, videoModel);
                 }
             }
         }
