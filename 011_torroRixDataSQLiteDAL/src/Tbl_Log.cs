@@ -16,6 +16,33 @@ namespace torroRix.Data.SQLiteDAL
 		#region  BasicMethod
 
 		/// <summary>
+		/// 增加一条数据（Id 由数据库分配）
+		/// </summary>
+		public void Add(torroRix.Data.Model.Tbl_Log model)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("insert into Tbl_Log(");
+			strSql.Append("Type,Description,CreateTime,Event,Oparator,VideoHostId)");
+			strSql.Append(" values (");
+			strSql.Append("@Type,@Description,@CreateTime,@Event,@Oparator,@VideoHostId)");
+			SQLiteParameter[] parameters = {
+					new SQLiteParameter("@Type", DbType.Int32,4),
+					new SQLiteParameter("@Description", DbType.String),
+					new SQLiteParameter("@CreateTime", DbType.String),
+					new SQLiteParameter("@Event", DbType.String),
+					new SQLiteParameter("@Oparator", DbType.String),
+					new SQLiteParameter("@VideoHostId", DbType.String)};
+			parameters[0].Value = model.Type;
+			parameters[1].Value = model.Description;
+			parameters[2].Value = model.CreateTime;
+			parameters[3].Value = model.Event;
+			parameters[4].Value = model.Oparator;
+			parameters[5].Value = model.VideoHostId;
+
+			DbHelperSQLite.ExecuteSql(strSql.ToString(),parameters);
+		}
+
+		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
 		public torroRix.Data.Model.Tbl_Log DataRowToModel(DataRow row)

@@ -6,6 +6,7 @@ using torroRix.Comm;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Language;
 using torroRix.Comm.Model;
+using torroRix.Config.Role;
 using torroRix.Control.Video;
 using torroRix.Control.Video.DeviceTree;
 using torroRix.Control.Video.Monitor;
@@ -119,6 +120,11 @@ namespace torroRix.Main
             LocalConfig.RunConfig.isLoadPassword = chkRememberPwd.Checked;
             LocalConfig.UpdateLocalParaObject(LocalConfig.RunConfig);
             LogManager.WriteTraceLog("login " + strUserName);
+            // 进入系统时还没有设置安全问题：先设置（不设置时询问后退出系统）
+            if (new Data.BLL.Tbl_Answer().GetModelList("").Count == 0)
+            {
+                new frmSetSafeQuestion().ShowDialog(this);
+            }
 
             App.InitDbData();
             DeleteLog.logPath = LogManager.LogPath;
@@ -230,6 +236,26 @@ namespace torroRix.Main
                 localConfig oLocalConfig = new localConfig();
                 oLocalConfig.OnSendInstruct += uC_UITemplateRealTime.SendInstructEx;
                 oLocalConfig.ShowDialog(this);
+                return;
+            }
+            if (ControlId == SystemControl.CONST_CONFIG_SYSCONFIGMAIN && oMsgType == MsgType.Res_OpenForm)
+            {
+                // 系统配置：修改密码及安全问题
+                UC_UpdatePassword uC_UpdatePassword = new UC_UpdatePassword();
+                Form frmConfig = new Form();
+                frmConfig.Text = LanguageHelper.g_DefaultLanguageDict.KEY_UPDATE_PWD;
+                frmConfig.ClientSize = uC_UpdatePassword.Size;
+                frmConfig.FormBorderStyle = FormBorderStyle.FixedDialog;
+                frmConfig.MaximizeBox = false;
+                frmConfig.MinimizeBox = false;
+                frmConfig.ShowInTaskbar = false;
+                frmConfig.StartPosition = FormStartPosition.CenterParent;
+                // Esc 关闭（没有窗口管理器时没有标题栏的关闭按钮）
+                frmConfig.KeyPreview = true;
+                frmConfig.KeyDown += delegate(object s, KeyEventArgs ke) { if (ke.KeyCode == Keys.Escape) frmConfig.Close(); };
+                frmConfig.Controls.Add(uC_UpdatePassword);
+                frmConfig.ShowDialog(this);
+                frmConfig.Dispose();
                 return;
             }
             if (ControlId != SystemControl.CONST_MAIN)

@@ -8,6 +8,7 @@ namespace torroRix.Data.IDAL
 	public interface ITbl_Log
 	{
 		#region  成员方法
+		void Add(torroRix.Data.Model.Tbl_Log model);
 		torroRix.Data.Model.Tbl_Log DataRowToModel(DataRow row);
 		DataSet GetList(string strWhere);
 		#endregion  成员方法

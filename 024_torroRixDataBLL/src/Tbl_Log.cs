@@ -16,6 +16,14 @@ namespace torroRix.Data.BLL
 		#region  BasicMethod
 
 		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public void Add(torroRix.Data.Model.Tbl_Log model)
+		{
+			dal.Add(model);
+		}
+
+		/// <summary>
 		/// 获得数据列表（没有数据时为空列表）
 		/// </summary>
 		public List<torroRix.Data.Model.Tbl_Log> GetModelList(string strWhere)

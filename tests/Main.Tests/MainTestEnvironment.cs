@@ -18,6 +18,8 @@ static class MainTestEnvironment
         AppDomain.CurrentDomain.SetData("DataDirectory", folder);
         // As Program.Main does before it creates frmMain.
         torroRix.Main.App.InitLanguageData();
+        // A security question is set, so login does not stop at the first-run frmSetSafeQuestion.
+        new torroRix.Data.BLL.Tbl_Answer().Add(new torroRix.Data.Model.Tbl_Answer { ID = 1, QuestionId = -1, QuestionDes = "1+1", Answer = torroRix.Comm.Util.Encrypt3DES("2"), UserId = 0 });
     }
 
     public static void Init()

@@ -54,6 +54,14 @@ namespace torroRix.Config.Role
             if (txtNewPwd.Text != "")
             {
                 LocalConfig.RunConfig.Password = Util.Encrypt3DES(txtNewPwd.Text, Util.DesKey);
+                //登录检查 tbl_User 的密码：同时修改当前登录用户的密码
+                Data.BLL.Tbl_User userBLL = new Data.BLL.Tbl_User();
+                tbl_User oUser = userBLL.GetModelList("").Find(u => u.UserName == LocalConfig.RunConfig.UserName);
+                if (oUser != null)
+                {
+                    oUser.Password = txtNewPwd.Text;
+                    userBLL.Update(oUser);
+                }
                 strHintMsg =  LanguageHelper.g_DefaultLanguageDict.KEY_CHANGED_PWD_SUCCESS;
                 LocalConfig.UpdateLocalParaObject(LocalConfig.RunConfig);
             }
