@@ -149,7 +149,7 @@ namespace torroRix.Control.Video
             }
             oDownLoadTaskModel.HostId = m_DvsModelEx.VideoHostId;
             oDownLoadTaskModel.VideoModel = oVideoReplayModel;
-            oDownLoadTaskModel.DownloadState = DownloadState.Pause;
+            oDownLoadTaskModel.DownloadState = DownloadState.Waiting;
             oDownLoadTaskModel.curDownLoadTaskType = DownloadTaskType.TimeTask;
             oDownLoadTaskModel.RunStartTime = RunStartTime;
             if (!RecordDownloadTaskModelDataPool.Exits(oDownLoadTaskModel))

@@ -62,7 +62,7 @@ namespace BrataLio.StandIn
             public DateTime Start, End;
             public string Source, Path;
             public long Total, Written;
-            public bool Running;
+            public bool Running, Reported;
         }
 
         private static readonly JavaScriptSerializer Json = new JavaScriptSerializer();
@@ -218,7 +218,11 @@ namespace BrataLio.StandIn
                 BrataLio._DGIE_VideoActiveXEvents s = sink;
                 if (s != null) raise(s);
             };
-            if (ui != null) ui.Post(run, null);
+            // Mono posts every WindowsFormsSynchronizationContext callback to the first UI thread of
+            // the process (VideoClient's splash thread, ended by then), so the control's own
+            // window carries the event once it has one.
+            if (IsHandleCreated) BeginInvoke(run, new object[] { null });
+            else if (ui != null) ui.Post(run, null);
             else ThreadPool.QueueUserWorkItem(delegate { Thread.Sleep(1); run(null); });
         }
 
@@ -384,6 +388,22 @@ namespace BrataLio.StandIn
             lock (sync) return (short)(logins.Remove(nLogin) ? 1 : 0);
         }
 
+        /// <summary>
+        /// The devices behind a login: one per channel of the camera, NodeType 1, directly under
+        /// the account (ParentDevCode of twenty zeros), names in Base64 of UTF-8.
+        /// </summary>
+        public string GetUserDeviceList_EX(int lUserID, string lpXMLInfo, short sQueryType)
+        {
+            Camera c;
+            lock (sync)
+                if (!logins.TryGetValue(lUserID, out c)) return "";
+            StringBuilder xml = new StringBuilder("<DevicesList><DeviceInfo>");
+            for (int ch = 0; ch < c.Channels; ch++)
+                xml.AppendFormat("<Device DevCode=\"{0}-{1}\" DevName=\"{2}\" NodeType=\"1\" DevStatus=\"{3}\" ParentDevCode=\"00000000000000000000\"/>",
+                    c.Port, ch + 1, Convert.ToBase64String(Encoding.UTF8.GetBytes(c.Name + " " + (ch + 1))), c.Online ? 1 : 2);
+            return xml.Append("</DeviceInfo></DevicesList>").ToString();
+        }
+
         public short StartDeviceSearch()
         {
             List<object> found = new List<object>();
@@ -434,8 +454,21 @@ namespace BrataLio.StandIn
         {
             value = Request(Text(req, "operatertype"));
             string key = Text(value, "operatertype", "param");
-            return key != "" ? key : Text(req, "Command");
+            key = key != "" ? key : Text(req, "Command");
+            string same;
+            return SameParam.TryGetValue(key, out same) ? same : key;
         }
+
+        /// <summary>
+        /// A parameter is read by its GET code and written by its SET code (0x2000 block); both
+        /// name one stored value, kept under the SET code.
+        /// </summary>
+        private static readonly Dictionary<string, string> SameParam = new Dictionary<string, string>
+        {
+            { "8193", "8192" }, { "8195", "8194" }, { "8197", "8196" }, { "8199", "8198" }, { "8201", "8200" },
+            { "8209", "8208" }, { "8211", "8210" }, { "8214", "8213" }, { "8216", "8215" }, { "8217", "8224" },
+            { "8225", "8226" }, { "8227", "8228" }, { "8229", "8230" }, { "8231", "8232" },
+        };
 
         public string GetDeviceInfo(string sDeviceInfo)
         {
@@ -444,7 +477,7 @@ namespace BrataLio.StandIn
             string key = ParamKey(req, out value);
             object stored = null;
             if (c != null) lock (sync) c.Params.TryGetValue(key, out stored);
-            string message = stored == null ? "" : Json.Serialize(stored);
+            string message = stored == null ? "{}" : Json.Serialize(stored); // a parameter never set: its defaults
             short type = ParamType(key);
             if (c != null) Raise(s => s.OnGetSetDeviceConfigParams(type, message));
             return message;
@@ -889,8 +922,8 @@ namespace BrataLio.StandIn
             d.End = Time(req, "EndTime");
             d.Source = Text(req, "SourceFilePath");
             if (d.End <= d.Start || Files(c, Channel(req), d.Start, d.End).Count == 0) return -1;
-            string folder = Text(req, "DestFilepath"), name = Text(req, "DestFileName");
-            if (folder == "") folder = recordPath;
+            // The file lands in the record folder (SetRecordFilesPath, reported by GetSaveFilePath).
+            string folder = recordPath ?? "", name = Text(req, "DestFileName");
             if (name == "") name = d.Start.ToString("yyyyMMddHHmmss") + "_" + d.End.ToString("yyyyMMddHHmmss") + "_" + Channel(req) + ".h264";
             d.Path = Path.Combine(folder, Path.GetFileName(name));
             d.Total = Math.Max(1, Math.Min((long)(d.End - d.Start).TotalSeconds * c.BytesPerSecond, 512 * 1024));
@@ -929,7 +962,8 @@ namespace BrataLio.StandIn
             Download d;
             lock (sync)
                 if (!downloads.TryGetValue(nDownloadID, out d)) return 0;
-            return (short)(d.Written * 100 / d.Total);
+            // 100 only once the end (3025) has reached the program, as the control tells its end.
+            return (short)(d.Reported ? 100 : Math.Min(99, d.Written * 100 / d.Total));
         }
 
         #endregion
@@ -987,7 +1021,7 @@ namespace BrataLio.StandIn
                 if (d.Written >= d.Total)
                 {
                     d.Running = false;
-                    Raise(s => s.OnGARRABEXCommandOperateResult(id, 3025));
+                    Raise(s => { s.OnGARRABEXCommandOperateResult(id, 3025); d.Reported = true; });
                 }
             }
             if (seriesLeft > 0 && DateTime.Now >= seriesNext)

@@ -262,6 +262,20 @@ namespace torroRix.Control.Video.DeviceTree
 
                 if (oDvsModelEx != null)
                 {
+                    // The in-client search dialog is made once; while it is open a new selection replaces its camera.
+                    if (frmRecordSearchDlg == null)
+                    {
+                        frmRecordSearchDlg = new frmRecordSearch();
+                        frmRecordSearchDlg.OnSendInstruct += frmRecordSearchDlg_OnSendInstruct;
+                        frmRecordSearchDlg.FormClosed += frmRecordSearchDlg_FormClosed;
+                        Global.g_frmRecordSearchDlg = frmRecordSearchDlg;
+                        frmRecordSearchDlg.m_DvsModelEx = oDvsModelEx;
+                        frmRecordSearchDlg.Show(this);
+                    }
+                    else
+                    {
+                        frmRecordSearchDlg.m_DvsModelEx = oDvsModelEx;
+                    }
                     // The selected camera reaches the separate VideoRecord.exe through the saved
                     // local configuration, so the configuration is written before the process
                     // starts.
@@ -1623,6 +1637,7 @@ namespace torroRix.Control.Video.DeviceTree
                     }
                     switch (oMsgType)
                     {
+                        case MsgType.GetDeviceListResp:
                         case MsgType.OP_AddNode:
                             {
                                 if (oResponseMsgModel != null)
@@ -1782,6 +1797,7 @@ namespace torroRix.Control.Video.DeviceTree
                                 }
                             }
                             break;
+                        case MsgType.EnumGieApi://注销登录结果
                         case MsgType.OP_UpdateDeviceConfig://修改成功更新树节点
                             {
                                 DevComponents.AdvTree.Node Node = oResponseMsgModel.ObjectEx as DevComponents.AdvTree.Node;
@@ -1815,6 +1831,7 @@ namespace torroRix.Control.Video.DeviceTree
                             }
                             break;
 
+                        case MsgType.SearchHistoryRecord:
                         case MsgType.OP_RecordSearchRefrashVideoWindow:
                         case MsgType.OP_RecordSearchVideoShow:
                         case MsgType.OP_RecordSearchVideoChange:
@@ -1828,6 +1845,7 @@ namespace torroRix.Control.Video.DeviceTree
                                 }
                             }
                             break;
+                        case MsgType.GetWorkStationRecordListResp:
                         case MsgType.RS_RecordLogOutCheck:
                             {
                                 // Only the first index in the list is kept. CheckRecordAndDownload
@@ -2966,6 +2984,7 @@ namespace torroRix.Control.Video.DeviceTree
                     // Only the Tbl_VideoHost row is deleted. An open video of this camera stays in
                     // OpenVideoWindowIndexList.
                     bVideoHost.Delete(oDvsModelEx.oDvsModel.Id);
+                    FireOnSendInstruct("20002", MsgType.DeleteVideoHost, oDvsModelEx.oDvsModel.HostId);
                     selectedNode.Remove();
 
                     if (CameraList.Contains(selectedNode))

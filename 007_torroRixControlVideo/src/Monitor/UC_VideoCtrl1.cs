@@ -141,6 +141,7 @@ namespace torroRix.Control.Video.Monitor
 
         private void FireShowMsgModel(ShowMsgModel oShowMsgModel)  //写日志
         {
+            torroRix.DataPools.ShowMsgModelDataPool.AddShowMsgModel(oShowMsgModel);
         }
         #endregion
 
@@ -483,7 +484,7 @@ namespace torroRix.Control.Video.Monitor
 
         private void writeLog(string msg, int windowIndex)
         {
-            VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(windowIndex);
+            VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(GetWindowIndex(windowIndex));
             VideoUtils.WriteLog(msg, oVideoPlayModelEx != null && oVideoPlayModelEx.VideoMenuModel != null ? oVideoPlayModelEx.VideoMenuModel.ChannelId : "");
         }
 

@@ -17,6 +17,9 @@ namespace torroRix.Control.Video.Config.Local
         {
             txtSoundPath.Text = LocalConfig.RunConfig.AlarmSoundPath;
             cboxAlarmSound.Checked = LocalConfig.RunConfig.isAlarmSound;
+            // Save writes these two back, so they show the stored values (seconds as minutes).
+            chkNoAction.Checked = LocalConfig.RunConfig.isLockScreen;
+            iiMinute.Value = LocalConfig.RunConfig.LockScreenTime / 60;
 
             UpdateLanguageData();
         }
