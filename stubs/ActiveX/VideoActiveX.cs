@@ -962,8 +962,10 @@ namespace BrataLio.StandIn
             Download d;
             lock (sync)
                 if (!downloads.TryGetValue(nDownloadID, out d)) return 0;
-            // 100 only once the end (3025) has reached the program, as the control tells its end.
-            return (short)(d.Reported ? 100 : Math.Min(99, d.Written * 100 / d.Total));
+            // Between its last bytes and its end notice (3025) the control tells no position; 100
+            // once the end has reached the program.
+            if (d.Written >= d.Total) return (short)(d.Reported ? 100 : 0);
+            return (short)(d.Written * 100 / d.Total);
         }
 
         #endregion
@@ -1006,6 +1008,14 @@ namespace BrataLio.StandIn
                 Download d = kv.Value;
                 long chunk = Math.Min(d.Total - d.Written, Math.Max(1, d.Total / 10));
                 short id = (short)kv.Key;
+                // The end is told one tick after the last bytes, so no position read before it
+                // reaches the program after the end.
+                if (d.Written >= d.Total)
+                {
+                    d.Running = false;
+                    Raise(s => { s.OnGARRABEXCommandOperateResult(id, 3025); d.Reported = true; });
+                    continue;
+                }
                 try
                 {
                     using (FileStream f = new FileStream(d.Path, FileMode.Append))
@@ -1017,11 +1027,6 @@ namespace BrataLio.StandIn
                     d.Running = false;
                     Raise(s => s.OnGARRABEXCommandOperateResult(id, 3026));
                     continue;
-                }
-                if (d.Written >= d.Total)
-                {
-                    d.Running = false;
-                    Raise(s => { s.OnGARRABEXCommandOperateResult(id, 3025); d.Reported = true; });
                 }
             }
             if (seriesLeft > 0 && DateTime.Now >= seriesNext)

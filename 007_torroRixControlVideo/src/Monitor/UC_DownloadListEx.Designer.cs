@@ -217,7 +217,7 @@ namespace torroRix.Control.Video.Monitor
             this.toolStripMenu.Size = new System.Drawing.Size(956, 29);
             this.toolStripMenu.TabIndex = 3;
             this.toolStripMenu.Text = "toolStrip1";
-            this.toolStripMenu.Visible = false;
+            this.toolStripMenu.Visible = true;
             // 
             // tsbtnAddDownload
             // 

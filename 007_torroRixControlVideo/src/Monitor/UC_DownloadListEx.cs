@@ -345,6 +345,7 @@ namespace torroRix.Control.Video.Monitor
                 DownloadTaskModel oDownloadTaskModel = oReponseMsgModel.ObjectEx as DownloadTaskModel;
                 switch (oMsgType)
                 {
+                    case MsgType.Video_DownLoad_Response:
                     case MsgType.DownLoadRecordReturn:
                         if (oReponseMsgModel.ErroCode == ErrorCode.SUCCESS)
                         {
@@ -372,6 +373,7 @@ namespace torroRix.Control.Video.Monitor
                         }
                         AddDownloadMsg(msg, oDownloadTaskModel);
                         break;
+                    case MsgType.DownLoadRecordPercent:
                     case MsgType.DownLoadAgain:
                         if (oDownloadTaskModel == null)
                         {
@@ -381,6 +383,7 @@ namespace torroRix.Control.Video.Monitor
                         int down = oDownloadTaskModel.DownloadID;
                         UpdateDownLoadPos(oDownloadTaskModel, oReponseMsgModel.Remark);
                         break;
+                    case MsgType.ComplateDownLoad:
                     case MsgType.DownLoadRecordStop:
                         if (oDownloadTaskModel == null)
                         {
@@ -391,6 +394,7 @@ namespace torroRix.Control.Video.Monitor
                         UpdateDownLoadPos(oDownloadTaskModel, "100");
                         AddDownloadMsg(LanguageHelper.g_DefaultLanguageDict.KEY_DOWNLOAD_COMPLETE, oDownloadTaskModel);
                         break;
+                    case MsgType.Model_State_Response:
                     case MsgType.CannelDownLoadReturn:
                         if (oDownloadTaskModel == null)
                         {
@@ -415,6 +419,7 @@ namespace torroRix.Control.Video.Monitor
                         }
                         AddDownloadMsg(LanguageHelper.g_DefaultLanguageDict.KEY_DOWNLOAD_AGAIN_FAIL, oDownloadTaskModel);
                         break;
+                    case MsgType.Download_Add:
                     case MsgType.StartAddDownLoadTask:
                         // A one-time task that duplicates an existing row (same times, camera,
                         // host and Uid) is rejected with a popup, and no row is added. Timed tasks
@@ -453,6 +458,7 @@ namespace torroRix.Control.Video.Monitor
                         }
                         StoreDownLoad(oDownloadTaskModel.DownloadID, oDownloadTaskModel);
                         break;
+                    case MsgType.GetDeviceListResp:
                     case MsgType.SendDataReturn:
                         this.frmTimeDownload.SendInstruct(oMsgType, ParameterObject);
                         break;
@@ -1301,6 +1307,18 @@ namespace torroRix.Control.Video.Monitor
                 string strFilePath = downloadTaskModel.RecordFilePath;
                 // Doubled backslashes are collapsed so Explorer gets a plain path. "/select,"
                 // opens the folder with the file highlighted.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // No Explorer under Mono: the desktop opens the folder, or the path is shown.
+                    try
+                    {
+                        System.Diagnostics.Process p = System.Diagnostics.Process.Start("xdg-open", "\"" + Path.GetDirectoryName(strFilePath) + "\"");
+                        if (!p.WaitForExit(3000) || p.ExitCode == 0) return;
+                    }
+                    catch (Exception) { }
+                    MessageBox.Show(this, strFilePath, LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT);
+                    return;
+                }
                 System.Diagnostics.Process.Start("explorer.exe", @"/select," + strFilePath.Replace(@"\\",@"\"));
             }
         }

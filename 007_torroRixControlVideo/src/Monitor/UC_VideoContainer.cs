@@ -503,6 +503,13 @@ namespace torroRix.Control.Video.Monitor
 
                             FireOnSendInstruct("20000", oResponseMsgModel.MsgType, oResponseMsgModel);
                             break;
+                        case MsgType.VideoStartCall:
+                        case MsgType.VideoStopCall:
+                        case MsgType.VideoStartListenIn:
+                        case MsgType.VideoStopListenIn:
+                        case MsgType.OpenVideoRecordSuccess:
+                        case MsgType.CloseVideoRecordSuccess:
+                        case MsgType.CatchPictureSuccess:
                         case MsgType.VideoCtrlResp://视控操作响应
                             AppendMsg(oResponseMsgModel.Remark);
                             FireOnSendInstruct("20000", oResponseMsgModel.MsgType, oResponseMsgModel);
@@ -558,6 +565,7 @@ namespace torroRix.Control.Video.Monitor
                                 }
                             }
                             break;
+                        case MsgType.Video_DownLoad_Response:
                         case MsgType.OperateDownRecord://录像下载操作响应
                             AppendMsg(oResponseMsgModel.Remark);
                             ucDownloadList.SendInstruct(oResponseMsgModel.MsgType, oResponseMsgModel);
@@ -572,6 +580,7 @@ namespace torroRix.Control.Video.Monitor
                                 DoDownloadFail(oResponseMsgModel);
                             }
                             break;
+                        case MsgType.DownLoadRecordPercent:
                         case MsgType.GetDownLoadStatusResp://获取录像下载状态响应
                             ucDownloadList.SendInstruct(oResponseMsgModel.MsgType, oResponseMsgModel);
                             oDownloadTaskModel = oResponseMsgModel.ObjectEx as DownloadTaskModel;
@@ -590,6 +599,7 @@ namespace torroRix.Control.Video.Monitor
                             }
 
                             break;
+                        case MsgType.Model_State_Response:
                         case MsgType.StopDownLoadOperateWebResp://停止下载响应
                             if (oResponseMsgModel.ErroCode == ErrorCode.OK)
                             {
@@ -612,6 +622,7 @@ namespace torroRix.Control.Video.Monitor
                         case MsgType.InitDownRecordHandleResp:
                             ucDownloadList.SendInstruct(oResponseMsgModel.MsgType, oResponseMsgModel);
                             break;
+                        case MsgType.ComplateDownLoad:
                         case MsgType.StopDownLoadResp:
                             StopDownload(oResponseMsgModel);
                             Msg = SetLanguageValue.GetItemValueByItemKey(Lanugage, ControlId, "RecordDownLoadSuccess");
@@ -628,6 +639,7 @@ namespace torroRix.Control.Video.Monitor
                             UpdateDownloadPercent(oResponseMsgModel);
 
                             break;
+                        case MsgType.UpdateDownloadFilePath:
                         case MsgType.RecordDownloadPath://设置下载路径结果
                         case MsgType.RecordDownloadPathCallBack://当前下载路径
                         case MsgType.GetRecordLocalPathResp:
@@ -666,6 +678,17 @@ namespace torroRix.Control.Video.Monitor
                             break;
                         case MsgType.MsgOpenRealplay://打开实时视频结果：设备树标出窗口号
                             FireOnSendInstruct("20001", MsgType.RS_VideoOpen, oResponseMsgModel);
+                            FireOnSendInstruct("20000", MsgType.Res_ConnectDevice, oResponseMsgModel);
+                            break;
+                        case MsgType.WindowIndexChanged://选中窗口：工具栏及设备树跟随
+                            FireOnSendInstruct("20000", MsgType.Cmd_VideoWindow, oResponseMsgModel);
+                            FireOnSendInstruct("20001", MsgType.PI_GetWindowCount, oResponseMsgModel);
+                            break;
+                        case MsgType.MsgShowWindowNum://窗口个数：设备树标出分屏按钮
+                            FireOnSendInstruct("20001", MsgType.RS_SetWindowCount, oResponseMsgModel);
+                            break;
+                        case MsgType.UpdateDevice://设备在线状态
+                            FireOnSendInstruct("20001", MsgType.RS_Device_State_Change, oResponseMsgModel);
                             break;
                         case MsgType.Video_Close_Response://关闭窗口结果：设备树去掉窗口号
                             FireOnSendInstruct("20001", MsgType.RS_VideoClose, oResponseMsgModel);
@@ -1808,6 +1831,7 @@ namespace torroRix.Control.Video.Monitor
                 case MsgType.OperateCloseAllVideolResp: //视控-关闭全部视频响应信息
                     UcVideoCtrl.CloseAllVideo();
                     break;
+                case MsgType.查询录像_请求:
                 case MsgType.OperateVideoList://视控-录像查询   录像检索
                     VideoReplayModel oVideoReplayModel = (VideoReplayModel)ParameterObject;
                     if (oVideoReplayModel != null)
@@ -1884,6 +1908,7 @@ namespace torroRix.Control.Video.Monitor
                     FireOnSendInstruct(null, MsgType.OperateCloseSonResp, oResponseMsgModel);
                     break;
 
+                case MsgType.播放录像指令请求:
                 case MsgType.OperatePlayRecordByTimeReq://视控-按时间回播                  
                     VideoReplayModel oVideoReplayModel2 = (VideoReplayModel)ParameterObject;
                     if (oVideoReplayModel2 != null)
@@ -1939,10 +1964,13 @@ namespace torroRix.Control.Video.Monitor
                         FireOnSendInstruct(null, MsgType.OperateOffLineStopAutUploadResp, oResponseMsgModel);
                     }
                     break;
+                case MsgType.Req_VideoPause:
                 case MsgType.OperatePausePlayRecordReq://视控-暂停回放视频              
                     WindowIndex = short.Parse(ParameterObject.ToString());
                     ret = PauseReplay(WindowIndex);
                     break;
+                case MsgType.Req_VideoStop:
+                case MsgType.停止录像回放请求:
                 case MsgType.OperateStopPlayRecordReq://视控-停止回放视频
                     WindowIndex = short.Parse(ParameterObject.ToString());
                     ret = StopReplay(WindowIndex);
@@ -1973,6 +2001,7 @@ namespace torroRix.Control.Video.Monitor
                     FireOnSendInstruct(null, MsgType.OperateSingFramePlayRecordResp, oResponseMsgModel);
                     break;
 
+                case MsgType.Req_VideoReconvertScale:
                 case MsgType.OperateFastforwardReq://视控-快进
                     oVideoMsgModel = (VideoMsgModel)ParameterObject;
                     if (oVideoMsgModel != null)
@@ -2030,6 +2059,9 @@ namespace torroRix.Control.Video.Monitor
 
                     StopRecordFiles(-1);
                     break;
+                case MsgType.getHostXmlInfo:
+                case MsgType.SendData:
+                case MsgType.UCMonitorTree_GetDeviceTree:
                 case MsgType.OP_GetDeviceTree:
                 case MsgType.GetDeviceListReq://获取设备信息
                     UserInfoModel oUserInfoModel = ParameterObject as UserInfoModel;
@@ -2081,6 +2113,7 @@ namespace torroRix.Control.Video.Monitor
                     }
                     FireOnSendInstruct("20001", MsgType.SetCameraNameResp, oResponseMsgModel);
                     break;
+                case MsgType.downloadRecord:
                 case MsgType.OperateOffLineDownRecord:
                 case MsgType.OperateDownRecord://发送录像下载指令
                     DownloadTaskModel oDownloadTaskModel = ParameterObject as DownloadTaskModel;
@@ -2123,10 +2156,13 @@ namespace torroRix.Control.Video.Monitor
                         }
                     }
                     break;
+                case MsgType.StopDownload:
+                case MsgType.CannelDownLoad:
                 case MsgType.StopDownLoadOperateWebReq:
                     // ParameterObject must be a boxed int download handle, or the unboxing throws.
                     UcVideoCtrl.StopFilePlayDownLoad((int)ParameterObject);
                     break;
+                case MsgType.Req_VideoPlay:
                 case MsgType.VideoCtrlContinueResp://视控-对盘操作继续播放视频响应
                     ResumeRePlay(-1);
                     break;
@@ -2166,6 +2202,7 @@ namespace torroRix.Control.Video.Monitor
                     FireOnSendInstruct("10006", oResponseMsgModel.MsgType, oResponseMsgModel);
                     FireOnSendInstruct("20001", oResponseMsgModel.MsgType, oResponseMsgModel);
                     break;
+                case MsgType.OP_RecordLogOutCheck:
                 case MsgType.GetWorkStationRecordListReq://视控-查询某工作站的正在播放的录像
                     oUserInfoModel = ParameterObject as UserInfoModel;
                     if (oUserInfoModel != null)
@@ -2194,6 +2231,8 @@ namespace torroRix.Control.Video.Monitor
                 case MsgType.GetRecordLocalPathResp:
                     UcVideoCtrl.GetRecordDownloadPath();
                     break;
+                case MsgType.Download_Add:
+                case MsgType.DeleteVideoHost:
                 case MsgType.StopDownLoadResp://停止下载
                 case MsgType.InitDownRecordHandleResp://获取下载进度
                 case MsgType.GetDownLoadStatusResp://获取录像下载状态响应
@@ -2214,6 +2253,7 @@ namespace torroRix.Control.Video.Monitor
                     StartDeviceSearch();
                     break;
                 case MsgType.OP_SendPzt:
+                case MsgType.EN_DVS_BEENPTZCTRL_VALUE:
                 case MsgType.ElectronicMapPtzControlReq://电子地图摄像头PTZ控制操作
                     
                     // A direct cast, so a payload of another type throws instead of giving null.
@@ -2307,6 +2347,7 @@ namespace torroRix.Control.Video.Monitor
                     break;
                 case MsgType.OperateWindowClearByIndexResp:
                     break;
+                case MsgType.OP_GetWindowCount:
                 case MsgType.DisplayEffectReq://鹰眼控制指令-显示效果
                     UcVideoCtrl.SetDisplayEffect(Int16.Parse(ParameterObject.ToString()));
                     break;

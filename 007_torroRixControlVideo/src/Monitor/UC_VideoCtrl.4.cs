@@ -244,6 +244,7 @@ namespace torroRix.Control.Video.Monitor
             {
                 InitOcx();
                 LogManager.WriteTraceLog("【Get device list】Function【GetUserDeviceList】Input parameter： " + strXml);
+                s = axGIE_VideoActiveX1.GetUserDeviceList_EX(LoginId, strXml, 0);
 
                 LogManager.WriteTraceLog("【Get device list】Function【GetUserDeviceList】Return result： " + s);
                 // An empty result is shown to the operator as a device-list failure.

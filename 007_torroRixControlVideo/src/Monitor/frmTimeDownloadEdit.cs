@@ -643,6 +643,7 @@ namespace torroRix.Control.Video.Monitor
                 }
                 switch (oMsgType)
                 {
+                    case MsgType.GetDeviceListResp:
                     case MsgType.Res_GetDeviceTree:
                         if (oResponseMsgModel != null)
                         {

@@ -311,9 +311,9 @@ namespace torroRix.DataPools.DownloadTask
                         }
                         #endregion
                         #region 计划任务，录像可能过期也可能没过期，但是只有过期的时候才要判断时间来下载
-                        // Schedule tasks with RightFlag N are taken whenever Waiting. With
+                        // Schedule tasks with RightFlag N are taken once their run time has come. With
                         // RightFlag Y they are taken only inside the run window.
-                        if (((model.curDownLoadTaskType == DownloadTaskType.Schedule && model.RightFlag == CheckRightFlag.N) && model.DownloadState == DownloadState.Waiting) ||
+                        if (((model.curDownLoadTaskType == DownloadTaskType.Schedule && model.RightFlag == CheckRightFlag.N) && model.DownloadState == DownloadState.Waiting && tempTimeNow >= model.RunStartTime) ||
                             ((model.curDownLoadTaskType == DownloadTaskType.Schedule && model.RightFlag == CheckRightFlag.Y) && model.DownloadState == DownloadState.Waiting && tempTimeNow >= model.RunStartTime && tempTimeNow < model.RunEndTime))
                         {
                             if (DownloadTaskModelList.Contains(model) == false)
