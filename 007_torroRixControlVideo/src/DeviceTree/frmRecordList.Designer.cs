@@ -567,6 +567,7 @@ namespace torroRix.Control.Video.DeviceTree
                 }
                 switch (oMsgType)
                 {
+                    case torroRix.Comm.Enums.MsgType.SearchHistoryRecord:
                     case torroRix.Comm.Enums.MsgType.录像查看响应:
                         LoadRecordList(oResponseMsgModel);
                         this.dgvRecordList.Columns["Column_Play"].Visible = RecordPlay;

@@ -379,7 +379,7 @@ namespace torroRix.Control.Video.DeviceTree
                 if (model != null)
                 {
                     MsgType type = oMsgType;
-                    if (type != MsgType.查询录像_返回)
+                    if (type != MsgType.查询录像_返回 && type != MsgType.SearchHistoryRecord)
                     {
                         if (type != MsgType.录像服务器状态_返回)
                         {

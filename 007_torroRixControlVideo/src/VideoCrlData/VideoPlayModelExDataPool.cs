@@ -101,9 +101,8 @@ namespace torroRix.Control.Video.VideoCrlData
             {
                 foreach (VideoPlayModelEx oVideoPlayModelEx in _VideoPlayModelExList)
                 {
-                    // ConnectType is stored as a string, so the comparison relies on the enum name
-                    // text; a null VideoMenuModel on an open entry would throw here.
-                    if (oVideoPlayModelEx.WindowState == WindowState.Open && oVideoPlayModelEx.VideoMenuModel.ConnectType == ConnectType.Replay.ToString())
+                    // Replay windows are stored as VideoReplay (AddReVideoPlay).
+                    if (oVideoPlayModelEx.WindowState == WindowState.VideoReplay)
                     {
                         oVideoPlayModelExList.Add(oVideoPlayModelEx);
                     }
@@ -122,7 +121,7 @@ namespace torroRix.Control.Video.VideoCrlData
             {
                 foreach (VideoPlayModelEx oVideoPlayModelEx in _VideoPlayModelExList)
                 {
-                    if (oVideoPlayModelEx.WindowState == WindowState.Open)
+                    if (oVideoPlayModelEx.WindowState == WindowState.VideoReplay)
                     {
                         oVideoPlayModelExList.Add(oVideoPlayModelEx);
                     }
