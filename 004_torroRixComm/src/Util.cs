@@ -238,7 +238,7 @@ namespace torroRix.Comm
                 model.UserName = d.oDvsModel.Uid ?? "";
                 model.Password = d.oDvsModel.Pwd ?? "";
                 model.UserDeviceType = d.oDvsModel.UserDeviceType ?? "";
-                model.HostId = d.oDvsModel.HostId ?? "";
+                model.HostId = string.IsNullOrEmpty(d.oDvsModel.HostId) ? d.oDvsModel.ChannelId ?? "" : d.oDvsModel.HostId;
             }
             if (!string.IsNullOrEmpty(d.VideoHostId))
             {

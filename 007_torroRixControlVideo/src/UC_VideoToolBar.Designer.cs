@@ -388,7 +388,6 @@ namespace torroRix.Control.Video
             this.btnFullScreen.Name = "btnFullScreen";
             this.btnFullScreen.Size = new System.Drawing.Size(36, 28);
             this.btnFullScreen.Text = "全屏";
-            this.btnFullScreen.Visible = false;
             this.btnFullScreen.Click += new System.EventHandler(this.btnFullScreen_Click);
             // 
             // picClose
@@ -410,7 +409,6 @@ namespace torroRix.Control.Video
             this.btnCatchPic.Name = "btnCatchPic";
             this.btnCatchPic.Size = new System.Drawing.Size(52, 28);
             this.btnCatchPic.Text = "抓拍";
-            this.btnCatchPic.Visible = false;
             this.btnCatchPic.Click += new System.EventHandler(this.btnCatchPic_Click);
             // 
             // btnPictureRecording
@@ -421,7 +419,6 @@ namespace torroRix.Control.Video
             this.btnPictureRecording.Name = "btnPictureRecording";
             this.btnPictureRecording.Size = new System.Drawing.Size(52, 28);
             this.btnPictureRecording.Text = "录像";
-            this.btnPictureRecording.Visible = false;
             this.btnPictureRecording.Click += new System.EventHandler(this.uC_PcNvrBtnReplay_OnClickLable);
             // 
             // btnTalkBack
@@ -432,7 +429,6 @@ namespace torroRix.Control.Video
             this.btnTalkBack.Name = "btnTalkBack";
             this.btnTalkBack.Size = new System.Drawing.Size(52, 28);
             this.btnTalkBack.Text = "喊话";
-            this.btnTalkBack.Visible = false;
             this.btnTalkBack.Click += new System.EventHandler(this.uC_Button_talkBack_OnClickLable);
             // 
             // btnListenIn
@@ -443,7 +439,6 @@ namespace torroRix.Control.Video
             this.btnListenIn.Name = "btnListenIn";
             this.btnListenIn.Size = new System.Drawing.Size(52, 28);
             this.btnListenIn.Text = "收听";
-            this.btnListenIn.Visible = false;
             this.btnListenIn.Click += new System.EventHandler(this.uC_Button_listenIn_OnClickLable);
             // 
             // btnPlay

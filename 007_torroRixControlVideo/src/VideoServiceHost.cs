@@ -200,7 +200,7 @@ namespace torroRix.Control.Video
             switch (DateTime.Now.DayOfWeek)
             {
                 case DayOfWeek.Sunday:
-                    strDayTimes = model.Saturday;
+                    strDayTimes = model.Sunday;
                     break;
                 case DayOfWeek.Monday:
                     strDayTimes = model.Monday;

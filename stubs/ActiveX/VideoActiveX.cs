@@ -626,7 +626,8 @@ namespace BrataLio.StandIn
             using (Bitmap bmp = new Bitmap(352, 288))
             {
                 using (Graphics g = Graphics.FromImage(bmp)) DrawWindow(g, new Rectangle(0, 0, bmp.Width, bmp.Height), index);
-                bmp.Save(file, format);
+                // Through a managed stream, so that a path with backslashes works under MONO_IOMAP.
+                using (FileStream f = new FileStream(file, FileMode.Create)) bmp.Save(f, format);
             }
             windows[index].PicturePath = file;
             return file;

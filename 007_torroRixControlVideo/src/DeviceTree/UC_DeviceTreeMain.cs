@@ -99,9 +99,10 @@ namespace torroRix.Control.Video.DeviceTree
         {
             switch (oMsgType)
             {
+                case MsgType.MsgType_VideoPara:
                 case MsgType.EN_GET_SERVECONFIG_VALUE:
-                    // Server config is the one message that goes to both children; all others go
-                    // to the tree only.
+                    // Server config and the selected window's picture settings go to both children;
+                    // all others go to the tree only.
                     UcPTZContain.SendInstruct(oMsgType,ParameterObject);
                     ucDevTree.SendInstruct(oMsgType, ParameterObject);
                     break;

@@ -185,13 +185,14 @@ namespace torroRix.Control.Video.DeviceTree
         #endregion
 
         /// <summary>
-        /// Only button-tip messages are forwarded to the inner control. All other message types are
-        /// ignored.
+        /// Only button-tip messages and picture settings are forwarded to the inner control. All other
+        /// message types are ignored.
         /// </summary>
         public void SendInstruct(MsgType oMsgType, object ParameterObject)
         {
             switch (oMsgType)
             {
+                case MsgType.MsgType_VideoPara:
                 case MsgType.SetPTZContianButtonTip:
                     m_UcPTZ.SendInstruct(oMsgType, ParameterObject);
                     break;

@@ -683,6 +683,7 @@ namespace torroRix.Control.Video.Monitor
                         case MsgType.WindowIndexChanged://选中窗口：工具栏及设备树跟随
                             FireOnSendInstruct("20000", MsgType.Cmd_VideoWindow, oResponseMsgModel);
                             FireOnSendInstruct("20001", MsgType.PI_GetWindowCount, oResponseMsgModel);
+                            FireOnSendInstruct("20001", MsgType.MsgType_VideoPara, oResponseMsgModel);
                             break;
                         case MsgType.MsgShowWindowNum://窗口个数：设备树标出分屏按钮
                             FireOnSendInstruct("20001", MsgType.RS_SetWindowCount, oResponseMsgModel);

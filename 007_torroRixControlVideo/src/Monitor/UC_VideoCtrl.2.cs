@@ -400,12 +400,14 @@ namespace torroRix.Control.Video.Monitor
                             break;
                         //用户名密码错误，在调登录时返回，状态会变为离线
                         case 5: // ERR_USER_VERIFY_FAIL: 
+                            oDvsModel.State = 2;
                             break;
                         //对端主机版本不匹配 详细信息，请查看第6章中MESSAGE_ERR_VERSION_PRODUCT成员返回值
                         case 6: //  MESSAGE_ERR_VERSION_PRODUCT
                             break;
                         //不能登录的错误
                         case 7: //  ERR_DEV_CONNECT_FAIL      
+                            oDvsModel.State = 2;
                             break;
                     }
 

@@ -756,7 +756,7 @@ namespace torroRix.Control.Video.Monitor
             // changes how many windows are visited.
             for (short IWindowIndex = 0; IWindowIndex < axGIE_VideoActiveX1.GetWindowNum(); IWindowIndex++)
             {
-                ClosePlay(IWindowIndex);
+                CloseSelectVideo(IWindowIndex);
             }
         }
         //Slice closed the selected video
