@@ -20,7 +20,7 @@ using Model = torroRix.Data.Model;
 /// (the stand-in's Gate, 127.0.0.1:37777) is stored and put in the device pool as App.InitDbData
 /// does. Message boxes the list asks with are answered OK. The database is a temp folder's.
 /// </summary>
-public sealed class DownloadDesk : IDisposable
+public sealed class DownloadDesk : TestEnvironment, IDisposable
 {
     public const string HostId = "host-gate";
     public readonly string Folder;
@@ -35,23 +35,10 @@ public sealed class DownloadDesk : IDisposable
 
     public DownloadDesk()
     {
-        Folder = Path.Combine(Path.GetTempPath(), "torroRix-download-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Folder);
-        AppDomain.CurrentDomain.SetData("DataDirectory", Folder);
-        // The wait form (LoadingFun) loads images\loading.gif beside the program.
-        string gif = Path.Combine(Application.StartupPath, "images", "loading.gif");
-        if (!File.Exists(gif))
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(gif));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "loading.gif"), gif, true);
-        }
-        LanguageHelper.g_LanguageType = torroRix.Comm.Language.LanguageType.RunLanguageType;
-        LanguageHelper.g_DefaultLanguageDict = LanguageDict.GetDefaultLanguageDictByXmlFile();
-        LocalConfig config = LocalConfig.RunConfig;
-        config.LoaclVideoPath = Path.Combine(Folder, "Video");
-        config.AlarmLocalVideoPath = Path.Combine(Folder, "AlarmVideo");
-        config.ImagePath = Path.Combine(Folder, "Image");
-        config.AlarmImagePath = Path.Combine(Folder, "AlarmImage");
+        Folder = UseDataDirectory("torroRix-download-");
+        CopyLoadingGif();
+        LoadLanguageFile();
+        UseLocalFolders(Folder);
 
         var hosts = new BLL.Tbl_VideoHost();
         hosts.Add(new Model.Tbl_VideoHost { Id = hosts.GetMaxId(), HostId = HostId, DeviceModel = "IPC", Name = "Gate", IPAddress = "127.0.0.1", Port = 37777, UserName = "admin", Password = "admin123", GroupId = 1 });
@@ -59,42 +46,24 @@ public sealed class DownloadDesk : IDisposable
         Host = new DvsModelEx { oDvsModel = new DvsModel { HostId = row.HostId, IpAddress = row.IPAddress, Port = row.Port, Uid = row.UserName, Pwd = row.Password, Name = row.Name, UserDeviceType = row.DeviceModel } };
         DeviceDataPool.Update(Host);
 
-        ManualResetEvent shown = new ManualResetEvent(false);
-        Exception failure = null;
-        Thread ui = new Thread(() =>
+        ShowOnUiThread(() =>
         {
-            try
+            Form = new Form { Width = 1024, Height = 768 };
+            Router = new UC_UITemplateRealTime { Dock = DockStyle.Fill };
+            Container = new UC_VideoContainer { Dock = DockStyle.Fill };
+            Router.Controls.Add(Container);
+            Form.Controls.Add(Router);
+            Router.Register(Container);
+            confirm.Interval = 100;
+            confirm.Tick += (s, e) =>
             {
-                Form = new Form { Width = 1024, Height = 768 };
-                Router = new UC_UITemplateRealTime { Dock = DockStyle.Fill };
-                Container = new UC_VideoContainer { Dock = DockStyle.Fill };
-                Router.Controls.Add(Container);
-                Form.Controls.Add(Router);
-                Router.Register(Container);
-                confirm.Interval = 100;
-                confirm.Tick += (s, e) =>
-                {
-                    foreach (Form f in new List<Form>(GetOpenForms()))
-                        if (f.GetType().Name.Contains("MessageBox"))
-                            f.DialogResult = DialogResult.OK;
-                };
-                confirm.Start();
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
-            }
-            catch (Exception ex)
-            {
-                failure = ex;
-                shown.Set();
-            }
-        });
-        ui.IsBackground = true;
-        ui.SetApartmentState(ApartmentState.STA);
-        ui.Start();
-        if (!shown.WaitOne(30000))
-            throw new TimeoutException("the main window's video container was not shown");
-        if (failure != null)
-            throw new Exception("the video container failed", failure);
+                foreach (Form f in new List<Form>(GetOpenForms()))
+                    if (f.GetType().Name.Contains("MessageBox"))
+                        f.DialogResult = DialogResult.OK;
+            };
+            confirm.Start();
+            return Form;
+        }, "the main window's video container was not shown", "the video container failed");
         // The user opens the bottom panel and its download list's tab, which loads the list.
         OnUi(() =>
         {
@@ -117,17 +86,6 @@ public sealed class DownloadDesk : IDisposable
     {
         foreach (Form f in Application.OpenForms)
             yield return f;
-    }
-
-    public static T Find<T>(System.Windows.Forms.Control parent) where T : System.Windows.Forms.Control
-    {
-        foreach (System.Windows.Forms.Control c in parent.Controls)
-        {
-            T found = c as T ?? Find<T>(c);
-            if (found != null)
-                return found;
-        }
-        return null;
     }
 
     public T OnUi<T>(Func<T> f)
@@ -173,7 +131,7 @@ public sealed class DownloadDesk : IDisposable
         return Tasks.GetModel(taskId);
     }
 
-    public static bool WaitFor(Func<bool> condition, int seconds = 15)
+    public static new bool WaitFor(Func<bool> condition, int seconds = 15)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (DateTime.Now < end)

@@ -21,7 +21,7 @@ using Model = torroRix.Data.Model;
 /// point into that folder. The test reaches the toolbar, device tree and video wall the main
 /// window built, and the stand-in control inside the video wall.
 /// </summary>
-public sealed class LiveShell : IDisposable
+public sealed class LiveShell : TestEnvironment, IDisposable
 {
     public static readonly string Folder;
     public readonly frmMain Form;
@@ -35,17 +35,8 @@ public sealed class LiveShell : IDisposable
 
     static LiveShell()
     {
-        Folder = Path.Combine(Path.GetTempPath(), "torroRix-live-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Folder);
-        AppDomain.CurrentDomain.SetData("DataDirectory", Folder);
-        // The wait form loads images\loading.gif beside the program: under the test host that is
-        // the host's folder.
-        string gif = Path.Combine(Application.StartupPath, "images", "loading.gif");
-        if (!File.Exists(gif))
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(gif));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "loading.gif"), gif, true);
-        }
+        Folder = UseDataDirectory("torroRix-live-");
+        CopyLoadingGif();
         App.InitLanguageData();
         // A security question is set, so login does not stop at the first-run question dialog.
         new BLL.Tbl_Answer().Add(new Model.Tbl_Answer { ID = 1, QuestionId = -1, QuestionDes = "1+1", Answer = Util.Encrypt3DES("2"), UserId = 0 });
@@ -66,11 +57,7 @@ public sealed class LiveShell : IDisposable
 
     public LiveShell()
     {
-        LocalConfig config = LocalConfig.RunConfig;
-        config.LoaclVideoPath = Path.Combine(Folder, "Video");
-        config.AlarmLocalVideoPath = Path.Combine(Folder, "AlarmVideo");
-        config.ImagePath = Path.Combine(Folder, "Image");
-        config.AlarmImagePath = Path.Combine(Folder, "AlarmImage");
+        LocalConfig config = UseLocalFolders(Folder);
         config.DownLoadPath = Path.Combine(Folder, "Download");
         config.isRunLastOperate = true;
         config.isAlarmSound = true;
@@ -102,27 +89,6 @@ public sealed class LiveShell : IDisposable
     }
 
     #region what the user does
-
-    public static T Field<T>(object owner, string name)
-    {
-        for (Type t = owner.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null)
-                return (T)f.GetValue(owner);
-        }
-        throw new MissingFieldException(owner.GetType().Name, name);
-    }
-
-    public static T Find<T>(Control owner, string name) where T : Control
-    {
-        return (T)owner.Controls.Find(name, true)[0];
-    }
-
-    public static void Click(Control control)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-    }
 
     public static void Mouse(Control control, string method, MouseButtons button = MouseButtons.Left)
     {
@@ -253,58 +219,5 @@ public sealed class LiveShell : IDisposable
     {
         if (!condition)
             throw new Xunit.Sdk.XunitException(message);
-    }
-
-    public static void Pump(int milliseconds)
-    {
-        WaitFor(() => false, milliseconds);
-    }
-
-    /// <summary>
-    /// Runs the message loop until the condition holds or the time is up.
-    /// </summary>
-    public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
-    {
-        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-        while (DateTime.Now < end)
-        {
-            Application.DoEvents();
-            if (condition())
-                return true;
-            System.Threading.Thread.Sleep(20);
-        }
-        return condition();
-    }
-
-    /// <summary>
-    /// Runs the action, closing each message box it shows; returns their texts.
-    /// </summary>
-    public static List<string> MessageBoxTexts(Action action)
-    {
-        Type boxType = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
-        List<string> texts = new List<string>();
-        Timer timer = new Timer();
-        timer.Interval = 50;
-        timer.Tick += delegate
-        {
-            foreach (Form form in new ArrayList(Application.OpenForms))
-            {
-                if (form.GetType() == boxType)
-                {
-                    texts.Add((string)boxType.GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-                    form.Close();
-                }
-            }
-        };
-        timer.Start();
-        try
-        {
-            action();
-        }
-        finally
-        {
-            timer.Dispose();
-        }
-        return texts;
     }
 }

@@ -107,17 +107,17 @@ public class PasswordTests : IDisposable
         SetAnswers(true);
         string userName = NewUser("oldpass1");
         Assert.Empty(Login(userName, "oldpass1"));
-        UC_VideoToolBar bar = E.FindByType<UC_VideoToolBar>(form);
+        UC_VideoToolBar bar = E.Find<UC_VideoToolBar>(form);
         Application.DoEvents();
 
         string title = null;
         string[] wrongOld = null, mismatch = null, saved = null;
         bool confirmErrorShown = false;
         string passwordAfterRefusals = null;
-        E.InDialog(f => E.FindByType<UC_UpdatePassword>(f) != null, dialog =>
+        E.InDialog(f => E.Find<UC_UpdatePassword>(f) != null, dialog =>
         {
             title = dialog.Text;
-            UC_UpdatePassword control = E.FindByType<UC_UpdatePassword>(dialog);
+            UC_UpdatePassword control = E.Find<UC_UpdatePassword>(dialog);
             Action<string, string> type = (name, text) => E.Find<TextBox>(control, name).Text = text;
             Func<string[]> save = () => E.MessageBoxTexts(() => E.Click(E.Find<UC_Button>(control, "btnOk"))).ToArray();
 

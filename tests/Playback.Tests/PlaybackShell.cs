@@ -24,7 +24,7 @@ using Model = torroRix.Data.Model;
 /// video-control stand-in (bin/VideoActiveX.json). The platform web-service stand-in runs in-process
 /// on a free loopback port with a data file of the test's own.
 /// </summary>
-public sealed class PlaybackShell : IDisposable
+public sealed class PlaybackShell : TestEnvironment, IDisposable
 {
     public static readonly string Folder;
     public readonly frmMain Form;
@@ -39,17 +39,8 @@ public sealed class PlaybackShell : IDisposable
 
     static PlaybackShell()
     {
-        Folder = Path.Combine(Path.GetTempPath(), "torroRix-playback-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Folder);
-        AppDomain.CurrentDomain.SetData("DataDirectory", Folder);
-        // The wait form loads images\loading.gif beside the program: under the test host that is
-        // the host's folder.
-        string gif = Path.Combine(Application.StartupPath, "images", "loading.gif");
-        if (!File.Exists(gif))
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(gif));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "loading.gif"), gif, true);
-        }
+        Folder = UseDataDirectory("torroRix-playback-");
+        CopyLoadingGif();
         App.InitLanguageData();
         // A security question is set, so login does not stop at the first-run question dialog.
         new BLL.Tbl_Answer().Add(new Model.Tbl_Answer { ID = 1, QuestionId = -1, QuestionDes = "1+1", Answer = Util.Encrypt3DES("2"), UserId = 0 });
@@ -81,11 +72,7 @@ public sealed class PlaybackShell : IDisposable
         platform = PlatformWebService.Server.Start(PlatformPort, data);
         PlatformAddress = "127.0.0.1:" + PlatformPort;
 
-        LocalConfig config = LocalConfig.RunConfig;
-        config.LoaclVideoPath = Path.Combine(Folder, "Video");
-        config.AlarmLocalVideoPath = Path.Combine(Folder, "AlarmVideo");
-        config.ImagePath = Path.Combine(Folder, "Image");
-        config.AlarmImagePath = Path.Combine(Folder, "AlarmImage");
+        LocalConfig config = UseLocalFolders(Folder);
         config.DownLoadPath = Path.Combine(Folder, "Download");
         config.isRunLastOperate = false;
 
@@ -174,27 +161,6 @@ public sealed class PlaybackShell : IDisposable
         WaitFor(() => VideoCtrl.bVideoPlayModelExDataPool.GetAllVideoPlayModelExList().Count == 0);
     }
 
-    public static T Field<T>(object owner, string name)
-    {
-        for (Type t = owner.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (f != null)
-                return (T)f.GetValue(owner);
-        }
-        throw new MissingFieldException(owner.GetType().Name, name);
-    }
-
-    public static T Find<T>(Control owner, string name) where T : Control
-    {
-        return (T)owner.Controls.Find(name, true)[0];
-    }
-
-    public static void Click(Control control)
-    {
-        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-    }
-
     /// <summary>
     /// The user double-clicks the bar at x (the bar's way to seek).
     /// </summary>
@@ -202,27 +168,6 @@ public sealed class PlaybackShell : IDisposable
     {
         typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 2, x, control.Height / 2, 0) });
-    }
-
-    public static void Pump(int milliseconds)
-    {
-        WaitFor(() => false, milliseconds);
-    }
-
-    /// <summary>
-    /// Runs the message loop until the condition holds or the time is up.
-    /// </summary>
-    public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
-    {
-        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-        while (DateTime.Now < end)
-        {
-            Application.DoEvents();
-            if (condition())
-                return true;
-            System.Threading.Thread.Sleep(20);
-        }
-        return condition();
     }
 
     /// <summary>

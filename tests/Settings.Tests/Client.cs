@@ -23,7 +23,7 @@ using Model = torroRix.Data.Model;
 /// over the video-control stand-in. The test thread drives the screens through Invoke and answers
 /// the message boxes they show. One database (a temp folder's torroRix.db) serves the whole run.
 /// </summary>
-public sealed class Client : IDisposable
+public sealed class Client : TestEnvironment, IDisposable
 {
     public static readonly string Folder;
     public Form Form;
@@ -37,11 +37,8 @@ public sealed class Client : IDisposable
 
     static Client()
     {
-        Folder = Path.Combine(Path.GetTempPath(), "torroRix-settings-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Folder);
-        AppDomain.CurrentDomain.SetData("DataDirectory", Folder);
-        LanguageHelper.g_LanguageType = torroRix.Comm.Language.LanguageType.RunLanguageType;
-        LanguageHelper.g_DefaultLanguageDict = LanguageDict.GetDefaultLanguageDictByXmlFile();
+        Folder = UseDataDirectory("torroRix-settings-");
+        LoadLanguageFile();
     }
 
     private static Client shared;
@@ -78,67 +75,32 @@ public sealed class Client : IDisposable
     private Client()
     {
         Util.UserType = UserType.SUPER_ADMIN;
-        LocalConfig config = LocalConfig.RunConfig;
+        LocalConfig config = UseLocalFolders(Folder);
         config.SysStartConnectAllCamera = false;
-        config.LoaclVideoPath = Path.Combine(Folder, "Video");
-        config.AlarmLocalVideoPath = Path.Combine(Folder, "AlarmVideo");
-        config.ImagePath = Path.Combine(Folder, "Image");
-        config.AlarmImagePath = Path.Combine(Folder, "AlarmImage");
         config.UserName = "admin";
 
-        ManualResetEvent shown = new ManualResetEvent(false);
-        Exception failure = null;
-        uiThread = new Thread(() =>
+        uiThread = ShowOnUiThread(() =>
         {
-            try
-            {
-                Form = new Form { Width = 1200, Height = 800 };
-                Router = new UC_UITemplateRealTime { Dock = DockStyle.Fill };
-                Container = new UC_VideoContainer { Dock = DockStyle.Fill };
-                DeviceTreeMain = new UC_DeviceTreeMain { Dock = DockStyle.Left, Width = 220 };
-                ToolBar = new UC_VideoToolBar { Dock = DockStyle.Top };
-                Router.Controls.Add(Container);
-                Router.Controls.Add(DeviceTreeMain);
-                Router.Controls.Add(ToolBar);
-                Form.Controls.Add(Router);
-                Router.Register(Container);
-                Router.Register(DeviceTreeMain);
-                Router.Register(ToolBar);
-                Form.Shown += (s, e) =>
-                {
-                    Router.SendInstructEx("20000", MsgType.Cmd_InitRole, null);
-                    shown.Set();
-                };
-                Application.Run(Form);
-            }
-            catch (Exception ex)
-            {
-                failure = ex;
-                shown.Set();
-            }
-        });
-        uiThread.IsBackground = true;
-        uiThread.SetApartmentState(ApartmentState.STA);
-        uiThread.Start();
-        if (!shown.WaitOne(30000))
-            throw new TimeoutException("the client was not shown");
-        if (failure != null)
-            throw new Exception("the client failed", failure);
+            Form = new Form { Width = 1200, Height = 800 };
+            Router = new UC_UITemplateRealTime { Dock = DockStyle.Fill };
+            Container = new UC_VideoContainer { Dock = DockStyle.Fill };
+            DeviceTreeMain = new UC_DeviceTreeMain { Dock = DockStyle.Left, Width = 220 };
+            ToolBar = new UC_VideoToolBar { Dock = DockStyle.Top };
+            Router.Controls.Add(Container);
+            Router.Controls.Add(DeviceTreeMain);
+            Router.Controls.Add(ToolBar);
+            Form.Controls.Add(Router);
+            Router.Register(Container);
+            Router.Register(DeviceTreeMain);
+            Router.Register(ToolBar);
+            Form.Shown += (s, e) => Router.SendInstructEx("20000", MsgType.Cmd_InitRole, null);
+            return Form;
+        }, "the client was not shown", "the client failed");
     }
 
     public UC_DevTree DevTree
     {
         get { return OnUi(() => Field<UC_DevTree>(DeviceTreeMain, "ucDevTree")); }
-    }
-
-    public static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-    }
-
-    public static T Find<T>(System.Windows.Forms.Control owner, string name) where T : System.Windows.Forms.Control
-    {
-        return (T)owner.Controls.Find(name, true)[0];
     }
 
     public T OnUi<T>(Func<T> f)

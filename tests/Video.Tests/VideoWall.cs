@@ -18,7 +18,7 @@ using Model = torroRix.Data.Model;
 /// stand-in. Messages the router hands to its owner (ids no control holds, such as 10006 and the
 /// device tree's 20001) are kept in Received. The database is a temp folder's torroRix.db.
 /// </summary>
-public sealed class VideoWall : IDisposable
+public sealed class VideoWall : TestEnvironment, IDisposable
 {
     public readonly string Folder;
     public Form Form;
@@ -30,34 +30,15 @@ public sealed class VideoWall : IDisposable
 
     public VideoWall()
     {
-        Folder = Path.Combine(Path.GetTempPath(), "torroRix-video-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Folder);
-        AppDomain.CurrentDomain.SetData("DataDirectory", Folder);
-
-        // The wait form (LoadingFun) loads images\loading.gif beside the program; under the test
-        // host that is the host's folder, so the placeholder shipped in bin is put there.
-        string gif = Path.Combine(Application.StartupPath, "images", "loading.gif");
-        if (!File.Exists(gif))
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(gif));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", "loading.gif"), gif, true);
-        }
+        Folder = UseDataDirectory("torroRix-video-");
+        CopyLoadingGif();
         // The language is loaded as the program does before it builds its main form.
-        LanguageHelper.g_LanguageType = torroRix.Comm.Language.LanguageType.RunLanguageType;
-        LanguageHelper.g_DefaultLanguageDict = LanguageDict.GetDefaultLanguageDictByXmlFile();
-        LocalConfig config = LocalConfig.RunConfig;
-        config.LoaclVideoPath = Path.Combine(Folder, "Video");
-        config.AlarmLocalVideoPath = Path.Combine(Folder, "AlarmVideo");
-        config.ImagePath = Path.Combine(Folder, "Image");
-        config.AlarmImagePath = Path.Combine(Folder, "AlarmImage");
+        LoadLanguageFile();
+        LocalConfig config = UseLocalFolders(Folder);
         config.DownLoadPath = Path.Combine(Folder, "Download");
 
-        ManualResetEvent shown = new ManualResetEvent(false);
-        Exception failure = null;
-        uiThread = new Thread(() =>
+        uiThread = ShowOnUiThread(() =>
         {
-          try
-          {
             Form = new Form { Width = 1024, Height = 768 };
             Router = new UC_UITemplateRealTime { Dock = DockStyle.Fill };
             Container = new UC_VideoContainer { Dock = DockStyle.Fill };
@@ -71,34 +52,9 @@ public sealed class VideoWall : IDisposable
                     Received.Add(Tuple.Create(id, type, parameter as ResponseMsgModel));
                 }
             };
-            Form.Shown += (s, e) => shown.Set();
-            Application.Run(Form);
-          }
-          catch (Exception ex)
-          {
-            failure = ex;
-            shown.Set();
-          }
-        });
-        uiThread.IsBackground = true;
-        uiThread.SetApartmentState(ApartmentState.STA);
-        uiThread.Start();
-        if (!shown.WaitOne(30000))
-            throw new TimeoutException("the video wall was not shown");
-        if (failure != null)
-            throw new Exception("the video wall failed", failure);
+            return Form;
+        }, "the video wall was not shown", "the video wall failed");
         VideoCtrl = OnUi(() => Find<UC_VideoCtrl>(Container));
-    }
-
-    public static T Find<T>(System.Windows.Forms.Control parent) where T : System.Windows.Forms.Control
-    {
-        foreach (System.Windows.Forms.Control c in parent.Controls)
-        {
-            T found = c as T ?? Find<T>(c);
-            if (found != null)
-                return found;
-        }
-        return null;
     }
 
     public T OnUi<T>(Func<T> f)
