@@ -392,14 +392,15 @@ namespace torroRix.Control.Video
             // 
             // picClose
             // 
-            this.picClose.Enabled = false;
             this.picClose.ForeColor = System.Drawing.Color.White;
             this.picClose.Image = ((System.Drawing.Image)(resources.GetObject("picClose.Image")));
             this.picClose.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.picClose.Name = "picClose";
             this.picClose.Size = new System.Drawing.Size(52, 28);
             this.picClose.Text = "关闭";
-            this.picClose.Visible = false;
+            this.picClose.Click += new System.EventHandler(this.picClose_Click);
+            this.picClose.MouseEnter += new System.EventHandler(this.pictureBox_BtnClose_MouseEnter);
+            this.picClose.MouseLeave += new System.EventHandler(this.pictureBox_BtnClose_MouseLeave);
             // 
             // btnCatchPic
             // 
@@ -449,7 +450,6 @@ namespace torroRix.Control.Video
             this.btnPlay.Name = "btnPlay";
             this.btnPlay.Size = new System.Drawing.Size(52, 28);
             this.btnPlay.Text = "暂停";
-            this.btnPlay.Visible = false;
             this.btnPlay.Click += new System.EventHandler(this.uC_PcNvrBtnPlay_OnClickLable);
             // 
             // btnStopPlay
@@ -460,7 +460,6 @@ namespace torroRix.Control.Video
             this.btnStopPlay.Name = "btnStopPlay";
             this.btnStopPlay.Size = new System.Drawing.Size(52, 28);
             this.btnStopPlay.Text = "停止";
-            this.btnStopPlay.Visible = false;
             this.btnStopPlay.Click += new System.EventHandler(this.uC_PcNvrBtnStop_OnClickLable);
             // 
             // comboxExScalePlay
@@ -468,7 +467,7 @@ namespace torroRix.Control.Video
             this.comboxExScalePlay.Enabled = false;
             this.comboxExScalePlay.Name = "comboxExScalePlay";
             this.comboxExScalePlay.Size = new System.Drawing.Size(121, 31);
-            this.comboxExScalePlay.Visible = false;
+            this.comboxExScalePlay.SelectedIndexChanged += new System.EventHandler(this.comboxExScalePlay_SelectedIndexChanged);
             // 
             // toolStripButtonAbout
             // 

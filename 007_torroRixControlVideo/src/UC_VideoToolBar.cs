@@ -111,6 +111,7 @@ namespace torroRix.Control.Video
         {
             try
             {
+                LoadReplayScale();
                 UpdateLanguageData();
             }
             catch (Exception ex)
@@ -478,7 +479,7 @@ namespace torroRix.Control.Video
                 {
                     // m_IsReplay decides which request the play button sends next: Req_VideoPause
                     // when true, Req_VideoPlay when false.
-                    m_IsReplay = true;
+                    m_IsReplay = false;
                     // Labels come first from the SetLanguageValue table under this control's id.
                     // An empty result falls back to the default dictionary text.
                     string StrMemo = SetLanguageValue.GetItemValueByItemKey(Lanugage, ControlId, "uC_PcNvrBtnPlay");
@@ -486,7 +487,7 @@ namespace torroRix.Control.Video
                 }
                 else
                 {
-                    m_IsReplay = false;
+                    m_IsReplay = true;
                     string StrMemo = SetLanguageValue.GetItemValueByItemKey(Lanugage, ControlId, "uC_PcNvrBtnPlay_stop");
                     btnPlay.Text = (StrMemo == "" ? Language.LanguageHelper.g_DefaultLanguageDict.KEY_PAUSE : StrMemo);
                 }
@@ -747,6 +748,21 @@ namespace torroRix.Control.Video
         }
 
 
+        private void picClose_Click(object sender, EventArgs e)
+        {
+            if (frmCloseMenu == null)
+            {
+                frmCloseMenu = new frmMenu();
+                frmCloseMenu.lblLocalConfig.Text = Language.LanguageHelper.g_DefaultLanguageDict.KEY_CLOSE_CURRENT;
+                frmCloseMenu.lblSysConfig.Text = Language.LanguageHelper.g_DefaultLanguageDict.KEY_CLOSE_ALL;
+                frmCloseMenu.OnMenu1Click += new frmMenu.Menu1ClickDelegate(frmCloseMenu_OnMenu1Click);
+                frmCloseMenu.OnMenu2Click += new frmMenu.Menu2ClickDelegate(frmCloseMenu_OnMenu2Click);
+                frmCloseMenu.FormClosed += new FormClosedEventHandler(frmCloseMenu_FormClosed);
+                frmCloseMenu.StartPosition = FormStartPosition.Manual;
+                frmCloseMenu.Location = toolStrip1.PointToScreen(new Point(picClose.Bounds.Left, picClose.Bounds.Bottom));
+                frmCloseMenu.Show();
+            }
+        }
         private void frmCloseMenu_FormClosed(object sender, FormClosedEventArgs e)
         {
             frmCloseMenu = null;

@@ -146,14 +146,7 @@ public sealed class LiveShell : TestEnvironment, IDisposable
     /// </summary>
     public void SelectWindow(int index)
     {
-        int count = Field<int>(StandIn, "windowNum");
-        int cols = (int)Math.Ceiling(Math.Sqrt(count));
-        int rows = (count + cols - 1) / cols;
-        int w = StandIn.ClientSize.Width / cols, h = StandIn.ClientSize.Height / rows;
-        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, index % cols * w + w / 2, index / cols * h + h / 2, 0);
-        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(StandIn, new object[] { e });
-        typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(StandIn, new object[] { e });
-        Pump(200);
+        SelectWindow(StandIn, index);
     }
 
     #endregion

@@ -57,6 +57,31 @@ public class LiveTests : IClassFixture<LiveShell>
     }
 
     [Fact]
+    public void ToolbarCloseMenuClosesTheSelectedWindowOrAll()
+    {
+        shell.DoubleClick("live-gate");
+        shell.TreeMenu("live-yard", "tsmiOpenVideo");
+        shell.TreeMenu("live-lobby", "tsmiOpenVideo");
+        Assert.True(S.WaitFor(() => shell.Playing(0) && shell.Playing(1) && shell.Playing(2)));
+
+        shell.SelectWindow(1);
+        shell.ToolbarClick("picClose");
+        torroRix.Control.Video.frmMenu menu = S.Field<torroRix.Control.Video.frmMenu>(shell.Toolbar, "frmCloseMenu");
+        Assert.True(menu.Visible);
+        Assert.Equal(Text.KEY_CLOSE_CURRENT, menu.lblLocalConfig.Text);
+        S.Click(menu.lblLocalConfig);
+        Assert.True(S.WaitFor(() => !shell.Playing(1)));
+        Assert.True(shell.Playing(0) && shell.Playing(2));
+
+        shell.ToolbarClick("picClose");
+        menu = S.Field<torroRix.Control.Video.frmMenu>(shell.Toolbar, "frmCloseMenu");
+        Assert.Equal(Text.KEY_CLOSE_ALL, menu.lblSysConfig.Text);
+        S.Click(menu.lblSysConfig);
+        Assert.True(S.WaitFor(() => !shell.Playing(0) && !shell.Playing(2)));
+        Assert.True(S.WaitFor(() => S.Field<object>(shell.Toolbar, "frmCloseMenu") == null));
+    }
+
+    [Fact]
     public void WindowCountButtonsAndFullScreenChangeTheWall()
     {
         shell.ToolbarMenu("tsmiWindow9");

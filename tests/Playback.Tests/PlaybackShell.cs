@@ -29,6 +29,7 @@ public sealed class PlaybackShell : TestEnvironment, IDisposable
     public static readonly string Folder;
     public readonly frmMain Form;
     public readonly UC_UITemplateRealTime Router;
+    public readonly torroRix.Control.Video.UC_VideoToolBar Toolbar;
     public readonly UC_DevTree Tree;
     public readonly UC_VideoContainer Container;
     public readonly UC_VideoCtrl VideoCtrl;
@@ -85,6 +86,7 @@ public sealed class PlaybackShell : TestEnvironment, IDisposable
         Find<TextBox>(login, "txtPassword").Text = "admin";
         Click(Find<Control>(login, "btnLogin"));
         Router = Field<UC_UITemplateRealTime>(Form, "uC_UITemplateRealTime");
+        Toolbar = Field<torroRix.Control.Video.UC_VideoToolBar>(Form, "uC_VideoToolBar");
         Container = Field<UC_VideoContainer>(Form, "uC_VideoContainer");
         UC_DeviceTreeMain treeMain = Field<UC_DeviceTreeMain>(Form, "uC_DeviceTreeMain");
         WaitFor(() => Field<UC_DevTree>(treeMain, "ucDevTree") != null);
@@ -128,7 +130,7 @@ public sealed class PlaybackShell : TestEnvironment, IDisposable
     }
 
     /// <summary>
-    /// The newest replay bar of a window on the container's replay tab (a closed replay's bar stays).
+    /// The replay bar of a window on the container's replay tab.
     /// </summary>
     public quaneNex.TrackBar Bar(int window)
     {

@@ -92,23 +92,28 @@ public class PlaybackTests : IClassFixture<PlaybackShell>
     }
 
     [Fact]
-    public void ToolbarRequestsPauseResumeAndChangeTheSpeedWhileTheBarFollows()
+    public void ToolbarPausesResumesAndChangesTheSpeedOfTheSelectedReplayWhileTheBarFollows()
     {
         DateTime end = Now().AddMinutes(-2), start = end.AddMinutes(-10);
         int window = StartReplay(start, end);
         VideoReplayModelEx replay = (VideoReplayModelEx)shell.Pool(window).Object;
+        PlaybackShell.SelectWindow(shell.StandIn, window);
 
-        // The toolbar's buttons send their requests for the selected window (-1).
-        shell.Send(MsgType.Req_VideoPause, -1);
+        // The play button pauses a playing replay and resumes a paused one.
+        ToolbarClick("btnPlay");
         Assert.True(shell.Window<bool>(window, "Paused"));
         Assert.Equal(2, replay.PlayState);
-        shell.Send(MsgType.Req_VideoPlay, -1);
+        ToolbarClick("btnPlay");
         Assert.False(shell.Window<bool>(window, "Paused"));
         Assert.Equal(1, replay.PlayState);
 
-        shell.Send(MsgType.Req_VideoReconvertScale, new VideoMsgModel { strScale = "1/4X" });
+        ToolStripComboBox speed = PlaybackShell.Field<ToolStripComboBox>(shell.Toolbar, "comboxExScalePlay");
+        Assert.True(speed.Available && speed.Enabled);
+        speed.SelectedItem = "1/4X";
+        PlaybackShell.Pump(100);
         Assert.Equal(0.25, shell.Window<double>(window, "Rate"));
-        shell.Send(MsgType.Req_VideoReconvertScale, new VideoMsgModel { strScale = "16X" });
+        speed.SelectedItem = "16X";
+        PlaybackShell.Pump(100);
         Assert.Equal(16.0, shell.Window<double>(window, "Rate"));
         Assert.Equal("16X", shell.Pool(window).VideoMenuModel.ScaleReplay);
 
@@ -121,8 +126,18 @@ public class PlaybackTests : IClassFixture<PlaybackShell>
         shell.Send(MsgType.OperateSingFramePlayRecordReq, window);
         Assert.Equal(2.0, shell.Window<double>(window, "Rate"));
 
-        shell.Send(MsgType.Req_VideoStop, -1);
+        ToolbarClick("btnStopPlay");
         Assert.False(shell.VideoCtrl.GetWindowUsed((short)window));
+        // The stopped replay's bar leaves the replay tab.
+        Assert.Null(shell.Bar(window));
+    }
+
+    private void ToolbarClick(string item)
+    {
+        ToolStripItem button = PlaybackShell.Field<ToolStripItem>(shell.Toolbar, item);
+        Assert.True(button.Visible && button.Enabled, item + " is not offered");
+        button.PerformClick();
+        PlaybackShell.Pump(100);
     }
 
     [Fact]
@@ -158,6 +173,7 @@ public class PlaybackTests : IClassFixture<PlaybackShell>
         // The window's replay is dropped: the wall holds nothing for it any more.
         Assert.True(PlaybackShell.WaitFor(() => shell.Pool(window) == null, 15000));
         Assert.False(shell.Window<bool>(window, "Open"));
+        Assert.True(PlaybackShell.WaitFor(() => shell.Bar(window) == null));
     }
 
     [Fact]

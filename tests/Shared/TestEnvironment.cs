@@ -141,6 +141,21 @@ public abstract class TestEnvironment
         typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
     }
 
+    /// <summary>
+    /// Clicks a window of the video-control stand-in's wall, as the user selects it.
+    /// </summary>
+    public static void SelectWindow(Control standIn, int index)
+    {
+        int count = Field<int>(standIn, "windowNum");
+        int cols = (int)Math.Ceiling(Math.Sqrt(count));
+        int rows = (count + cols - 1) / cols;
+        int w = standIn.ClientSize.Width / cols, h = standIn.ClientSize.Height / rows;
+        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, index % cols * w + w / 2, index / cols * h + h / 2, 0);
+        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(standIn, new object[] { e });
+        typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(standIn, new object[] { e });
+        Pump(200);
+    }
+
     public static void Pump(int milliseconds)
     {
         WaitFor(() => false, milliseconds);

@@ -510,6 +510,8 @@ namespace torroRix.Control.Video.Monitor
                         case MsgType.OpenVideoRecordSuccess:
                         case MsgType.CloseVideoRecordSuccess:
                         case MsgType.CatchPictureSuccess:
+                        case MsgType.VideoPausetPaly:
+                        case MsgType.VideoResumePlay:
                         case MsgType.VideoCtrlResp://视控操作响应
                             AppendMsg(oResponseMsgModel.Remark);
                             FireOnSendInstruct("20000", oResponseMsgModel.MsgType, oResponseMsgModel);
@@ -521,6 +523,7 @@ namespace torroRix.Control.Video.Monitor
                             AppendMsg(oResponseMsgModel.Remark);
                             FireOnSendInstruct("20000", oResponseMsgModel.MsgType, oResponseMsgModel);
                             break;
+                        case MsgType.UpdateWindowState:
                         case MsgType.OperateWindowClearResp://清空窗口响应
                             DoDownWindow(oResponseMsgModel, WindowIndex);
                             FireOnSendInstruct("20000", oResponseMsgModel.MsgType, oResponseMsgModel);
@@ -691,7 +694,8 @@ namespace torroRix.Control.Video.Monitor
                         case MsgType.UpdateDevice://设备在线状态
                             FireOnSendInstruct("20001", MsgType.RS_Device_State_Change, oResponseMsgModel);
                             break;
-                        case MsgType.Video_Close_Response://关闭窗口结果：设备树去掉窗口号
+                        case MsgType.Video_Close_Response://关闭窗口结果：设备树去掉窗口号，回放进度条移除
+                            DoDownWindow(oResponseMsgModel, WindowIndex);
                             FireOnSendInstruct("20001", MsgType.RS_VideoClose, oResponseMsgModel);
                             break;
                         default:
