@@ -763,6 +763,7 @@ namespace torroRix.Control.Video
                 frmCloseMenu.Show();
             }
         }
+
         private void frmCloseMenu_FormClosed(object sender, FormClosedEventArgs e)
         {
             frmCloseMenu = null;
