@@ -448,13 +448,14 @@ namespace BrataLio.StandIn
 
         /// <summary>
         /// The parameter a device request is about: the operatertype of the parameter model the
-        /// request carries as JSON text, or its "param" name, or the request's Command.
+        /// request carries as JSON text, or its "param" name, or (for none or operatertype 0)
+        /// the request's Command.
         /// </summary>
         private static string ParamKey(Dictionary<string, object> req, out Dictionary<string, object> value)
         {
             value = Request(Text(req, "operatertype"));
             string key = Text(value, "operatertype", "param");
-            key = key != "" ? key : Text(req, "Command");
+            key = key != "" && key != "0" ? key : Text(req, "Command");
             string same;
             return SameParam.TryGetValue(key, out same) ? same : key;
         }
@@ -1056,8 +1057,17 @@ namespace BrataLio.StandIn
             return false;
         }
 
+        /// <summary>
+        /// The identity the client gave the camera: the CameraId of the live request that watches
+        /// it, else the device ID of its login.
+        /// </summary>
         private string DeviceId(Camera c)
         {
+            for (int i = 0; i < windowNum; i++)
+            {
+                string id = windows[i].Live && windows[i].Camera == c ? Text(Request(windows[i].Url), "CameraId") : "";
+                if (id != "") return id;
+            }
             lock (sync)
                 foreach (KeyValuePair<string, Camera> kv in devices)
                     if (kv.Value == c) return kv.Key;

@@ -294,12 +294,13 @@ public class LiveTests : IClassFixture<LiveShell>
     [Fact]
     public void AnAlarmIsStoredRecordedAndPhotographed()
     {
-        shell.DoubleClick("live-gate");
+        shell.DoubleClick("live-yard");
         Assert.True(S.WaitFor(() => shell.Playing(0)));
-        shell.SelectWindow(0);
-        shell.ControlEvents().OnDeviceAlarmNotify("{\"AlarmType\":\"1\",\"IP\":\"127.0.0.1\",\"Port\":37777,\"UserName\":\"admin\",\"DeviceID\":\"live-gate\"}");
+        // Yard's alarm plan (VideoActiveX.json) is due now: the camera reports a motion alarm.
+        object yard = shell.WindowState<object>(0, "Camera");
+        yard.GetType().GetField("NextAlarm").SetValue(yard, DateTime.Now);
 
-        Assert.True(S.WaitFor(() => new BLL.Tbl_AlarmList().GetModelList("").Any(r => r.DeviceID == "live-gate" && r.Port == 37777)));
+        Assert.True(S.WaitFor(() => new BLL.Tbl_AlarmList().GetModelList("").Any(r => r.DeviceID == "live-yard" && r.Port == 37778 && r.AlarmType == "移动报警")));
         Assert.True(S.WaitFor(() => shell.VideoCtrl.GetRecordList().Contains(0)));
         Assert.StartsWith(Path.Combine(S.Folder, "AlarmVideo"), shell.VideoCtrl.GetRecordFilesPath(0));
         string series = Path.Combine(S.Folder, "AlarmImage");

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using torroRix.Comm.Language;
@@ -84,6 +85,41 @@ public class CameraSettingsTests
             string[] logged = new BLL.Tbl_Log().GetModelList("").Where(l => l.VideoHostId == "ddns-cam").Select(l => l.Event).ToArray();
             Assert.Contains("设置摄像机参数", logged);
             Assert.Contains("获取摄像机参数", logged);
+            client.OnUi(() => settings.Close());
+        }
+    }
+
+    [Fact]
+    public void AlarmSettingsSavedOnTheAlarmPageAreReadBack()
+    {
+        Model.Tbl_Group group = Client.AddGroup("Alarms", 0);
+        Client.AddGate("alarm-cam", group.Id);
+        Color armed = Color.FromArgb(0, 128, 0);
+        using (Client client = Client.Open())
+        {
+            frmCameraMain settings = OpenSettings(client, "alarm-cam", "alarm");
+            UC_AlarmConfig page = client.OnUi(() => Client.Field<UC_AlarmConfig>(settings, "ucAlarmConfig"));
+            DataGridView grid = client.OnUi(() => Client.Find<DataGridView>(page, "dataGridView_TimeSeg"));
+            Assert.True(client.WaitFor(() => grid.Tag != null));
+            client.OnUi(() =>
+            {
+                Client.Find<CheckBox>(page, "cboxAlarmStart").Checked = true;
+                Client.Find<ComboBox>(page, "cboxMove").Text = "7";
+                Client.Find<TextBox>(page, "txtUPloadTime").Text = "30";
+                grid[9, 1].Style.BackColor = armed; // Monday, 8 o'clock
+            });
+            client.Run(() => Client.Find<Button>(page, "btnOK").PerformClick());
+            client.AssertSaid(Texts.KEY_SET_VIDEO_PARAM_SUCCESS);
+            client.OnUi(() => settings.Close());
+
+            settings = OpenSettings(client, "alarm-cam", "alarm");
+            page = client.OnUi(() => Client.Field<UC_AlarmConfig>(settings, "ucAlarmConfig"));
+            grid = client.OnUi(() => Client.Find<DataGridView>(page, "dataGridView_TimeSeg"));
+            Assert.True(client.WaitFor(() => Client.Find<TextBox>(page, "txtUPloadTime").Text == "30"));
+            Assert.Equal("7", client.OnUi(() => Client.Find<ComboBox>(page, "cboxMove").Text));
+            Assert.True(client.OnUi(() => Client.Find<CheckBox>(page, "cboxAlarmStart").Checked));
+            Assert.Equal(armed, client.OnUi(() => grid[9, 1].Style.BackColor));
+            Assert.NotEqual(armed, client.OnUi(() => grid[10, 1].Style.BackColor));
             client.OnUi(() => settings.Close());
         }
     }
