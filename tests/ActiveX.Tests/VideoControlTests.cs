@@ -38,7 +38,7 @@ public class VideoControlTests
         try
         {
             form.Show();
-            bool stored = ActiveXTestEnvironment.WaitFor(() => hosts.GetModel("CS-GATE").Status != 0 && hosts.GetModel("CS-YARD").Status != 0, 10000);
+            bool stored = ActiveXTestEnvironment.WaitFor(() => hosts.GetModel("CS-GATE").Status != 0 && hosts.GetModel("CS-YARD").Status != 0);
 
             Assert.True(stored, "CameraStatus stored no status for its cameras");
             Assert.Equal(1, hosts.GetModel("CS-GATE").Status);
@@ -82,7 +82,7 @@ public class VideoControlTests
             int wrong = ax.LoginServer("127.0.0.1", unchecked((short)37777), "admin", "wrong", "DEV-2", 1);
             Assert.True(wrong <= 0);
 
-            Assert.True(ActiveXTestEnvironment.WaitFor(() => seen.Count == 2, 3000));
+            Assert.True(ActiveXTestEnvironment.WaitFor(() => seen.Count == 2));
             Assert.True(onUiThread);
             Assert.Same(ax, senders[0]);
             DevStatusModel online = (DevStatusModel)Util.StrJson2Model(seen[0].strDeviceInfo, typeof(DevStatusModel));

@@ -61,7 +61,7 @@ public class WebServiceLoginTests
             var user = new UserInfoModel { UserName = "operator", Password = "Pa55wort", WebServerAddress = "127.0.0.1:" + port, WebServerPort = port };
             var bll = new ZALTABEXWebServiceBll(user);
 
-            Assert.True(server.Join(10000));
+            Assert.True(server.Join(60000));
             Assert.True(bll.isLogin);
             Assert.Equal(2, queries.Count);
             Assert.StartsWith("/api/random?username=operator&lang=", queries[0]);

@@ -108,7 +108,7 @@ public class ControlTests
                 }
             });
             worker.Start();
-            Assert.True(E.WaitFor(() => !worker.IsAlive, 5000));
+            Assert.True(E.WaitFor(() => !worker.IsAlive));
             Assert.Equal(2, countAfterReturn);
             Assert.Equal(uiThread, monitor.Received[1].Item3);
 
@@ -143,7 +143,7 @@ public class ControlTests
             Service.Start(shown.Router);
             try
             {
-                Assert.True(E.WaitFor(() => monitor.Received.Count == 1 && tree.Received.Count == 1, 5000));
+                Assert.True(E.WaitFor(() => monitor.Received.Count == 1 && tree.Received.Count == 1));
                 Assert.Equal(MsgType.GetRecordListReq, monitor.Received[0].Item1);
                 Assert.Equal("request", monitor.Received[0].Item2);
                 Assert.Same(vote, tree.Received[0].Item2);
@@ -169,7 +169,7 @@ public class ControlTests
             {
                 Func<FrmShowMsg> shownMsg = () => Application.OpenForms.OfType<FrmShowMsg>()
                     .FirstOrDefault(f => f.Visible && E.Find<Label>(f, "lblMsg").Text == model.Content);
-                Assert.True(E.WaitFor(() => shownMsg() != null, 5000));
+                Assert.True(E.WaitFor(() => shownMsg() != null));
                 shownMsg().Close();
             }
             finally

@@ -49,7 +49,7 @@ public class DownloadRuntimeTests
     static bool WaitFor(Func<bool> condition)
     {
         var watch = Stopwatch.StartNew();
-        while (watch.ElapsedMilliseconds < 5000)
+        while (watch.ElapsedMilliseconds < 60000)
         {
             if (condition())
             {

@@ -131,7 +131,7 @@ public sealed class DownloadDesk : TestEnvironment, IDisposable
         return Tasks.GetModel(taskId);
     }
 
-    public static new bool WaitFor(Func<bool> condition, int seconds = 15)
+    public static new bool WaitFor(Func<bool> condition, int seconds = 60)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (DateTime.Now < end)

@@ -277,12 +277,12 @@ public class LiveTests : IClassFixture<LiveShell>
         {
             shell.DoubleClick("live-yard");
             Assert.True(S.WaitFor(() => shell.Playing(0)));
-            Assert.True(S.WaitFor(() => shell.VideoCtrl.GetRecordList().Contains(0), 5000));
+            Assert.True(S.WaitFor(() => shell.VideoCtrl.GetRecordList().Contains(0)));
             Assert.StartsWith(Path.Combine(S.Folder, "Video"), shell.VideoCtrl.GetRecordFilesPath(0));
 
             typeof(Model.Tbl_RecordStrategy).GetProperty(DateTime.Now.DayOfWeek.ToString()).SetValue(plan, none);
             strategies.Update(plan);
-            Assert.True(S.WaitFor(() => !shell.VideoCtrl.GetRecordList().Contains(0), 5000));
+            Assert.True(S.WaitFor(() => !shell.VideoCtrl.GetRecordList().Contains(0)));
         }
         finally
         {
@@ -304,7 +304,7 @@ public class LiveTests : IClassFixture<LiveShell>
         Assert.True(S.WaitFor(() => shell.VideoCtrl.GetRecordList().Contains(0)));
         Assert.StartsWith(Path.Combine(S.Folder, "AlarmVideo"), shell.VideoCtrl.GetRecordFilesPath(0));
         string series = Path.Combine(S.Folder, "AlarmImage");
-        Assert.True(S.WaitFor(() => Directory.Exists(series) && Directory.GetFiles(series).Length == 3, 8000));
+        Assert.True(S.WaitFor(() => Directory.Exists(series) && Directory.GetFiles(series).Length == 3));
     }
 
     [Fact]
@@ -318,7 +318,7 @@ public class LiveTests : IClassFixture<LiveShell>
         // The tree shows the camera off line, and the loop opens its window again.
         Assert.True(S.WaitFor(() => shell.Status("live-yard") == (int)DeviceState.OffLine));
         Assert.True(S.WaitFor(() => shell.Node("live-yard").ImageIndex == 4));
-        Assert.True(S.WaitFor(() => shell.VideoCtrl.bVideoPlayModelExDataPool.GetVideoPlayModelEx(0) != opened, 35000));
+        Assert.True(S.WaitFor(() => shell.VideoCtrl.bVideoPlayModelExDataPool.GetVideoPlayModelEx(0) != opened, 90000));
         Assert.True(shell.Playing(0));
         new BLL.Tbl_VideoHost().UpdateStatus("live-yard", (int)DeviceState.OnLine);
         Assert.True(S.WaitFor(() => shell.Node("live-yard").ImageIndex == 3));

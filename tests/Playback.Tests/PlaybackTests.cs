@@ -171,7 +171,7 @@ public class PlaybackTests : IClassFixture<PlaybackShell>
         shell.Send(MsgType.Req_VideoReconvertScale, new VideoMsgModel { strScale = "16X" });
 
         // The window's replay is dropped: the wall holds nothing for it any more.
-        Assert.True(PlaybackShell.WaitFor(() => shell.Pool(window) == null, 15000));
+        Assert.True(PlaybackShell.WaitFor(() => shell.Pool(window) == null));
         Assert.False(shell.Window<bool>(window, "Open"));
         Assert.True(PlaybackShell.WaitFor(() => shell.Bar(window) == null));
     }

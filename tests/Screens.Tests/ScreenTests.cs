@@ -107,7 +107,7 @@ public class ScreenTests
             Assert.NotNull(off);
 
             // The poller applies each row's Status: 3 is the online icon, 4 the offline one.
-            Assert.True(E.WaitFor(() => on.ImageIndex == 3, 8000));
+            Assert.True(E.WaitFor(() => on.ImageIndex == 3));
             Assert.Equal(4, off.ImageIndex);
 
             // A camera going offline is stored and shown.

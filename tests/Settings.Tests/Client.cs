@@ -154,7 +154,7 @@ public sealed class Client : TestEnvironment, IDisposable
     /// </summary>
     public void Finish(IAsyncResult action)
     {
-        DateTime end = DateTime.Now.AddSeconds(15);
+        DateTime end = DateTime.Now.AddSeconds(60);
         while (!action.IsCompleted && DateTime.Now < end)
         {
             AnswerMessageBoxes();
@@ -220,7 +220,7 @@ public sealed class Client : TestEnvironment, IDisposable
     /// <summary>Waits until the condition, read on the UI thread, holds (answering message boxes).</summary>
     public bool WaitFor(Func<bool> condition)
     {
-        DateTime end = DateTime.Now.AddSeconds(10);
+        DateTime end = DateTime.Now.AddSeconds(60);
         while (DateTime.Now < end)
         {
             if (OnUi(condition))

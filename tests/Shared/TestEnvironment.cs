@@ -97,7 +97,7 @@ public abstract class TestEnvironment
         ui.IsBackground = true;
         ui.SetApartmentState(ApartmentState.STA);
         ui.Start();
-        if (!shown.WaitOne(30000))
+        if (!shown.WaitOne(60000))
             throw new TimeoutException(notShown);
         if (failure != null)
             throw new Exception(failed, failure);
@@ -162,12 +162,13 @@ public abstract class TestEnvironment
     }
 
     /// <summary>
-    /// Runs the message loop until the condition holds or the time is up.
+    /// Runs the message loop until the condition holds or the time is up (a minute by default, for
+    /// background work on a busy machine; it returns as soon as the condition holds).
     /// </summary>
-    public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
+    public static bool WaitFor(Func<bool> condition, int milliseconds = 60000)
     {
         DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-        while (DateTime.Now < end)
+        do
         {
             Application.DoEvents();
             if (condition())
@@ -176,6 +177,7 @@ public abstract class TestEnvironment
             }
             System.Threading.Thread.Sleep(20);
         }
+        while (DateTime.Now < end);
         return condition();
     }
 

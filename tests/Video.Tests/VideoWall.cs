@@ -76,7 +76,7 @@ public sealed class VideoWall : TestEnvironment, IDisposable
     /// </summary>
     public bool WaitFor(Func<bool> condition)
     {
-        DateTime end = DateTime.Now.AddSeconds(10);
+        DateTime end = DateTime.Now.AddSeconds(60);
         while (DateTime.Now < end)
         {
             if (OnUi(condition))

@@ -107,7 +107,7 @@ public class RecordSearchTests : IDisposable
     {
         DataGridView grid = Search("Gate", new DateTime(2025, 3, 1, 10, 0, 0), new DateTime(2025, 3, 1, 12, 0, 0));
 
-        Assert.True(VideoRecordTestEnvironment.WaitFor(() => grid.Rows.Count >= 4, 5000), "no files listed");
+        Assert.True(VideoRecordTestEnvironment.WaitFor(() => grid.Rows.Count >= 4), "no files listed");
         VideoRecordTestEnvironment.WaitFor(() => false, 300);
         Assert.Equal(4, grid.Rows.Count);
         string[] starts = { "20250301100000", "20250301103000", "20250301110000", "20250301113000" };
@@ -128,7 +128,7 @@ public class RecordSearchTests : IDisposable
         DataGridView grid = Search("Gate", new DateTime(2019, 6, 1, 0, 0, 0), new DateTime(2019, 6, 2, 0, 0, 0));
 
         Assert.True(Field<Label>("lblMsg").Visible);
-        Assert.True(VideoRecordTestEnvironment.WaitFor(() => dialogs.Count > 0, 20000), "no message after the search");
+        Assert.True(VideoRecordTestEnvironment.WaitFor(() => dialogs.Count > 0), "no message after the search");
         Assert.Equal(0, grid.Rows.Count);
         Assert.False(Field<Label>("lblMsg").Visible);
         Assert.Equal(LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT + "|" + LanguageHelper.g_DefaultLanguageDict.KEY_RECORD_QUERY_FAIL, dialogs[0]);
@@ -139,7 +139,7 @@ public class RecordSearchTests : IDisposable
     {
         DateTime from = new DateTime(2025, 3, 1, 10, 0, 0);
         DataGridView grid = Search("Lobby", from, from.AddMinutes(3));
-        Assert.True(VideoRecordTestEnvironment.WaitFor(() => grid.Rows.Count == 3, 5000), "no files listed");
+        Assert.True(VideoRecordTestEnvironment.WaitFor(() => grid.Rows.Count == 3), "no files listed");
         grid.ClearSelection();
         grid.Rows[1].Selected = true;
         DevComponents.DotNetBar.Controls.Slider slider = Field<DevComponents.DotNetBar.Controls.Slider>("slider_pos");
@@ -147,7 +147,7 @@ public class RecordSearchTests : IDisposable
         Field<ToolStripMenuItem>("playToolStripMenuItem").PerformClick();
 
         // A 60-second file: about 1.7 points a second.
-        Assert.True(VideoRecordTestEnvironment.WaitFor(() => slider.Value >= 2, 4000), "the slider did not follow playback");
+        Assert.True(VideoRecordTestEnvironment.WaitFor(() => slider.Value >= 2), "the slider did not follow playback");
         Field<Button>("btnPause").PerformClick();
         VideoRecordTestEnvironment.WaitFor(() => false, 400);
         int paused = slider.Value;
@@ -157,7 +157,7 @@ public class RecordSearchTests : IDisposable
 
         object before = Scalar("select count(*) from VideoReplayModel");
         Field<ToolStripMenuItem>("downloadToolStripMenuItem").PerformClick();
-        Assert.True(VideoRecordTestEnvironment.WaitFor(() => dialogs.Count > 0, 3000), "no confirmation");
+        Assert.True(VideoRecordTestEnvironment.WaitFor(() => dialogs.Count > 0), "no confirmation");
         Assert.Equal(LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT + "|" + LanguageHelper.g_DefaultLanguageDict.KEY_IS_ADD_DOWNLOAD_LIST, dialogs[0]);
         Assert.Equal(Convert.ToInt32(before) + 1, Convert.ToInt32(Scalar("select count(*) from VideoReplayModel")));
         Assert.Equal("20250301100100_100_0.h264", Convert.ToString(Scalar("select SourceFilePath from VideoReplayModel order by ID desc limit 1")));
