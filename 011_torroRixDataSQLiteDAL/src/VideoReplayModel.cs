@@ -16,6 +16,14 @@ namespace torroRix.Data.SQLiteDAL
 		#region  BasicMethod
 
 		/// <summary>
+		/// 得到最大ID（MAX+1，空表时为1）
+		/// </summary>
+		public int GetMaxId()
+		{
+			return DbHelperSQLite.GetMaxID("ID", "VideoReplayModel");
+		}
+
+		/// <summary>
 		/// 增加一条数据
 		/// </summary>
 		public void Add(torroRix.Data.Model.VideoReplayModel model)
@@ -242,7 +250,7 @@ namespace torroRix.Data.SQLiteDAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from VideoReplayModel ");
-			strSql.Append(" where ID=@Id");
+			strSql.Append(" where ID=@ID");
 			SQLiteParameter[] parameters = {
 					new SQLiteParameter("@ID", DbType.Int32,8)			};
 			parameters[0].Value = id;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Threading;
 
 using torroRix.Comm;
@@ -18,6 +19,7 @@ namespace torroRix.RecordDownloadService
         static Thread DownloadFinalThread = null;
         static Tbl_DownloadTask bDownloadTask = new Tbl_DownloadTask();
         static Tbl_VideoHost bVideoHost = new Tbl_VideoHost();
+        static torroRix.Data.BLL.VideoReplayModel bDownloadQueue = new torroRix.Data.BLL.VideoReplayModel();
 
         public static void Start()
         {
@@ -149,6 +151,7 @@ namespace torroRix.RecordDownloadService
             {
                 try
                 {
+                    TakeQueuedRecords();
                     // Every 200 ms this picks up the tasks whose run time has arrived and are
                     // waiting.
                     List<DownloadTaskModel> dTmp = torroRix.DataPools.DownloadTask.RecordDownloadTaskModelDataPool.GetWaitDownloadModelListByNow();
@@ -186,6 +189,37 @@ namespace torroRix.RecordDownloadService
                 // Exceptions are logged and the loop keeps running. A task that failed part-way
                 // has its state and host entry left as they were at the point of failure.
                 Thread.Sleep(200);
+            }
+        }
+
+        /// <summary>
+        /// 下载处理队列: the records VideoRecord queued for download (table VideoReplayModel)
+        /// become tasks of the download list, due now; each queue row is removed once taken.
+        /// </summary>
+        private static void TakeQueuedRecords()
+        {
+            DataTable queue = bDownloadQueue.GetList("").Tables[0];
+            foreach (DataRow row in queue.Rows)
+            {
+                Data.Model.Tbl_DownloadTask task = new Data.Model.Tbl_DownloadTask();
+                task.Id = bDownloadTask.GetMaxId();
+                task.TaskID = Guid.NewGuid().ToString();
+                // A camera of VideoRecord is a video host: its camera ID is the host ID.
+                task.HostId = task.ChannelId = row["CameraId"].ToString();
+                task.ChannelName = row["CameraName"].ToString();
+                task.RecordStartTime = row["StartTime"].ToString();
+                task.RecordEndTime = row["EndTime"].ToString();
+                task.CreateTime = task.RunStartTime = DateTime.Now.ToString();
+                task.RunEndTime = DateTime.Now.AddMonths(1).ToString();
+                task.DownLoadId = "-1";
+                task.DownloadTaskType = (int)DownloadTaskType.TimeTask;
+                task.State = (int)DownloadState.WaiDownload;
+                bDownloadTask.Add(task);
+                bDownloadQueue.Delete(int.Parse(row["ID"].ToString()));
+            }
+            if (queue.Rows.Count > 0)
+            {
+                InitDownloadTaskList();
             }
         }
 

@@ -517,6 +517,7 @@ namespace VideoRecord
                     Util.PropertyCopy(model, oReplayModel);
                     oReplayModel.CameraName = this.cboxVideoChannel.Text;
                     torroRix.Data.BLL.VideoReplayModel oreplay = new torroRix.Data.BLL.VideoReplayModel();
+                    oReplayModel.ID = oreplay.GetMaxId();
                     oreplay.Add(oReplayModel);
                     MessageBox.Show(this, LanguageHelper.g_DefaultLanguageDict.KEY_IS_ADD_DOWNLOAD_LIST, LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT);
                 }

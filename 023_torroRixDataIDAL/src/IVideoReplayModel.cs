@@ -8,6 +8,7 @@ namespace torroRix.Data.IDAL
 	public interface IVideoReplayModel
 	{
 		#region  成员方法
+		int GetMaxId();
 		void Add(torroRix.Data.Model.VideoReplayModel model);
 		bool Update(torroRix.Data.Model.VideoReplayModel model);
 		bool Delete(int id);

@@ -16,11 +16,35 @@ namespace torroRix.Data.BLL
 		#region  BasicMethod
 
 		/// <summary>
+		/// 得到最大ID（新记录的ID）
+		/// </summary>
+		public int GetMaxId()
+		{
+			return dal.GetMaxId();
+		}
+
+		/// <summary>
 		/// 增加一条数据
 		/// </summary>
 		public void Add(torroRix.Data.Model.VideoReplayModel model)
 		{
 			dal.Add(model);
+		}
+
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public bool Delete(int id)
+		{
+			return dal.Delete(id);
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
 		}
 
 		#endregion  BasicMethod

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using torroRix.Comm;
 using torroRix.Comm.Enums;
 using torroRix.Comm.Language;
@@ -85,6 +86,54 @@ public class DownloadTests : IClassFixture<DownloadDesk>
         Assert.Equal((int)DownloadState.WaiDownload, waiting.State);
         Assert.Equal("-1", waiting.DownLoadId);
         Assert.Equal(LanguageHelper.g_DefaultLanguageDict.KEY_STATE_WAIDOWNLOAD, desk.Rows()[ahead]);
+    }
+
+    [Fact]
+    public void TwoRecordsQueuedByVideoRecordsDownloadMenuEndAsTwoFinishedTasksWithTheirFiles()
+    {
+        // A camera of one-minute files (the stand-in's Lobby), stored and in the device pool as
+        // the client's start puts it.
+        var hosts = new torroRix.Data.BLL.Tbl_VideoHost();
+        hosts.Add(new Model.Tbl_VideoHost { Id = hosts.GetMaxId(), HostId = "host-lobby", Name = "Lobby", IPAddress = "127.0.0.1", Port = 37780, UserName = "admin", Password = "lobby789", GroupId = 1 });
+        torroRix.DataPools.DeviceDataPool.Update(new DvsModelEx { oDvsModel = new DvsModel { HostId = "host-lobby", IpAddress = "127.0.0.1", Port = 37780, Uid = "admin", Pwd = "lobby789", Name = "Lobby" } });
+        int before = desk.Tasks.GetModelList("").Count;
+
+        // VideoRecord beside the client: search the camera, then 下载 on two of its files.
+        VideoRecord.frmMain search = desk.OnUi(() =>
+        {
+            var form = new VideoRecord.frmMain();
+            form.FormClosing -= (FormClosingEventHandler)Delegate.CreateDelegate(typeof(FormClosingEventHandler), form, "frmMain_FormClosing");
+            form.Show();
+            ComboBox cameras = DownloadDesk.Field<ComboBox>(form, "cboxVideoChannel");
+            cameras.SelectedIndex = cameras.Items.Cast<Model.Tbl_VideoHost>().ToList().FindIndex(c => c.HostId == "host-lobby");
+            DownloadDesk.Field<DateTimePicker>(form, "dtpStartTime").Value = new DateTime(2025, 3, 1, 10, 0, 0);
+            DownloadDesk.Field<DateTimePicker>(form, "dtpEndTime").Value = new DateTime(2025, 3, 1, 10, 2, 0);
+            DownloadDesk.Field<Button>(form, "btnSearch1").PerformClick();
+            return form;
+        });
+        DataGridView records = DownloadDesk.Field<DataGridView>(search, "dgvRecordList");
+        Assert.True(DownloadDesk.WaitFor(() => desk.OnUi(() => records.Rows.Count) == 2));
+        for (int i = 0; i < 2; i++)
+            desk.OnUi(() =>
+            {
+                records.ClearSelection();
+                records.Rows[i].Selected = true;
+                DownloadDesk.Field<ToolStripMenuItem>(search, "downloadToolStripMenuItem").PerformClick();
+                return 0;
+            });
+
+        // The runtime takes both off the queue as tasks of the list, and downloads them.
+        Assert.True(DownloadDesk.WaitFor(() => desk.Tasks.GetModelList("HostId='host-lobby' and State=" + (int)DownloadState.DownloadComplete).Count == 2));
+        List<Model.Tbl_DownloadTask> done = desk.Tasks.GetModelList("HostId='host-lobby'");
+        Assert.Equal(before + 2, desk.Tasks.GetModelList("").Count);
+        foreach (Model.Tbl_DownloadTask task in done)
+        {
+            AssertDownloaded(task, desk.Folder);
+            Assert.True(DownloadDesk.WaitFor(() => desk.Rows()[task.TaskID] == LanguageHelper.g_DefaultLanguageDict.KEY_STATE_DOWNLOAD_CONPLETE));
+        }
+        Assert.NotEqual(done[0].RecordFilePath, done[1].RecordFilePath);
+        Assert.Equal(0, new torroRix.Data.BLL.VideoReplayModel().GetList("").Tables[0].Rows.Count);
+        desk.OnUi(() => { search.Dispose(); return 0; });
     }
 
     [Fact]
