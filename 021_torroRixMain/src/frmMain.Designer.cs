@@ -15,6 +15,8 @@ namespace torroRix.Main
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.tmrLockScreen = new System.Windows.Forms.Timer(this.components);
             this.uC_TitleBar = new torroRix.Control.UC_TitleBar();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.uC_Logo = new torroRix.Control.UC_Logo();
@@ -175,6 +177,11 @@ namespace torroRix.Main
             this.uC_SetPassword.Visible = false;
             this.uC_SetPassword.Onclose += new torroRix.Main.GetPassword.UC_SetPassword.CloseDelegate(this.uC_SetPassword_Onclose);
             // 
+            // tmrLockScreen
+            // 
+            this.tmrLockScreen.Interval = 1000;
+            this.tmrLockScreen.Tick += new System.EventHandler(this.tmrLockScreen_Tick);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -216,5 +223,6 @@ namespace torroRix.Main
         private torroRix.Control.UC_Button btnLogin;
         private torroRix.Main.GetPassword.UC_Question uC_Question;
         private torroRix.Main.GetPassword.UC_SetPassword uC_SetPassword;
+        private System.Windows.Forms.Timer tmrLockScreen;
     }
 }

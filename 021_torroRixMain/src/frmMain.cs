@@ -21,10 +21,11 @@ namespace torroRix.Main
     /// 主界面
     /// The shell: title bar, logo, the router (UC_UITemplateRealTime) hosting the layout
     /// (UC_VideoWindow: a wide slot for the video container, a 220 px slot for the device tree) and
-    /// the login panel with the forgot-password flow. Login starts the data, download and relay
+    /// the login panel with the forgot-password flow, which also locks the shell after the idle time of the
+    /// local settings. Login starts the data, download and relay
     /// services; closing asks, stops them and ends the process.
     /// </summary>
-    public partial class frmMain : Form
+    public partial class frmMain : Form, IMessageFilter
     {
         /// <summary>
         /// 正在录像的窗口（20002 回复）
@@ -38,6 +39,15 @@ namespace torroRix.Main
         private UC_VideoToolBar uC_VideoToolBar;
         private UC_DeviceTreeMain uC_DeviceTreeMain;
         private UC_VideoContainer uC_VideoContainer;
+
+        /// <summary>
+        /// 自动锁屏时间（秒），启动时读取（重启生效）；0 不锁屏
+        /// </summary>
+        private readonly int LockScreenTime = LocalConfig.RunConfig.isLockScreen ? LocalConfig.RunConfig.LockScreenTime : 0;
+        /// <summary>
+        /// 最后一次鼠标键盘动作的时间
+        /// </summary>
+        private DateTime LastInputTime;
 
         public frmMain()
         {
@@ -112,6 +122,15 @@ namespace torroRix.Main
                 MessageBox.Show(this, LanguageHelper.g_DefaultLanguageDict.KEY_LOGIN_ERRO, LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT);
                 return;
             }
+            LastInputTime = DateTime.Now;
+            if (uC_VideoToolBar != null)
+            {
+                // 界面已加载（锁屏中）：解锁
+                pnlLogin.Visible = false;
+                uC_UITemplateRealTime.Visible = true;
+                uC_VideoToolBar.Visible = true;
+                return;
+            }
 
             Util.UserType = (UserType)oUser.UserType;
             App.isLogin = true;
@@ -136,6 +155,11 @@ namespace torroRix.Main
             pnlLogin.Visible = false;
             uC_UITemplateRealTime.Visible = true;
             InitShell();
+            if (LockScreenTime > 0)
+            {
+                Application.AddMessageFilter(this);
+                tmrLockScreen.Start();
+            }
 
             ShowMsgModel oShowMsgModel = new ShowMsgModel();
             oShowMsgModel.Content = LanguageHelper.g_DefaultLanguageDict.KEY_LOGIN_SUCCESS;
@@ -186,6 +210,36 @@ namespace torroRix.Main
                 }
             }
             return null;
+        }
+        #endregion
+
+        #region 锁屏
+        /// <summary>
+        /// 鼠标键盘消息记下动作时间，不拦截
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if ((m.Msg >= 0x100 && m.Msg <= 0x109) || (m.Msg >= 0x200 && m.Msg <= 0x20E))
+            {
+                LastInputTime = DateTime.Now;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 超过锁屏时间无动作：登录面板挡在界面前，清空密码
+        /// </summary>
+        private void tmrLockScreen_Tick(object sender, EventArgs e)
+        {
+            if (pnlLogin.Visible || (DateTime.Now - LastInputTime).TotalSeconds < LockScreenTime)
+            {
+                return;
+            }
+            txtPassword.Text = "";
+            uC_UITemplateRealTime.Visible = false;
+            uC_VideoToolBar.Visible = false;
+            pnlLogin.Visible = true;
+            pnlLogin.BringToFront();
         }
         #endregion
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using torroRix.Comm;
 using torroRix.Comm.Enums;
@@ -23,7 +24,9 @@ public class MainFormTests : IDisposable
     private readonly string savedUserName = LocalConfig.RunConfig.UserName;
     private readonly string savedPassword = LocalConfig.RunConfig.Password;
     private readonly bool savedLoadPassword = LocalConfig.RunConfig.isLoadPassword;
-    private readonly frmMain form;
+    private readonly bool savedLockScreen = LocalConfig.RunConfig.isLockScreen;
+    private readonly int savedLockScreenTime = LocalConfig.RunConfig.LockScreenTime;
+    private frmMain form;
 
     public MainFormTests()
     {
@@ -40,6 +43,8 @@ public class MainFormTests : IDisposable
         LocalConfig.RunConfig.UserName = savedUserName;
         LocalConfig.RunConfig.Password = savedPassword;
         LocalConfig.RunConfig.isLoadPassword = savedLoadPassword;
+        LocalConfig.RunConfig.isLockScreen = savedLockScreen;
+        LocalConfig.RunConfig.LockScreenTime = savedLockScreenTime;
         LocalConfig.UpdateLocalParaObject(LocalConfig.RunConfig);
     }
 
@@ -112,5 +117,50 @@ public class MainFormTests : IDisposable
         Assert.Equal(new[] { LanguageHelper.g_DefaultLanguageDict.KEY_LOGIN_ERRO }, Login(userName, "oldpass1"));
         Assert.Empty(Login(userName, "newpass12"));
         Assert.True(App.isLogin);
+    }
+
+    /// <summary>
+    /// Starts frmMain again with the lock settings stored, as a restart does.
+    /// </summary>
+    private void Restart(bool lockScreen, int lockScreenTime)
+    {
+        form.Dispose();
+        LocalConfig.RunConfig.isLockScreen = lockScreen;
+        LocalConfig.RunConfig.LockScreenTime = lockScreenTime;
+        form = new frmMain();
+        form.Show();
+        Application.DoEvents();
+    }
+
+    [Fact]
+    public void AfterTheIdleTimeTheLoginPanelLocksTheShellAndOnlyTheRightPasswordUnlocksIt()
+    {
+        Restart(true, 2);
+        Assert.Empty(Login("admin", "admin"));
+        var shell = E.Find<torroRix.UITemplate.UC_UITemplateRealTime>(form, "uC_UITemplateRealTime");
+        var login = E.Find<Panel>(form, "pnlLogin");
+        Assert.True(shell.Visible);
+
+        Assert.True(E.WaitFor(() => login.Visible));
+        Assert.False(shell.Visible);
+        Assert.Equal(0, form.Controls.IndexOf(login));
+        Assert.Equal("admin", E.Find<TextBox>(LoginInput, "txtUserName").Text);
+        Assert.Equal("", E.Find<TextBox>(LoginInput, "txtPassword").Text);
+
+        Assert.Equal(new[] { LanguageHelper.g_DefaultLanguageDict.KEY_LOGIN_ERRO }, Login("admin", "wrong"));
+        Assert.True(login.Visible);
+        Assert.Empty(Login("admin", "admin"));
+        Assert.False(login.Visible);
+        Assert.True(shell.Visible);
+        Assert.Single(E.Find<Panel>(form, "pnlTop").Controls.OfType<torroRix.Control.Video.UC_VideoToolBar>());
+    }
+
+    [Fact]
+    public void WithTheLockOffTheShellStaysShownWhenIdle()
+    {
+        Restart(false, 1);
+        Assert.Empty(Login("admin", "admin"));
+        E.Pump(2500);
+        Assert.False(E.Find<Panel>(form, "pnlLogin").Visible);
     }
 }
