@@ -101,6 +101,11 @@ namespace test
         /// </summary>
         public void login(UserInfoModel oUserInfoModel)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate { login(oUserInfoModel); });
+                return;
+            }
             // ebDoubleLogin is 1 when a HostId is given and 0 when it is empty.
             short ebDoubleLogin = 1;
             if (oUserInfoModel.HostId == "")
@@ -221,6 +226,7 @@ namespace test
             {
                 ThreadStart pThreadStart =  loginServer;
                 thread = new Thread(pThreadStart);
+                thread.IsBackground = true;
                 thread.Start();
             }
         }
