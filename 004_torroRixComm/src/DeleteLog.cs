@@ -66,7 +66,9 @@ namespace torroRix.Comm
             {
                 if (logPath!="")
                 {
-                    var files = Directory.GetFiles(logPath);
+                    string[] files;
+                    try { files = Directory.GetFiles(logPath); }
+                    catch (Exception) { files = new string[0]; }
                     //遍歷所有
                     foreach (string filename in files)
                     {
@@ -94,7 +96,8 @@ namespace torroRix.Comm
                         TimeSpan ts = todaydt - dt;
                         if (ts.TotalDays> Interval)
                         {
-                            File.Delete(filename);
+                            try { File.Delete(filename); }
+                            catch (Exception) { }
                         }
                     }
                 }                                
