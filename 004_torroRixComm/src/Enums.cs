@@ -1019,13 +1019,13 @@ namespace torroRix.Comm
             /// 保存最的打开视频的记录请求
             /// </summary>
             [Description("保存最的打开视频的记录请求")]
-            RequestLastOpenVideoSave = 3009,
+            RequestLastOpenVideoSave = 3021,
 
             /// <summary>
             /// 保存最的打开视频的记录响应
             /// </summary>
             [Description("保存最的打开视频的记录响应")]
-            ResponseLastOpenVideoSave = 3010,
+            ResponseLastOpenVideoSave = 3022,
             /// <summary>
             /// 删除摄像机响应
             /// </summary>
