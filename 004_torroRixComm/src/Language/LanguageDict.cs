@@ -69,7 +69,7 @@ namespace torroRix.Comm.Language
                 {
                     // FileMode.Open requires the file to exist, which the File.Exists check just
                     // ensured.
-                    stream = new FileStream(fillFulllName, FileMode.Open);
+                    stream = new FileStream(fillFulllName, FileMode.Open, FileAccess.Read);
                     // XmlSerializer maps each public string field to an XML element of the same
                     // name. Renaming a field therefore changes which element it reads.
                     XmlSerializer serializer = new XmlSerializer(typeof(LanguageDict));
@@ -2736,19 +2736,19 @@ namespace torroRix.Comm.Language
         public string KEY_WIFI_KEY1 = "密钥1";
 
         /// <summary>
-        /// 密钥1
+        /// 密钥2
         /// </summary>
-        public string KEY_WIFI_KEY2 = "密钥1";
+        public string KEY_WIFI_KEY2 = "密钥2";
 
         /// <summary>
-        /// 密钥1
+        /// 密钥3
         /// </summary>
-        public string KEY_WIFI_KEY3 = "密钥1";
+        public string KEY_WIFI_KEY3 = "密钥3";
 
         /// <summary>
-        /// 密钥1
+        /// 密钥4
         /// </summary>
-        public string KEY_WIFI_KEY4 = "密钥1";
+        public string KEY_WIFI_KEY4 = "密钥4";
 
         /// <summary>
         /// 分钟
