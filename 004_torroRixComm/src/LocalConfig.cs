@@ -150,6 +150,7 @@ namespace torroRix.Comm
             catch (Exception e)
             {
                 LogManager.WriteErrorLog("Update xml file error!" + e.ToString());
+                return false;
             }
             finally
             {
