@@ -117,6 +117,7 @@ namespace torroRix.Comm
             catch (Exception ex)
             {
                 LogManager.WriteErrorLog("Update xml file error!" + ex.ToString());
+                return false;
             }
             finally
             {
