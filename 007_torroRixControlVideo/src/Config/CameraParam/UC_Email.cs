@@ -177,10 +177,11 @@ namespace torroRix.Control.Video.Config.CameraParam
                                     // becomes the server host, and the part after it selects the
                                     // provider entry whose Title matches exactly. With no '@',
                                     // only the provider list is reset to "please select", and the
-                                    // host box is left as it is.
+                                    // whole value is shown as the host.
                                     if (!sche.svr.Contains("@"))
                                     {
                                         cboxServer.SelectedIndex = 0;
+                                        txtSMIPSer.Text = sche.svr;
                                     }
                                     else
                                     {
@@ -293,8 +294,13 @@ namespace torroRix.Control.Video.Config.CameraParam
                 sche.receiver3 = txtReceiver3.Text;
                 sche.sender = txtSender.Text;
 
-                // int.Parse throws on an empty or non-numeric port, before anything is sent.
-                sche.port = int.Parse(txtSMIPPort.Text);
+                // An empty or non-numeric port stops here, before anything is sent.
+                int port;
+                if (!int.TryParse(txtSMIPPort.Text, out port))
+                {
+                    return;
+                }
+                sche.port = port;
                 // Only the host text is sent as svr, without the '@' suffix that the get path uses
                 // to pick a provider.
                 sche.svr = txtSMIPSer.Text;
