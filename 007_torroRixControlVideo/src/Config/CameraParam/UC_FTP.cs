@@ -82,9 +82,13 @@ namespace torroRix.Control.Video.Config.CameraParam
             if (oFTP != null)
             {
                 oFTP.svr_ftp = txtServer.Text;
-                // int.Parse throws FormatException on an empty or non-numeric port, and nothing
-                // here catches it.
-                oFTP.port = int.Parse(txtPort.Text);
+                // An empty or non-numeric port leaves the settings unsent.
+                int nPort;
+                if (!int.TryParse(txtPort.Text, out nPort))
+                {
+                    return;
+                }
+                oFTP.port = nPort;
                 oFTP.user = txtUserName.Text;
                 oFTP.pwd = txtPassword.Text;
                 // The editor value is a double and the cast truncates it, so 2.9 becomes 2.
