@@ -77,12 +77,19 @@ namespace torroRix.Control.Video.Config.CameraParam
             DDNS tag = this.btnGet.Tag as DDNS;
             if (tag != null)
             {
+                int mode;
+                int status;
+                int port;
+                // int.TryParse fails on empty or non-numeric text in the mode, status or port
+                // boxes. In that case nothing is changed or sent.
+                if (!int.TryParse(this.txtDDNSModel.Text, out mode) || !int.TryParse(this.txtDNSSStatus.Text, out status) || !int.TryParse(this.txtAgentPort.Text, out port))
+                {
+                    return;
+                }
                 tag.host = this.txtDDNSDomain.Text;
-                // int.Parse throws FormatException on empty or non-numeric text in the mode,
-                // status or port boxes. In that case nothing is sent.
-                tag.ddns_mode = int.Parse(this.txtDDNSModel.Text);
-                tag.ddns_status = int.Parse(this.txtDNSSStatus.Text);
-                tag.proxy_port = int.Parse(this.txtAgentPort.Text);
+                tag.ddns_mode = mode;
+                tag.ddns_status = status;
+                tag.proxy_port = port;
                 tag.proxy_svr = this.txtDDNSAgent.Text;
                 tag.pwd = this.txtDDNSPassword.Text;
                 tag.user = this.txtDDNSUsername.Text;
