@@ -1187,9 +1187,8 @@ namespace torroRix.Control.Video.DeviceTree
         /// </summary>
         private void 详细ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // This is a direct cast, not "as", so a Tag of another type throws
-            // InvalidCastException.
-            DvsVideoChannel dvsVideoChnnel = (DvsVideoChannel)(this.advtreeDevList.SelectedNode.Tag);
+            // A Tag of another type gives null here.
+            DvsVideoChannel dvsVideoChnnel = this.advtreeDevList.SelectedNode.Tag as DvsVideoChannel;
             if (dvsVideoChnnel != null)
             {
                 DvsModelEx oDvsModelEx = null;
@@ -3203,15 +3202,19 @@ namespace torroRix.Control.Video.DeviceTree
                     }
                     // The highlight is reset, the split count is sent, and then the matching
                     // button is highlighted, in the same order as the split buttons use.
-                    ClearWindow();
-                    SendSetWindowCount(count);
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        ClearWindow();
+                        SendSetWindowCount(count);
 
-                    SetWindowCount(count);
+                        SetWindowCount(count);
+                    });
 
                     List<VideoModel> oVideoModelList = new List<VideoModel>();
+                    List<DevComponents.AdvTree.Node> oCameraList = (List<DevComponents.AdvTree.Node>)this.Invoke(new Func<List<DevComponents.AdvTree.Node>>(GetCameraList));
                     foreach (var item in LastOperateList)
                     {
-                        foreach (DevComponents.AdvTree.Node node in CameraList)
+                        foreach (DevComponents.AdvTree.Node node in oCameraList)
                         {
                             if (node.Name == item.CameraID)
                             {
@@ -3232,10 +3235,10 @@ namespace torroRix.Control.Video.DeviceTree
                                 }
                             }
                         }
-                        if (oVideoModelList.Count > 0)
-                        {
-                            FireOnSendInstruct("20002", MsgType.OP_VideoOpen, oVideoModelList);
-                        }
+                    }
+                    if (oVideoModelList.Count > 0)
+                    {
+                        FireOnSendInstruct("20002", MsgType.OP_VideoOpen, oVideoModelList);
                     }
                 }
                 StartLastOperateVideoThread.Abort();
