@@ -97,8 +97,8 @@ namespace torroRix.Control.Video.Monitor
             this.cxlvwDownloadList.AddControlToSubItem(4, 0, emSCListViewSubItem1, DockStyle.Right);
             emSCListViewSubItem1.Btn.Text = Comm.Language.LanguageHelper.g_DefaultLanguageDict.KEY_CANCLE_DOWNLOAD;
             emSCListViewSubItem1.Name = DownLoadId.ToString();
-            // Clicking the button does not use its own row's id. BtnCannel_Click cancels whichever
-            // row is selected.
+            // Clicking the button cancels its own row. BtnCannel_Click finds the row by the button
+            // that was clicked.
             emSCListViewSubItem1.Btn.Click += new System.EventHandler(this.BtnCannel_Click);
             emSCListViewSubItem1.Btn.BringToFront();
         }
@@ -226,7 +226,17 @@ namespace torroRix.Control.Video.Monitor
             IWin32Window win = Comm.Global.GetShowObj;
             if (win == null)
                 win = this;
-            if (cxlvwDownloadList.SelectedItems.Count == 0)
+            ListViewItem clickedItem = null;
+            foreach (ListViewItem item in cxlvwDownloadList.Items)
+            {
+                CXListView.EXControlListViewSubItem subItem = (item.SubItems[4]) as CXListView.EXControlListViewSubItem;
+                if (subItem != null && object.ReferenceEquals(subItem.Btn, sender))
+                {
+                    clickedItem = item;
+                    break;
+                }
+            }
+            if (clickedItem == null)
             {
                 MessageBox.Show(win, Comm.Language.LanguageHelper.g_DefaultLanguageDict.KEY_SELECT_CANCLE_DOWNLOAD_RECORD);
                 return;
@@ -234,7 +244,7 @@ namespace torroRix.Control.Video.Monitor
             if(DialogResult.OK==MessageBox.Show(win,Comm.Language.LanguageHelper.g_DefaultLanguageDict.KEY_CONFIRM_CANCLE_DOWNLOAD, Comm.Language.LanguageHelper.g_DefaultLanguageDict.KEY_SYS_HINT, MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 int id = 0;
-                int.TryParse(cxlvwDownloadList.SelectedItems[0].Name,out id);
+                int.TryParse(clickedItem.Name,out id);
                 // Only sends the request to control "20002". The row is updated later, when the
                 // ResultCannelDownLoadRecordVideo reply reaches SendInstruct.
                 CannelDownLoad(id);
