@@ -246,15 +246,17 @@ namespace torroRix.Control.Video.Monitor
                 {
                     continue;
                 }
-                VideoReplayModel item = offerRow.Tag as VideoReplayModel;
-                if (item == null)
+                DownloadTaskModel taskItem = offerRow.Tag as DownloadTaskModel;
+                VideoReplayModel item = taskItem == null ? null : taskItem.VideoModel;
+                // The task's own row, shown again when it is queued again, is no duplicate.
+                if (item == null || taskItem.TaskID == oDownloadTaskModel.TaskID)
                 {
                     continue;
                 }
                 if (oDownloadTaskModel.VideoModel.StartTime == item.StartTime
                      && oDownloadTaskModel.VideoModel.EndTime == item.EndTime
                    && oDownloadTaskModel.VideoModel.CameraId == item.CameraId
-                   && oDownloadTaskModel.HostId == item.VideoHostId
+                   && oDownloadTaskModel.HostId == taskItem.HostId
                    && oDownloadTaskModel.VideoModel.Uid == item.Uid)
                 {
                     blnExt = true;
@@ -1249,8 +1251,8 @@ namespace torroRix.Control.Video.Monitor
         }
         private void tsbtnSetDownloadRecordPath_Click(object sender, EventArgs e)
         {
-            // A handler is added on every click and never removed. Repeated clicks forward each
-            // message from the dialog more than once.
+            // The handler is detached before it is attached, so only one is ever registered.
+            this.frmSetdownPath.OnSendInstruct -= new SendInstructDelegate(frmSetdownPath_OnSendInstruct);
             this.frmSetdownPath.OnSendInstruct += new SendInstructDelegate(frmSetdownPath_OnSendInstruct);
             this.frmSetdownPath.ShowDialog();
         }
@@ -1262,8 +1264,9 @@ namespace torroRix.Control.Video.Monitor
 
         private void tsbtnAddDownload_Click(object sender, EventArgs e)
         {
-            // A handler is added on every click, the same as for the path dialog. The list reloads
-            // after the modal dialog closes so that added tasks appear.
+            // The handler is detached before it is attached, so only one is ever registered. The
+            // list reloads after the modal dialog closes so that added tasks appear.
+            frmTimeDownload.OnSendInstruct -= new SendInstructDelegate(frmTimeDownload_OnSendInstruct);
             frmTimeDownload.OnSendInstruct += new SendInstructDelegate(frmTimeDownload_OnSendInstruct);
             frmTimeDownload.ShowDialog();
             InitDataList();
