@@ -2026,6 +2026,7 @@ namespace torroRix.Control.Video.Monitor
 
                 case MsgType.QueryPlayingStreamCenterIndexReq://查询正在播放的流媒体服务器编号 选中
                     short selectIndex = GetCurrentSelectWindowIndex();
+                    ret = selectIndex >= 0;
                     if (ret)
                     {
                         oResponseMsgModel.ErroCode = ErrorCode.OK;
@@ -2289,11 +2290,10 @@ namespace torroRix.Control.Video.Monitor
                                 }
                             }
 
-                            // The command uses the window index in the PTZ model, not the selected
-                            // window checked above.
+                            // The command uses the selected window checked above.
                             bool ret1 = PTZControl(
                                 (int)oPtzModel.CmdValue,
-                                oPtzModel.WindowIndex,
+                                WindowIndex,
                                 oPtzModel.CmdParam,
                                 oPtzModel.PtzSpeed);
                             if (ret1)
