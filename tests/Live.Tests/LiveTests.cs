@@ -320,6 +320,8 @@ public class LiveTests : IClassFixture<LiveShell>
         Assert.True(S.WaitFor(() => shell.Node("live-yard").ImageIndex == 4));
         Assert.True(S.WaitFor(() => shell.VideoCtrl.bVideoPlayModelExDataPool.GetVideoPlayModelEx(0) != opened, 90000));
         Assert.True(shell.Playing(0));
+        // Its open result ends the reconnect, so the loop leaves the window alone.
+        Assert.True(S.WaitFor(() => !shell.VideoCtrl.bVideoPlayModelExDataPool.GetVideoPlayModelEx(0).IsNotConnect));
         new BLL.Tbl_VideoHost().UpdateStatus("live-yard", (int)DeviceState.OnLine);
         Assert.True(S.WaitFor(() => shell.Node("live-yard").ImageIndex == 3));
     }

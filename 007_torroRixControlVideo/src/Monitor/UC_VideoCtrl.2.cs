@@ -164,10 +164,10 @@ namespace torroRix.Control.Video.Monitor
             //0.判断防止对开错误的窗口关闭
             VideoPlayModelEx bVideoPlayModelEx;
             bVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(index);
-            // A window flagged IsNotConnect is waiting on a reconnect, so any open or close result
-            // that arrives for it is ignored. This keeps a late result from closing or overwriting
-            // a window that is being reopened.
-            if (bVideoPlayModelEx != null && bVideoPlayModelEx.IsNotConnect == true)
+            // A window flagged IsNotConnect is waiting on a reconnect, so any result other than a
+            // successful open that arrives for it is ignored. This keeps a late result from
+            // closing or overwriting a window that is being reopened.
+            if (bVideoPlayModelEx != null && bVideoPlayModelEx.IsNotConnect == true && e.nResult != 10202)
             {
                 return;
             }
