@@ -809,8 +809,8 @@ namespace torroRix.Control.Video.Monitor
             VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(WindowIndex);
 
             // Cached values are preferred, so the other three settings keep what this control last
-            // set or read; a device read happens only for windows without a model.
-            if (oVideoPlayModelEx != null)
+            // set or read; a device read happens for windows without a model or not yet fetched.
+            if (oVideoPlayModelEx != null && oVideoPlayModelEx.VideoMenuModel.Bright != 0)
             {
                 nBright = oVideoPlayModelEx.VideoMenuModel.Bright;
                 nContrast = oVideoPlayModelEx.VideoMenuModel.Contrast;
@@ -846,7 +846,7 @@ namespace torroRix.Control.Video.Monitor
 
             VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(WindowIndex);
 
-            if (oVideoPlayModelEx != null)
+            if (oVideoPlayModelEx != null && oVideoPlayModelEx.VideoMenuModel.Bright != 0)
             {
                 nBright = oVideoPlayModelEx.VideoMenuModel.Bright;
                 nContrast = oVideoPlayModelEx.VideoMenuModel.Contrast;
@@ -883,7 +883,7 @@ namespace torroRix.Control.Video.Monitor
 
             VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(WindowIndex);
 
-            if (oVideoPlayModelEx != null)
+            if (oVideoPlayModelEx != null && oVideoPlayModelEx.VideoMenuModel.Bright != 0)
             {
                 nBright = oVideoPlayModelEx.VideoMenuModel.Bright;
                 nContrast = oVideoPlayModelEx.VideoMenuModel.Contrast;
@@ -920,7 +920,7 @@ namespace torroRix.Control.Video.Monitor
 
             VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(WindowIndex);
 
-            if (oVideoPlayModelEx != null)
+            if (oVideoPlayModelEx != null && oVideoPlayModelEx.VideoMenuModel.Bright != 0)
             {
                 nBright = oVideoPlayModelEx.VideoMenuModel.Bright;
                 nContrast = oVideoPlayModelEx.VideoMenuModel.Contrast;
