@@ -57,6 +57,26 @@ public class LiveTests : IClassFixture<LiveShell>
     }
 
     [Fact]
+    public void ACameraOpenedIntoTheOnlyWindowTakesItOverForThePtzPad()
+    {
+        shell.ToolbarMenu("tsmiWindow1");
+        shell.DoubleClick("live-gate");
+        Assert.True(S.WaitFor(() => shell.Playing(0)));
+        // No window is free, so the selected one is closed and the new camera plays in it.
+        shell.DoubleClick("live-yard");
+        Assert.True(S.WaitFor(() => shell.Node("live-yard").Text == "Yard：1"), shell.Node("live-yard").Text);
+        S.Pump(300);
+        // The window is the new camera's: the PTZ pad reaches it.
+        shell.SelectWindow(0);
+        S.Field<ListBox>(shell.Container, "lstMsg").Items.Clear();
+        S.Mouse(S.Find<Control>(S.Field<Control>(shell.Tree, "ucPtz"), "pictureBox_Up"), "OnMouseDown");
+        Assert.DoesNotContain(Text.KEY_DO_AFTER_OPENED_VIDEO, shell.Messages());
+        Assert.True(S.WaitFor(() => shell.WindowState<string>(0, "Ptz") != null));
+        Assert.Equal("Yard：1", shell.Node("live-yard").Text);
+        Assert.Equal("Gate", shell.Node("live-gate").Text);
+    }
+
+    [Fact]
     public void ToolbarCloseMenuClosesTheSelectedWindowOrAll()
     {
         shell.DoubleClick("live-gate");

@@ -228,7 +228,7 @@ namespace torroRix.Control.Video.Monitor
                     // after. Any recording stopped as a side effect of removing the window is then
                     // handled with the flag off.
                     isShowStopLocalRecordFile = false;
-                    if (bVideoPlayModelEx != null && bVideoPlayModelEx.IsNotConnect == false)
+                    if (bVideoPlayModelEx != null && bVideoPlayModelEx.IsNotConnect == false && !bVideoPlayModelEx.IsCloseAndOpen)
                     {
                         bVideoPlayModelExDataPool.RemoveVideoPlayModelEx(e.nIndex);
                     }

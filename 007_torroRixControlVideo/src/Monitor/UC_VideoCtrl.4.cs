@@ -444,13 +444,14 @@ namespace torroRix.Control.Video.Monitor
             string OpenVideoNotify = "";
             try
             {
-                // IsOpen is set once a window had to be closed to make room. It is never reset
-                // inside the loop, so it also affects the cameras that come after.
+                // IsOpen is set once a window had to be closed to make room. It is reset for
+                // each camera at the start of the loop.
                 bool IsOpen = false;//Whether to have opened
                 bool IsNoConnect = false;//no connections
                 short IWindowIndex = -1;//Video window number
                 foreach (VideoModel oVideoModel in videoList)
                 {
+                    IsOpen = false;
                     VideoPlayModelEx oVideoPlayModelEx = new VideoPlayModelEx();
                     ResponseMsgModel oResponseMsgModel = new ResponseMsgModel();
                     oResponseMsgModel.ErroCode = ErrorCode.Success;
@@ -575,35 +576,32 @@ namespace torroRix.Control.Video.Monitor
                             }
 
 
-                            // The window is registered in the pool only when nothing had to be
-                            // closed for it.
-                            if (!IsOpen)
-                            {
-                                oVideoPlayModelEx.Object = oVideoModel;
-                                oVideoPlayModelEx.VideoMenuModel.WindowState = WindowState.IsRealPlay;
-                                oVideoPlayModelEx.VideoMenuModel.WindowIndex = IWindowIndex;
-                                oVideoPlayModelEx.VideoMenuModel.ConnectType = oVideoModel.ConnType;
-                                oVideoPlayModelEx.VideoMenuModel.DeviceType = oVideoModel.DeviceType;
-                                oVideoPlayModelEx.VideoMenuModel.FactoryType = oVideoModel.FactoryType;
-                                oVideoPlayModelEx.IsCloseAndOpen = IsOpen;
+                            // The window is registered in the pool, also when another stream had
+                            // to be closed for it.
+                            oVideoPlayModelEx.Object = oVideoModel;
+                            oVideoPlayModelEx.VideoMenuModel.WindowState = WindowState.IsRealPlay;
+                            oVideoPlayModelEx.VideoMenuModel.WindowIndex = IWindowIndex;
+                            oVideoPlayModelEx.VideoMenuModel.ConnectType = oVideoModel.ConnType;
+                            oVideoPlayModelEx.VideoMenuModel.DeviceType = oVideoModel.DeviceType;
+                            oVideoPlayModelEx.VideoMenuModel.FactoryType = oVideoModel.FactoryType;
+                            oVideoPlayModelEx.IsCloseAndOpen = IsOpen;
 
-                                oVideoPlayModelEx.VideoMenuModel.ChannelId = oVideoModel.CameraId;
-                                oVideoPlayModelEx.WindowState = WindowState.IsRealPlay;
-                                oVideoPlayModelEx.WindowIndex = IWindowIndex;
-                                oVideoPlayModelEx.IcoNemusList = getRealVideoToolBtnShow();
-                                // The pool entry is stored before the PTZ flags are filled in
-                                // below. Those flags are set on the same object afterwards.
-                                bVideoPlayModelExDataPool.UpdateVideoPlayModelEx(oVideoPlayModelEx);
+                            oVideoPlayModelEx.VideoMenuModel.ChannelId = oVideoModel.CameraId;
+                            oVideoPlayModelEx.WindowState = WindowState.IsRealPlay;
+                            oVideoPlayModelEx.WindowIndex = IWindowIndex;
+                            oVideoPlayModelEx.IcoNemusList = getRealVideoToolBtnShow();
+                            // The pool entry is stored before the PTZ flags are filled in
+                            // below. Those flags are set on the same object afterwards.
+                            bVideoPlayModelExDataPool.UpdateVideoPlayModelEx(oVideoPlayModelEx);
 
-                                UpdateToolBtn(oVideoPlayModelEx.IcoNemusList, false);
+                            UpdateToolBtn(oVideoPlayModelEx.IcoNemusList, false);
 
-                                //Query up and down and left and right buttons
-                                oVideoPlayModelEx.VideoMenuModel.IsLeftAndRight = Video.PTZControl.GetLeftAndRight(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                                oVideoPlayModelEx.VideoMenuModel.IsTopAndDown = Video.PTZControl.GetTopAndDown(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                                oVideoPlayModelEx.VideoMenuModel.IsLeftRightRevolve = Video.PTZControl.GetVideoLeftAndRight(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                                oVideoPlayModelEx.VideoMenuModel.IsTopDownRevolve = Video.PTZControl.GetVideoTopAndDown(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                                oVideoPlayModelEx.VideoMenuModel.IsIR = Video.PTZControl.GetIR(oVideoPlayModelEx.VideoMenuModel.ChannelId);
-                            }
+                            //Query up and down and left and right buttons
+                            oVideoPlayModelEx.VideoMenuModel.IsLeftAndRight = Video.PTZControl.GetLeftAndRight(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                            oVideoPlayModelEx.VideoMenuModel.IsTopAndDown = Video.PTZControl.GetTopAndDown(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                            oVideoPlayModelEx.VideoMenuModel.IsLeftRightRevolve = Video.PTZControl.GetVideoLeftAndRight(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                            oVideoPlayModelEx.VideoMenuModel.IsTopDownRevolve = Video.PTZControl.GetVideoTopAndDown(oVideoPlayModelEx.VideoMenuModel.ChannelId);
+                            oVideoPlayModelEx.VideoMenuModel.IsIR = Video.PTZControl.GetIR(oVideoPlayModelEx.VideoMenuModel.ChannelId);
                         }
                         else
                         {
