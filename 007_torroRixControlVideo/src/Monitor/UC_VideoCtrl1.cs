@@ -37,7 +37,7 @@ namespace torroRix.Control.Video.Monitor
             VideoPlayModelEx   VPM_old = bVideoPlayModelExDataPool.GetVideoPlayModelEx(WindowsIndex);
             if (VPM_old != null)
             {
-                VideoReplayModelEx videoReplayModelEx = (VideoReplayModelEx)VPM_old.Object;
+                VideoReplayModelEx videoReplayModelEx = VPM_old.Object as VideoReplayModelEx;
                 if (videoReplayModelEx != null)
                 {
                     if (videoReplayModelEx.PlayState == 1 || videoReplayModelEx.PlayState == 2)
@@ -112,10 +112,10 @@ namespace torroRix.Control.Video.Monitor
             VideoPlayModelEx   oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx(WindowsIndex);
             if (oVideoPlayModelEx != null)
             {
-                VideoReplayModelEx videoReplayModelEx = (VideoReplayModelEx)oVideoPlayModelEx.Object;
+                VideoReplayModelEx videoReplayModelEx = oVideoPlayModelEx.Object as VideoReplayModelEx;
                 if (videoReplayModelEx != null)
                 {
-                    videoReplayModelEx.VideoSpeed = toolStripButton_Speed.SelectedText;
+                    videoReplayModelEx.VideoSpeed = toolStripButton_Speed.Text;
                 }
             }
         }
@@ -561,7 +561,7 @@ namespace torroRix.Control.Video.Monitor
                             }
                         }
 
-                        if (vpme.IsNotConnect)
+                        if (vpme.IsNotConnect && vpme.Object is VideoModel)
                         {
                             // The window index is copied from the play model before OpenVideo so
                             // the camera reopens in the window it occupied.
