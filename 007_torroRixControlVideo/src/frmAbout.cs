@@ -69,7 +69,7 @@ namespace torroRix.Control.Video
                     version = version.Replace("v", "");
                     string[] versions = version.Split('.');
                     string[] mylabVersion = labVersionValue.Text.ToLower().Replace("v", "").Split('.');
-                    if (int.Parse(versions[0]) > int.Parse(mylabVersion[0]) || int.Parse(versions[1]) > int.Parse(mylabVersion[1]) || int.Parse(versions[2]) > int.Parse(mylabVersion[2]))
+                    if (int.Parse(versions[0]) > int.Parse(mylabVersion[0]) || (int.Parse(versions[0]) == int.Parse(mylabVersion[0]) && (int.Parse(versions[1]) > int.Parse(mylabVersion[1]) || (int.Parse(versions[1]) == int.Parse(mylabVersion[1]) && int.Parse(versions[2]) > int.Parse(mylabVersion[2])))))
                     {
                         string Folder = Application.StartupPath + "\\version";
                         if (!Directory.Exists(Folder))
