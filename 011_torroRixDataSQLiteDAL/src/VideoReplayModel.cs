@@ -155,7 +155,7 @@ namespace torroRix.Data.SQLiteDAL
 			strSql.Append("UserDeviceType=@UserDeviceType,");
 			strSql.Append("Filetotalsize=@Filetotalsize,");
 			strSql.Append("NetType=@NetType");
-			strSql.Append(" where ");
+			strSql.Append(" where ID=@ID");
 			SQLiteParameter[] parameters = {
 					new SQLiteParameter("@ID", DbType.Int32,8),
 					new SQLiteParameter("@IpAddress", DbType.String),
