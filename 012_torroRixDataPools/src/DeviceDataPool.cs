@@ -75,13 +75,16 @@ namespace torroRix.DataPools
             bool blnExists = false;
 
             // A device matches only when address, port and user name are all equal. This loop runs
-            // without m_lock.
-            foreach (DvsModelEx oDvsModelExTemp in DvsModelExList.Values)
+            // under m_lock.
+            lock (m_lock)
             {
-                if (oDvsModelExTemp.oDvsModel.IpAddress == IpAddress && oDvsModelExTemp.oDvsModel.Port == port && oDvsModelExTemp.oDvsModel.Uid == UserName)
+                foreach (DvsModelEx oDvsModelExTemp in DvsModelExList.Values)
                 {
-                    blnExists = true;
-                    break;
+                    if (oDvsModelExTemp.oDvsModel.IpAddress == IpAddress && oDvsModelExTemp.oDvsModel.Port == port && oDvsModelExTemp.oDvsModel.Uid == UserName)
+                    {
+                        blnExists = true;
+                        break;
+                    }
                 }
             }
             return blnExists;
@@ -102,10 +105,13 @@ namespace torroRix.DataPools
         }
         public static void Remove(string HostId)
         {
-            // This method takes no lock, unlike Update and GetDvsModelExByHostId.
-            if (DvsModelExList.ContainsKey(HostId))
+            // This method takes m_lock, like Update and GetDvsModelExByHostId.
+            lock (m_lock)
             {
-                DvsModelExList.Remove(HostId);
+                if (DvsModelExList.ContainsKey(HostId))
+                {
+                    DvsModelExList.Remove(HostId);
+                }
             }
         }
         public static List<DvsModelEx> GetDvsModelExList()
