@@ -28,7 +28,7 @@ namespace torroRix.DataPools.DownloadTask
             bool blnAddSucceed = false;
             // Checked before the lock, so two concurrent Adds of an equal task can both pass this
             // test.
-            if (ExitsByDataPool(oDownloadTaskModel))
+            if (oDownloadTaskModel.VideoModel != null && ExitsByDataPool(oDownloadTaskModel))
             {
                 return blnAddSucceed;
             }
@@ -245,7 +245,7 @@ namespace torroRix.DataPools.DownloadTask
                 {
                     foreach (DownloadTaskModel tempDownloadTaskModel in AllDownloadTaskModelList)
                     {
-                        if (tempDownloadTaskModel.VideoModel.DownloadState == downloadSate)
+                        if (tempDownloadTaskModel.VideoModel != null && tempDownloadTaskModel.VideoModel.DownloadState == downloadSate)
                         {
                             DownloadTaskModelList.Add(tempDownloadTaskModel);
                         }
