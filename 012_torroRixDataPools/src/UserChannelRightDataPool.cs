@@ -541,11 +541,15 @@ namespace torroRix.DataPools
                 DateTime CurEndDate = Convert.ToDateTime(Year + EndLongTime);
                 // A start later than the end means the window wraps past midnight. For example,
                 // 22:00 to 06:00 becomes 22:00 on the anchor day to 06:00 on the next day. A check
-                // time of 23:30 passes, but a check time of 01:00 stays on the anchor day and
-                // fails.
+                // time of 23:30 passes, and a check time of 01:00 is moved to the next day and
+                // passes too.
                 if (CurStartDate > CurEndDate)
                 {
                     CurEndDate = CurEndDate.AddDays(1);
+                    if (CurCheckDate < CurStartDate)
+                    {
+                        CurCheckDate = CurCheckDate.AddDays(1);
+                    }
                 }
                 // Both bounds are inclusive, so a run time equal to the window end still counts as
                 // inside.
@@ -598,6 +602,11 @@ namespace torroRix.DataPools
                 if (CurStartDate > CurEndDate)
                 {
                     CurEndDate = CurEndDate.AddDays(1);
+                    if (StartDate < CurStartDate)
+                    {
+                        StartDate = StartDate.AddDays(1);
+                        EndDate = EndDate.AddDays(1);
+                    }
                 }
                 // The window start is inclusive and the window end is exclusive. The recording
                 // must fit strictly inside the window: its start must be before the window end,
@@ -832,7 +841,7 @@ namespace torroRix.DataPools
                 if (CurRunStartTime >= MStartDateTime && CurRunStartTime < MEndDateTime)
                 {
                     RunEndDateTime = MEndDateTime;
-                    RunEndDateTime.AddSeconds(1);
+                    RunEndDateTime = RunEndDateTime.AddSeconds(1);
                     // Only rights after the matched one in list order are checked for a window
                     // that begins exactly where the current end lies.
                     for (int j = i + 1; j < ValidModelList.Count; j++)
@@ -842,7 +851,7 @@ namespace torroRix.DataPools
                         if (NextMStartDateTime == RunEndDateTime)
                         {
                             RunEndDateTime = NextMEndDateTime;
-                            RunEndDateTime.AddSeconds(1);
+                            RunEndDateTime = RunEndDateTime.AddSeconds(1);
                             IsAddDayCounts++;
                         }
                     }

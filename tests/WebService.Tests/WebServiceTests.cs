@@ -36,7 +36,8 @@ namespace WebService.Tests
     { ""username"": ""op"", ""lensId"": ""L1"", ""permissionid"": 1, ""unlimited"": true },
     { ""username"": ""op"", ""lensId"": ""L1"", ""permissionid"": 4, ""rows"": [
       { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""3"", ""start_time"": ""14:00:00"", ""end_time"": ""16:00:00"", ""recordFlag"": ""1"" },
-      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""1"", ""start_time"": ""08:00:00"", ""end_time"": ""10:00:00"", ""recordFlag"": ""1"" } ] } ] }",
+      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""1"", ""start_time"": ""08:00:00"", ""end_time"": ""10:00:00"", ""recordFlag"": ""1"" },
+      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""5"", ""start_time"": ""22:00:00"", ""end_time"": ""06:00:00"", ""recordFlag"": ""1"" } ] } ] }",
                 new UTF8Encoding(false));
             _server = PlatformWebService.Server.Start(port, data);
             Address = "127.0.0.1:" + port;
@@ -116,6 +117,10 @@ namespace WebService.Tests
             Assert.True(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, wednesday, wednesday, wednesday.AddHours(15), out rights));
             Assert.False(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, wednesday, wednesday, wednesday.AddHours(9), out rights));
             Assert.False(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.LocalRecord, monday, monday, monday.AddHours(9), out rights));
+            // A window over midnight (Friday 22:00 to 06:00) holds in its early hours too.
+            DateTime friday = new DateTime(2024, 1, 5);
+            Assert.True(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, friday, friday, friday.AddHours(1), out rights));
+            Assert.False(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, friday, friday, friday.AddHours(12), out rights));
         }
     }
 }
