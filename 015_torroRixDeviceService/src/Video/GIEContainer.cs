@@ -11,6 +11,7 @@ namespace torroRix.Device.Service.Video
 {
     public class GIEContainer
     {
+        private static readonly object m_startLock = new object();
         /// <summary>
         /// 启动
         /// </summary>
@@ -58,7 +59,13 @@ namespace torroRix.Device.Service.Video
                         }
                         else
                         {
-                            Start(oDvsModel);
+                            lock (m_startLock)
+                            {
+                                if (DvsModelDataPool.GetIGIEVideo(oDvsModel) == null)
+                                {
+                                    Start(oDvsModel);
+                                }
+                            }
                             // The second call finds the host that Start just registered under the
                             // same key, and then takes the response branch.
                             SendInstruct(oMsgType, ParameterObject);
