@@ -45,11 +45,13 @@ namespace torroRix.InstructAnalyse
             if (ResponseThread != null)
             {
                 ResponseThread.Abort();
+                ResponseThread = null;
             }
 
             if (RequestThread != null)
             {
                 RequestThread.Abort();
+                RequestThread = null;
             }
         }
 
