@@ -390,9 +390,9 @@ namespace torroRix.Layout
             if (count == 0)
                 return;
 
-            // Uses the control's Location, which is relative to its parent, as the origin. With a
-            // non-zero Location, grid layouts shift inside the client area.
-            Rectangle rect = new Rectangle(Location, Size);
+            // Uses (0,0) as the origin, because child panels are positioned relative to this
+            // control's client area.
+            Rectangle rect = new Rectangle(Point.Empty, Size);
 
             SplitRect(rect, count, ref mapRects);
 
@@ -632,7 +632,10 @@ namespace torroRix.Layout
 
         private void UC_VideoWindow_Resize(object sender, EventArgs e)
         {
-            DispalyMonitor(iCurrentMaxMonitor);
+            if (bCurFullScreen)
+                FullScreeen(iCurrentMonitor);
+            else
+                DispalyMonitor(iCurrentMaxMonitor);
         }
 
         public void DispalyMonitor()
