@@ -66,10 +66,15 @@ namespace torroRix.RecordDownloadService
                 oDownloadTaskModel.TaskID = itemTbl_DownloadTask.TaskID;
                 oDownloadTaskModel.RecordFilePath = itemTbl_DownloadTask.RecordFilePath;
                 oDownloadTaskModel.curDownLoadTaskType = (DownloadTaskType)itemTbl_DownloadTask.DownloadTaskType;
-                // DownLoadId is stored as text. int.Parse throws on an empty or non-numeric value,
-                // and that exception ends the whole loop and is caught in Start, so the remaining
-                // tasks are not loaded.
-                oDownloadTaskModel.DownloadID = int.Parse(itemTbl_DownloadTask.DownLoadId);
+                // DownLoadId is stored as text. A row with an empty or non-numeric value is
+                // skipped, and the remaining tasks are still loaded.
+                int downloadId;
+                if (!int.TryParse(itemTbl_DownloadTask.DownLoadId, out downloadId))
+                {
+                    LogManager.WriteErrorLog("【初始化下载列表】DownLoadId invalid, TaskID:" + itemTbl_DownloadTask.TaskID);
+                    continue;
+                }
+                oDownloadTaskModel.DownloadID = downloadId;
                 if (itemTbl_DownloadTask.State == 1)
                 {
                     //文件下载服务器里面，字典表对应的状态为正在下载
@@ -86,9 +91,14 @@ namespace torroRix.RecordDownloadService
                 DateTime tmp = DateTime.Now;
                 DateTime.TryParse(itemTbl_DownloadTask.RunEndTime, out tmp);
                 oDownloadTaskModel.RunEndTime = tmp;
-                // Unlike RunEndTime, RunStartTime must parse, or the remaining rows are not
-                // loaded.
-                oDownloadTaskModel.RunStartTime = DateTime.Parse(itemTbl_DownloadTask.RunStartTime);
+                // Unlike RunEndTime, RunStartTime must parse, or this row is skipped.
+                DateTime runStartTime;
+                if (!DateTime.TryParse(itemTbl_DownloadTask.RunStartTime, out runStartTime))
+                {
+                    LogManager.WriteErrorLog("【初始化下载列表】RunStartTime invalid, TaskID:" + itemTbl_DownloadTask.TaskID);
+                    continue;
+                }
+                oDownloadTaskModel.RunStartTime = runStartTime;
                 oDownloadTaskModel.TaskID = itemTbl_DownloadTask.TaskID;
 
                 oDownloadTaskModel.RightFlag = (CheckRightFlag)itemTbl_DownloadTask.RightFlag;
