@@ -504,7 +504,7 @@ namespace quaneNex
                         int StartX = GetLeftByCureTime(StartTime);
                         int EndX = GetLeftByCureTime(EndTime);
                         // Records that map to zero or negative width, including ones entirely
-                        // outside the visible range (both ends map to 0), are not drawn.
+                        // outside the visible range (both ends map to the same edge), are not drawn.
                         if (EndX - StartX > 0)
                         {
                             Rectangle sideRectTmp = new Rectangle(StartX, top, EndX - StartX, height);
@@ -739,9 +739,10 @@ namespace quaneNex
         private int GetLeftByCureTime(DateTime CureTime)
         {
             double Left = 0;
-            // Times outside StartTime..EndTime map to 0, the same as StartTime itself, so a record
-            // that begins before the range is drawn from the left edge.
-            if (CureTime < StartTime || CureTime > EndTime) return 0;
+            // Times before StartTime map to 0 and times after EndTime map to the right edge, so a
+            // record that overlaps either end of the range is drawn up to that edge.
+            if (CureTime < StartTime) return 0;
+            if (CureTime > EndTime) return clientWidth;
             // A zero or negative range yields 0 for every time instead of dividing by zero.
             if (TotalSeconds > 0)
             {
