@@ -32,8 +32,8 @@ namespace torroRix.Main
                 if (LocalConfig.RunConfig.isAutoLanguage)
                 {
                     // Culture names use a hyphen and are lower-cased here, e.g. "zh-TW" becomes
-                    // "zh-tw" and maps to "zh_cn"; "es-MX" does not match the underscore cases and
-                    // falls to the default "en_us".
+                    // "zh-tw" and maps to "zh_cn"; "es-MX" becomes "es-mx" and maps to "Spanish".
+                    // Unlisted names fall to the default "en_us".
                     var autoSystemLanguage = CultureInfo.InstalledUICulture.Name.ToLower();
                     var useLanguage = "";
                     switch (autoSystemLanguage)
@@ -48,40 +48,40 @@ namespace torroRix.Main
                             useLanguage = "en_us";
                             break;
                         case "es":
-                        case "es_bo":
-                        case "es_ar":
-                        case "es_cl":
-                        case "es_co":
-                        case "es_cr":
-                        case "es_do":
-                        case "es_ec":
-                        case "es_es":
-                        case "es_es_euro":
-                        case "es_gt":
-                        case "es_hn":
-                        case "es_mx":
-                        case "es_ni":
-                        case "es_pa":
-                        case "es_pe":
-                        case "es_pr":
-                        case "es_py":
-                        case "es_sv":
-                        case "es_uy":
-                        case "es_ve":
+                        case "es-bo":
+                        case "es-ar":
+                        case "es-cl":
+                        case "es-co":
+                        case "es-cr":
+                        case "es-do":
+                        case "es-ec":
+                        case "es-es":
+                        case "es-es-euro":
+                        case "es-gt":
+                        case "es-hn":
+                        case "es-mx":
+                        case "es-ni":
+                        case "es-pa":
+                        case "es-pe":
+                        case "es-pr":
+                        case "es-py":
+                        case "es-sv":
+                        case "es-uy":
+                        case "es-ve":
                             useLanguage = "Spanish";
                             break;
                         // The invariant culture has an empty name, so it selects Korean rather
                         // than the English default.
                         case "":
                         case "ko":
-                        case "ko_kr":
+                        case "ko-kr":
                             useLanguage = "Korean";
                             break;
                         case "nl":
-                        case "nl_be":
-                        case "nl_be_euro":
-                        case "nl_nl":
-                        case "nl_nl_euro":
+                        case "nl-be":
+                        case "nl-be-euro":
+                        case "nl-nl":
+                        case "nl-nl-euro":
                             useLanguage = "Dutch";
                             break;
                         default:
