@@ -59,6 +59,11 @@ namespace torroRix.Main
                     var process = Process.GetProcesses();
                     foreach (var p in process)
                     {
+                        if (p.Id == Process.GetCurrentProcess().Id)
+                        {
+                            continue;
+                        }
+
                         if (p.ProcessName.Contains("VideoRecord"))
                         {
                             p.Kill();
@@ -69,8 +74,8 @@ namespace torroRix.Main
                             p.Kill();
                         }
 
-                        // Matches are by substring and case-insensitive here, so this process also
-                        // matches "videoclient" and may be killed along with the older copies.
+                        // Matches are by substring and case-insensitive here; this process is
+                        // skipped above, so only the older copies are killed.
                         if (p.ProcessName.ToLower().Contains("videoclient"))
                         {
                             p.Kill();
