@@ -207,6 +207,7 @@ namespace VideoRecord
             Tbl_VideoHost VideoHostModel = this.cboxVideoChannel.SelectedItem as Tbl_VideoHost;
             if (VideoHostModel != null)
             {
+                this.dgvRecordList.Rows.Clear();
                 DvsModelEx oDvsModelEx = VideoHost2DvsModelEx(VideoHostModel);
                 SearchVideoReplayModel = GetVideoReplayModel(oDvsModelEx);
                 this.SearchThread = new Thread(new ThreadStart(this.DoSearch));
@@ -349,8 +350,8 @@ namespace VideoRecord
             }
             Cell4.Value = FileLength.ToString("f2") + "M";
             NewRow.Cells.Add(Cell4);
-            // Rows are de-duplicated by FilePath. A repeated search result, or the same file
-            // reported twice, is skipped rather than added again. The check scans every existing
+            // Rows are de-duplicated by FilePath. The same file reported twice within a search's
+            // results is skipped rather than added again. The check scans every existing
             // row for each new record.
             foreach (DataGridViewRow item in this.dgvRecordList.Rows)
             {

@@ -120,6 +120,11 @@ public class RecordSearchTests : IDisposable
             Assert.NotNull(grid.Rows[i].Cells[0].Value);
         }
         Assert.False(Field<Label>("lblMsg").Visible);
+
+        // The next search, of another camera whose files are named alike, lists its own files alone.
+        grid = Search("Lobby", new DateTime(2025, 3, 1, 10, 0, 0), new DateTime(2025, 3, 1, 10, 2, 0));
+        Assert.True(VideoRecordTestEnvironment.WaitFor(() => grid.Rows.Count == 2), grid.Rows.Count + " rows");
+        Assert.StartsWith("20250301100000", (string)grid.Rows[0].Cells[1].Value);
     }
 
     [Fact]
