@@ -50,6 +50,7 @@ namespace torroRix.Comm
                 if (DeleteLogThread != null)
                 {
                     DeleteLogThread.Abort();
+                    DeleteLogThread = null;
                 }
             }
             catch

@@ -26,6 +26,7 @@ namespace torroRix.InstructAnalyse
             if (showMsgThread != null)
             {
                 showMsgThread.Abort();
+                showMsgThread = null;
             }
         }
 
