@@ -404,7 +404,7 @@ namespace quaneNex
                         string TimeStr = "";
                         // Each major tick advances by an equal share of the range in milliseconds.
                         // Example: 12 rulers over 24 hours label every 2 hours.
-                        dt =StartTime.AddMilliseconds((this.TotalSeconds / this.RulerCount) * i);
+                        dt =StartTime.AddMilliseconds((this.TotalMilliseconds / this.RulerCount) * i);
                         TimeStr = dt.Hour + ":";
                         // Minutes below ten print as a single digit (e.g. "8:5"); only zero is
                         // padded, to "00".
@@ -744,16 +744,15 @@ namespace quaneNex
             if (CureTime < StartTime) return 0;
             if (CureTime > EndTime) return clientWidth;
             // A zero or negative range yields 0 for every time instead of dividing by zero.
-            if (TotalSeconds > 0)
+            if (TotalMilliseconds > 0)
             {
                 TimeSpan SpanTmp = CureTime.Subtract(StartTime);
                 if (SpanTmp.TotalMilliseconds > 0)
                 {
-                    // The ratio is milliseconds over total milliseconds (TotalSeconds holds
-                    // milliseconds despite its name), scaled to the control width. Example: a
-                    // 12-hour range on a 600-pixel control puts 03:00 after the start at
-                    // (3/12)*600 = 150.
-                    Left = (SpanTmp.TotalMilliseconds / TotalSeconds) * clientWidth;
+                    // The ratio is milliseconds over total milliseconds, scaled to the control
+                    // width. Example: a 12-hour range on a 600-pixel control puts 03:00 after the
+                    // start at (3/12)*600 = 150.
+                    Left = (SpanTmp.TotalMilliseconds / TotalMilliseconds) * clientWidth;
                 }
             }
             return (int)Math.Round(Left);
@@ -772,16 +771,16 @@ namespace quaneNex
             if (Xpos <= 0) return StartTime;
             // Inverse of GetLeftByCureTime. Example: with a 12-hour range on 600 pixels, X = 150
             // gives 0.25 of the range, i.e. StartTime plus 3 hours.
-            double NowLeft = ((double)Xpos / (double)clientWidth) * TotalSeconds;
+            double NowLeft = ((double)Xpos / (double)clientWidth) * TotalMilliseconds;
             dt = StartTime;
             dt = dt.AddMilliseconds(NowLeft);
             return dt;
         }
         /// <summary>
-        /// Despite the name this returns milliseconds; every caller divides or multiplies
-        /// milliseconds by it, so renaming the unit would need all of them changed together.
+        /// The length of the range in milliseconds; every caller divides or multiplies
+        /// milliseconds by it.
         /// </summary>
-        private double TotalSeconds
+        private double TotalMilliseconds
         {
             get
             {

@@ -444,14 +444,14 @@ namespace torroRix.Control.Video.Monitor
             string OpenVideoNotify = "";
             try
             {
-                // IsOpen is set once a window had to be closed to make room. It is reset for
-                // each camera at the start of the loop.
-                bool IsOpen = false;//Whether to have opened
+                // IsCloseAndOpen is set once a window had to be closed to make room. It is reset
+                // for each camera at the start of the loop.
+                bool IsCloseAndOpen = false;
                 bool IsNoConnect = false;//no connections
                 short IWindowIndex = -1;//Video window number
                 foreach (VideoModel oVideoModel in videoList)
                 {
-                    IsOpen = false;
+                    IsCloseAndOpen = false;
                     VideoPlayModelEx oVideoPlayModelEx = new VideoPlayModelEx();
                     ResponseMsgModel oResponseMsgModel = new ResponseMsgModel();
                     oResponseMsgModel.ErroCode = ErrorCode.Success;
@@ -523,7 +523,7 @@ namespace torroRix.Control.Video.Monitor
                                 return "";
                             }
                             ClosePlay(IWindowIndex);
-                            IsOpen = true;//Already turned off other windows
+                            IsCloseAndOpen = true;//Already turned off other windows
                         }
                         else
                         {
@@ -544,7 +544,7 @@ namespace torroRix.Control.Video.Monitor
                     if (bVideoPlayModelExDataPool.GetVideoPlayModelEx(IWindowIndex) != null)
                     {
                         ClosePlay(IWindowIndex);
-                        IsOpen = true;
+                        IsCloseAndOpen = true;
                     }
 
                     string strXml = Util.GetVideoUrl(oVideoModel);
@@ -584,7 +584,7 @@ namespace torroRix.Control.Video.Monitor
                             oVideoPlayModelEx.VideoMenuModel.ConnectType = oVideoModel.ConnType;
                             oVideoPlayModelEx.VideoMenuModel.DeviceType = oVideoModel.DeviceType;
                             oVideoPlayModelEx.VideoMenuModel.FactoryType = oVideoModel.FactoryType;
-                            oVideoPlayModelEx.IsCloseAndOpen = IsOpen;
+                            oVideoPlayModelEx.IsCloseAndOpen = IsCloseAndOpen;
 
                             oVideoPlayModelEx.VideoMenuModel.ChannelId = oVideoModel.CameraId;
                             oVideoPlayModelEx.WindowState = WindowState.IsRealPlay;
