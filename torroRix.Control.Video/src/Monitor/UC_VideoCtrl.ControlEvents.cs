@@ -851,6 +851,9 @@ namespace torroRix.Control.Video.Monitor
                     bDownLoadRecordDataPool.Remove(DownLoadId);
                     return;
                 }
+                // The task leaves the pool before the completion message is sent: the stop that
+                // the download runtime sends for a finished task then finds no running download.
+                bDownLoadRecordDataPool.Remove(DownLoadId);
                 oResponseMsgInfo.MsgType = MsgType.ComplateDownLoad;
                 oResponseMsgInfo.ObjectEx = bDownTaskModel;
                 oResponseMsgInfo.ErroCode = Comm.Enums.ErrorCode.Success;
@@ -863,9 +866,6 @@ namespace torroRix.Control.Video.Monitor
                 {
                     showInfo.FileName = strFileName;
                 }
-                // The task leaves the pool only after the completion message has been sent, so
-                // listeners can still read it.
-                bDownLoadRecordDataPool.Remove(DownLoadId);
             }
         }
 
