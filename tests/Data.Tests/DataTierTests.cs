@@ -67,6 +67,7 @@ public class DataTierTests
         Assert.Null(new BLL.Tbl_DownloadTask().GetModel("no-such-task"));
         Assert.Null(new BLL.Tbl_GieServerInfo().GetModel(999));
         Assert.Null(new BLL.PTZControl().GetModel("no-such-host"));
+        Assert.Null(torroRix.Data.DALFactory.DataAccess.CreateVideoReplayModel().GetModel(999));
         Assert.Empty(new BLL.Tbl_Group().GetModelList(" parentid=" + 999));
     }
 

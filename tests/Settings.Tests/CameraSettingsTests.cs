@@ -125,6 +125,35 @@ public class CameraSettingsTests
     }
 
     [Fact]
+    public void TimeZoneChosenOnTheTimePageIsSetOnTheCamera()
+    {
+        Model.Tbl_Group group = Client.AddGroup("Clock", 0);
+        Client.AddGate("time-cam", group.Id);
+        using (Client client = Client.Open())
+        {
+            frmCameraMain settings = OpenSettings(client, "time-cam", "datetime");
+            UC_DateTime page = client.OnUi(() => Client.Field<UC_DateTime>(settings, "ucDateTime"));
+            Assert.True(client.WaitFor(() => Client.Find<Button>(page, "btnGet").Tag != null));
+            ComboBox zones = client.OnUi(() => Client.Find<ComboBox>(page, "cboxTimeZone"));
+            // A zone east of GMT is listed under its own offset: -43200 seconds as GMT +12:00.
+            foreach (object zone in client.OnUi(() => zones.Items.Cast<object>().ToArray()))
+            {
+                int value = (int)zone.GetType().GetField("value").GetValue(zone);
+                if (value < 0) Assert.StartsWith("(GMT +" + TimeSpan.FromSeconds(-value).ToString(@"hh\:mm") + ")", zone.ToString());
+            }
+            client.OnUi(() => zones.SelectedIndex = zones.Items.Count - 1);
+            client.Run(() => Client.Find<Button>(page, "btnOK").PerformClick());
+            client.OnUi(() => settings.Close());
+
+            settings = OpenSettings(client, "time-cam", "datetime");
+            page = client.OnUi(() => Client.Field<UC_DateTime>(settings, "ucDateTime"));
+            zones = client.OnUi(() => Client.Find<ComboBox>(page, "cboxTimeZone"));
+            Assert.True(client.WaitFor(() => zones.Text.StartsWith("(GMT +12:00)")), zones.Text);
+            client.OnUi(() => settings.Close());
+        }
+    }
+
+    [Fact]
     public void SettingsPagesRefuseInvalidInputWithTheirMessages()
     {
         Model.Tbl_Group group = Client.AddGroup("Checks", 0);

@@ -37,7 +37,10 @@ namespace WebService.Tests
     { ""username"": ""op"", ""lensId"": ""L1"", ""permissionid"": 4, ""rows"": [
       { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""3"", ""start_time"": ""14:00:00"", ""end_time"": ""16:00:00"", ""recordFlag"": ""1"" },
       { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""1"", ""start_time"": ""08:00:00"", ""end_time"": ""10:00:00"", ""recordFlag"": ""1"" },
-      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""5"", ""start_time"": ""22:00:00"", ""end_time"": ""06:00:00"", ""recordFlag"": ""1"" } ] } ] }",
+      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""5"", ""start_time"": ""22:00:00"", ""end_time"": ""06:00:00"", ""recordFlag"": ""1"" },
+      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""1,2"", ""start_time"": ""09:00:00"", ""end_time"": ""12:00:00"", ""recordFlag"": ""1"" },
+      { ""dateFlag"": ""1"", ""start_date"": ""2020-01-01"", ""end_date"": ""2035-12-31"", ""week"": ""1,2"", ""start_time"": ""07:00:00"", ""end_time"": ""08:30:00"", ""recordFlag"": ""1"" },
+      { ""dateFlag"": ""0"", ""start_date"": ""2024-02-01"", ""end_date"": ""2024-02-02"", ""start_time"": ""00:00:00"", ""end_time"": ""23:59:59"", ""recordFlag"": ""1"" } ] } ] }",
                 new UTF8Encoding(false));
             _server = PlatformWebService.Server.Start(port, data);
             Address = "127.0.0.1:" + port;
@@ -121,6 +124,13 @@ namespace WebService.Tests
             DateTime friday = new DateTime(2024, 1, 5);
             Assert.True(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, friday, friday, friday.AddHours(1), out rights));
             Assert.False(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, friday, friday, friday.AddHours(12), out rights));
+            // Rows of two weekdays hold on both: on Monday they join the 08:00 window into one,
+            // which leaves Tuesday's gap between them. A daily row holds through its dates.
+            DateTime tuesday = new DateTime(2024, 1, 2), february = new DateTime(2024, 2, 1);
+            Assert.True(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, monday, monday, monday.AddHours(11), out rights));
+            Assert.True(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, tuesday, tuesday, tuesday.AddHours(11), out rights));
+            Assert.False(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, tuesday, tuesday, tuesday.AddHours(8.75), out rights));
+            Assert.True(UserChannelRightDataPool.CheckUserRight(user, "L1", PermissionType.Control, february, february, february.AddHours(12), out rights));
         }
     }
 }

@@ -12,7 +12,7 @@ namespace torroRix.Data.IDAL
 		void Add(torroRix.Data.Model.VideoReplayModel model);
 		bool Update(torroRix.Data.Model.VideoReplayModel model);
 		bool Delete(int id);
-		torroRix.Data.Model.VideoReplayModel GetModel();
+		torroRix.Data.Model.VideoReplayModel GetModel(int id);
 		DataSet GetList(string strWhere);
 		#endregion  成员方法
 	}

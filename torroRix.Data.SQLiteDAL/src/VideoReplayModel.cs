@@ -268,13 +268,14 @@ namespace torroRix.Data.SQLiteDAL
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		public torroRix.Data.Model.VideoReplayModel GetModel()
+		public torroRix.Data.Model.VideoReplayModel GetModel(int id)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ID,IpAddress,Port,SessionId,GUID,Uid,Pwd,Number,StreamType,ConnType,StreamInfo,StartTime,EndTime,RecordType,FactoryType,FileType,PlayType,DataSource,ProviderType,WindowIndex,CameraName,DeviceType,CameraId,version,DownloadType,SourceFilePath,DestFilepath,DestFileName,VideoFormat,AudioFormat,QueryType,PartnerId,ParentName,VideoHostId,UserDeviceType,Filetotalsize,NetType from VideoReplayModel ");
-			strSql.Append(" where ");
+			strSql.Append(" where ID=@ID");
 			SQLiteParameter[] parameters = {
-			};
+					new SQLiteParameter("@ID", DbType.Int32,8)			};
+			parameters[0].Value = id;
 
 			torroRix.Data.Model.VideoReplayModel model=new torroRix.Data.Model.VideoReplayModel();
 			DataSet ds=DbHelperSQLite.Query(strSql.ToString(),parameters);

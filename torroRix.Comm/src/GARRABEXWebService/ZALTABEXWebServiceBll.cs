@@ -391,8 +391,8 @@ namespace torroRix.Comm.GARRABEXWebService
             {
                 LogManager.WriteErrorLog(ex.Message);
             }
-            // A single entry is returned as it is. Two or more go through grouping by weekday,
-            // which drops entries that have no weekday list.
+            // A single entry is returned as it is. Two or more go through grouping by weekday;
+            // entries that have no weekday list (daily rows) are kept after the weekly ones.
             if (ChannelRightInfoList != null && ChannelRightInfoList.Count > 1)
             {
                 ChannelRightInfoList = ListOrderByAll(ChannelRightInfoList);
@@ -415,12 +415,16 @@ namespace torroRix.Comm.GARRABEXWebService
                 List<ChannelRightInfo> ChannelDayRightInfoList = new List<ChannelRightInfo>();
                 foreach (var item in ChannelRightInfoList)
                 {
-                    // Only the first listed weekday is checked, so a row that lists several days
-                    // is placed under its first day only.
-                    if (item.RunTimeInfo.DayOfWeekList != null && item.RunTimeInfo.DayOfWeekList.Count > 0
-                        && (int)item.RunTimeInfo.DayOfWeekList[0] == i)
+                    // A row that lists several days is placed under each of them as a copy of
+                    // its own, so merging one day's windows leaves the other days alone.
+                    if (item.RunTimeInfo.DayOfWeekList != null && item.RunTimeInfo.DayOfWeekList.Contains((DayOfWeek)i))
                     {
-                        ChannelDayRightInfoList.Add(item);
+                        ChannelRightInfo oDayRightInfo = item.Clone() as ChannelRightInfo;
+                        oDayRightInfo.RunTimeInfo = new TimeInfo(item.RunTimeInfo.IsEveryDay, item.RunTimeInfo.StartTime, item.RunTimeInfo.EndTime);
+                        oDayRightInfo.RunTimeInfo.CurDateType = item.RunTimeInfo.CurDateType;
+                        oDayRightInfo.RunTimeInfo.CurRecordFlag = item.RunTimeInfo.CurRecordFlag;
+                        oDayRightInfo.RunTimeInfo.DayOfWeekList = new List<DayOfWeek> { (DayOfWeek)i };
+                        ChannelDayRightInfoList.Add(oDayRightInfo);
                     }
                 }
 
@@ -436,6 +440,8 @@ namespace torroRix.Comm.GARRABEXWebService
                 }
             }
 
+            // Daily rows list no weekday and are kept as they are.
+            ChannelWeekRightInfoList.AddRange(ChannelRightInfoList.FindAll(item => item.RunTimeInfo.DayOfWeekList == null || item.RunTimeInfo.DayOfWeekList.Count == 0));
             return ChannelWeekRightInfoList;
         }
 
@@ -479,7 +485,7 @@ namespace torroRix.Comm.GARRABEXWebService
 
                     // The next window starts inside or right at the end of the current one and
                     // reaches past it, so the current end is extended to the next window's end.
-                    // This changes EndTime on the shared RunTimeInfo object in place.
+                    // This changes EndTime in place, on this day's own copy of the entry.
                     if (MNextStartTime <= MEndTime && MNextEndTime > MEndTime)
                     {
                         MEndTime = MNextEndTime.AddSeconds(1);

@@ -2473,6 +2473,8 @@ namespace torroRix.Comm.Language
 
         public string KEY_AREA_TIME__39600 = "(GMT +11:00) 马加丹, 所罗门群岛, 新喀里多尼亚";
 
+        public string KEY_AREA_TIME__43200 = "(GMT +12:00) 奥克兰, 惠灵顿, 斐济";
+
         #endregion
 
         /// <summary>

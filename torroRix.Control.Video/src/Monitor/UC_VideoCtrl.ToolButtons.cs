@@ -135,17 +135,17 @@ namespace torroRix.Control.Video.Monitor
                 }
 
                 //未连接的用户不保存标志
-                if (!oVideoPlayModelEx.IsNotConnect)
+                if (oVideoPlayModelEx == null || !oVideoPlayModelEx.IsNotConnect)
                 {
                     // Windows flagged as not connected keep their pool entry and get no close
-                    // response below.
+                    // response below; a window with no entry, such as an idle one, gets it.
                     this.bVideoPlayModelExDataPool.RemoveVideoPlayModelEx((int)windowIndexEx);
                 }
 
                 // Success here means only that the window was in use when the close was requested.
                 responseMsgModel.ErroCode = (bResult == true) ? ErrorCode.Successful : ErrorCode.Fail;
 
-                if (!oVideoPlayModelEx.IsNotConnect)
+                if (oVideoPlayModelEx == null || !oVideoPlayModelEx.IsNotConnect)
                 {
                     this.FireResponseMsgModel((short)windowIndexEx, responseMsgModel);
                 }
@@ -1043,13 +1043,13 @@ namespace torroRix.Control.Video.Monitor
             VideoPlayModelEx oVideoPlayModelEx = bVideoPlayModelExDataPool.GetVideoPlayModelEx((int)index);
             if (oVideoPlayModelEx != null)
             {
-                if (oVideoPlayModelEx.IsTalk)
+                if (oVideoPlayModelEx.VideoMenuModel.IsTalkBack)
                 {
-                    StartTalk(index);
+                    StopTalk(index);
                 }
                 else
                 {
-                    StopTalk(index);
+                    StartTalk(index);
                 }
             }
         }

@@ -90,7 +90,7 @@ namespace torroRix.Control.Video.Config.CameraParam
             oTimeModel.value = -7200;
             cboxTimeZone.Items.Add(oTimeModel);
             oTimeModel = new TimeModel();
-            oTimeModel.Title = LanguageHelper.g_DefaultLanguageDict.KEY_AREA_TIME__7200;
+            oTimeModel.Title = LanguageHelper.g_DefaultLanguageDict.KEY_AREA_TIME__10800;
             oTimeModel.value = -10800;
             cboxTimeZone.Items.Add(oTimeModel);
             oTimeModel = new TimeModel();
@@ -141,11 +141,11 @@ namespace torroRix.Control.Video.Config.CameraParam
             oTimeModel.value = -36000;
             cboxTimeZone.Items.Add(oTimeModel);
             oTimeModel = new TimeModel();
-            oTimeModel.Title = LanguageHelper.g_DefaultLanguageDict.KEY_AREA_TIME__36000;
+            oTimeModel.Title = LanguageHelper.g_DefaultLanguageDict.KEY_AREA_TIME__39600;
             oTimeModel.value = -39600;
             cboxTimeZone.Items.Add(oTimeModel);
             oTimeModel = new TimeModel();
-            oTimeModel.Title = LanguageHelper.g_DefaultLanguageDict.KEY_AREA_TIME__39600;
+            oTimeModel.Title = LanguageHelper.g_DefaultLanguageDict.KEY_AREA_TIME__43200;
             oTimeModel.value = -43200;
             cboxTimeZone.Items.Add(oTimeModel);
 
